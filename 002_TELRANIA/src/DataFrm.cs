@@ -104,6 +104,7 @@ namespace TELRANIA
             this.txtsql.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.txtsql.Size = new System.Drawing.Size(311, 75);
             this.txtsql.TabIndex = 230;
+            this.txtsql.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtsql_KeyPress);
             // 
             // lbsql
             // 
@@ -273,6 +274,7 @@ namespace TELRANIA
             {
                 if (ts.CheckFormIsOpen("Login"))
                 {
+                    this.DialogResult = DialogResult.OK;
                     this.Hide();
                     Login.alreadyshow = true;
                 }

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Net.Sockets;
 using System.Data.SqlClient;
-using TELRANIA.Reportforms;
 using System.Reflection;
-using TELRANIA.Codesearch;
 namespace TELRANIA
 {
     public partial class DeliverFrm : System.Windows.Forms.Form

@@ -392,7 +392,7 @@ namespace TELRANIA
         /// </summary>
         public void OnRefreshData()
         {
-            if (df != null){ df(this, System.EventArgs.Empty);  }
+            if (refreshData != null){ refreshData(this, System.EventArgs.Empty);  }
         }
 
         /// <summary>

@@ -8,9 +8,6 @@ using System.IO.Ports;
 
 using System.Drawing;
 using System.Windows.Forms;
-using Address.BLL;
-using Address.Model;
-using Address.DAL;
 using TELRANIA.API;
 using System.Windows;
 
@@ -22,7 +19,6 @@ using NPOI.HPSF;
 using NPOI.POIFS.FileSystem;
 using NPOI.HSSF.Util;
 using System.Drawing.Imaging;
-using CustomTab;
 using System.Data.SqlClient;
 using System.Management;
 using System.Drawing.Printing;

@@ -38,8 +38,8 @@ namespace TELRANIA
         private ToolStripMenuItem sm_ar2;
         protected System.Data.OleDb.OleDbConnection objConn;
         string mobile = "";
-        string uid = "";
-        string pwd = "";
+        string uid = Login.Mainsmsuid;
+        string pwd = Login.Mainsmspwd;
         DataTable dcheck = new DataTable();
         public string sql2 = "";
         public string sql3 = "";
@@ -621,7 +621,7 @@ namespace TELRANIA
                 }
                 if (corp_mobile != "")
                 {
-                    string strSMS = mbcontent.Replace("$寄件人$", corp_name).Replace("$收件人$", corp_name2).Replace("$托运单号$", code).Replace("$货物名称$", pro_name).Replace("$目的地$", toarea_name).Replace("$发车站点$", fromnetwork_name).Replace("$到货网点$", toennetwork_name).Replace("$到货时间$", time);
+                    string strSMS = mbcontent.Replace("$寄件人$", corp_name).Replace("$收件人$", corp_name2).Replace("$托运单号$", code).Replace("$货物名称$", pro_name).Replace("$目的地$", toarea_name).Replace("$发车网点$", fromnetwork_name).Replace("$到货网点$", toennetwork_name).Replace("$到货时间$", time);
                     string postData = "CorpID=" + uid + "&Pwd=" + pwd + "&Mobile=" + corp_mobile + "&Content=" + strSMS;
                     byte[] postBytes = System.Text.Encoding.GetEncoding("UTF-8").GetBytes(postData);
                     string url = "http://203.0.113.10:8082/SendMT/SendMessage";
@@ -952,6 +952,7 @@ namespace TELRANIA
             this.sm_ar2.Name = "sm_ar2";
             this.sm_ar2.Size = new System.Drawing.Size(137, 22);
             this.sm_ar2.Text = "确认到货(Y)";
+            this.sm_ar2.Click += new System.EventHandler(this.tm_ar_Click);
             // 
             // contextMenuStrip1
             // 
@@ -1081,12 +1082,14 @@ namespace TELRANIA
             this.tm_export2.Name = "tm_export2";
             this.tm_export2.Size = new System.Drawing.Size(58, 20);
             this.tm_export2.Text = "导出(R)";
+            this.tm_export2.Click += new System.EventHandler(this.lb_export_Clicked);
             // 
             // tm_print2
             // 
             this.tm_print2.Name = "tm_print2";
             this.tm_print2.Size = new System.Drawing.Size(58, 20);
             this.tm_print2.Text = "打印(T)";
+            this.tm_print2.Click += new System.EventHandler(this.lb_print_Clicked);
             // 
             // txtbegintime
             // 
@@ -1343,6 +1346,7 @@ namespace TELRANIA
             this.chitty_opername,
             this.chitty_remark,
             this.item_tonetwork});
+            this.dv_grid.ContextMenuStrip = this.contextMenuStrip2;
             this.dv_grid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dv_grid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Sheet;
             this.dv_grid.GridStyles.StyleBackground = (ComponentFactory.Krypton.Toolkit.PaletteBackStyle)43;

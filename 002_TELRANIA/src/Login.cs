@@ -147,7 +147,7 @@ namespace TELRANIA
                 }
             }
         }
-        License lic = new License();
+        API.License lic = new API.License();
         DESDecrypt DESD = new DESDecrypt();
         PCInfo pc = new PCInfo();
         PublicFun pf = new PublicFun();
@@ -263,6 +263,7 @@ namespace TELRANIA
                     MainUid = dt.Rows[0][0].ToString();
                     MainUname = dt.Rows[0][1].ToString();
                     Mainloginname = this.txtUserName.Text.Trim();
+                    MainLoginname = Mainloginname;
                     Login.Mainnetwork = dt.Rows[0][2].ToString();
                     Mainnetworkname = dt.Rows[0][3].ToString();
                     Mainprovince = dt.Rows[0]["network_province"].ToString();

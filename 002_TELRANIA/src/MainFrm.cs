@@ -1334,10 +1334,10 @@ namespace TELRANIA
 
         private void sm_help_Click(object sender, System.EventArgs e)
         {
-            // help.chm is looked up in the executable folder. If it is missing, Process.Start
-            // throws instead of opening anything.
+            // help.chm is looked up in the executable folder and opened in the HTML Help viewer
+            // (under Mono the program named by MONO_HELP_VIEWER, default chmsee).
             string exe = Application.StartupPath.ToString() + "\\help.chm";
-            System.Diagnostics.Process.Start(exe);
+            Help.ShowHelp(this, exe);
         }
 
         private void sm_smsrecharge_Click(object sender, System.EventArgs e)

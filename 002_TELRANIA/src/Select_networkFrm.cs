@@ -108,6 +108,7 @@ namespace TELRANIA
 
                 }
 
+                if (id == null) { return; }
                 if (!string.IsNullOrEmpty(id)) { id = id.Substring(0, id.Length - 1); }
                 if (!string.IsNullOrEmpty(nname)) { nname = nname.Substring(0, nname.Length - 1); }
 

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using ComponentFactory.Krypton.Toolkit;
 using System.Xml.Serialization;
-using VIElement;
 using System.Management;
 using System.Linq;
 namespace TELRANIA
@@ -44,6 +43,7 @@ namespace TELRANIA
 			wxnetwork = ddlwxnetwork.SelectedValue==null?"0":ddlwxnetwork.SelectedValue.ToString();
 			if(tonetwork=="" || tonetwork=="0"){
 				MessageBox.Show("请选择到站网点!");
+				return;
 			}
 			if(dv_grid.Rows.Count<1)
 			{

@@ -40,6 +40,7 @@ namespace TELRANIA
 			if(tonetwork=="" || tonetwork=="0")
 			{
 				MessageBox.Show("请选择到站网点!");
+				return;
 			}
             if (dv_grid.Rows.Count < 1)
             {

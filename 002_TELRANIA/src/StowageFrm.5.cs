@@ -29,9 +29,9 @@ namespace TELRANIA
 
         public void OnRefreshData()
         {
-            if (ci != null)
+            if (refreshData != null)
             {
-                ci.Invoke(this, System.
+                refreshData.Invoke(this, System.
                     EventArgs.
                     Empty);
             }
@@ -89,6 +89,19 @@ namespace TELRANIA
             ddltonetwork.DisplayMember = "network_name";
             ddltonetwork.ValueMember = "network_id";
             ds.Tables["network"].Rows.InsertAt(dr, 0);
+        }
+
+        private void rbnetwork_CheckedChanged(object sender, EventArgs e)
+        {
+            Bandnetwork();
+        }
+
+        private void ddlfromnetwork_SelectedValueChanged(object sender, EventArgs e)
+        {
+            if (ddlfromnetwork.SelectedValue != null)
+            {
+                Bandnetwork();
+            }
         }
 
         private void Bandyxnetwork()
@@ -268,6 +281,41 @@ namespace TELRANIA
             }
         }
 
+        private void cbsm_CheckedChanged(object sender, EventArgs e)
+        {
+            if (cbsm.Checked)
+            {
+                txtitemcode.Visible = true;
+                txtitemcode.Focus();
+            }
+            else
+            {
+                txtitemcode.Visible = false;
+            }
+        }
+
+        private void txtitemcode_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '\r')
+            {
+                e.Handled = true;
+                string itemstr = txtitemcode.Text;
+                if (itemstr.Contains("\r\n"))
+                {
+                    itemstr = itemstr.Replace("\r\n", "@");
+                    string[] itemarr = itemstr.Split('@');
+                    foreach (string item in itemarr)
+                    {
+                        getiteminfo(item);
+                    }
+                }
+                else
+                {
+                    getiteminfo(txtitemcode.Text);
+                }
+            }
+        }
+
         public void getiteminfo(string code)
         {
             if (code.ToString() == "")
@@ -430,6 +478,15 @@ namespace TELRANIA
         { 
 
         }
+        private void dv_car_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            txtcarid.Text = Convert.ToString(dv_car.CurrentRow.Cells["car_id"].Value);
+            txtcarcode.Text = Convert.ToString(dv_car.CurrentRow.Cells["car_code"].Value);
+            txtdriver.Text = Convert.ToString(dv_car.CurrentRow.Cells["driver_name"].Value);
+            txtdriverid.Text = Convert.ToString(dv_car.CurrentRow.Cells["car_driver"].Value);
+            txtmobile.Text = Convert.ToString(dv_car.CurrentRow.Cells["car_mobile"].Value);
+            dv_car.Visible = false;
+        }
         private void btn_addcar_Click(object sender, EventArgs e)
         {
             txtcarcode_TextChanged(null, null);
@@ -485,6 +542,19 @@ namespace TELRANIA
         {
 
         }
+        private void dv_driver_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            txtdriverid.Text = Convert.ToString(dv_driver.CurrentRow.Cells["driver_id"].Value);
+            txtdriver.Text = Convert.ToString(dv_driver.CurrentRow.Cells["drivername"].Value);
+            txtmobile.Text = Convert.ToString(dv_driver.CurrentRow.Cells["drivermobile"].Value);
+            dv_driver.Visible = false;
+        }
+
+        private void kryptonLabel22_Paint(object sender, PaintEventArgs e)
+        {
+
+        }
+
         private void btn_viewcar_Click(object sender, EventArgs e)
         {
             car_selectfrm MainForm = new car_selectfrm();
@@ -589,6 +659,121 @@ namespace TELRANIA
             }
         }
 
+        private void txtdfmoney_Enter(object sender, EventArgs e)
+        {
+            if (txtdfmoney.Text == "0.00")
+            {
+                txtdfmoney.Clear();
+            }
+        }
+
+        private void txtdfmoney_Leave(object sender, EventArgs e)
+        {
+         
+        }
+
+        private void txthfmoney_Enter(object sender, EventArgs e)
+        {
+            if (txthfmoney.Text == "0.00")
+            {
+                txthfmoney.Clear();
+            }
+        }
+
+        private void txthfmoney_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((char.IsNumber(e.KeyChar) || (e.KeyChar == 46)) || ((e.KeyChar == '\b') || (e.KeyChar == '.')))
+            {
+                e.Handled = false;
+                int num = 0;
+                int num2 = 0;
+                bool flag = false;
+                for (int i = 0; i < txthfmoney.Text.Length; i++)
+                {
+                    if (txthfmoney.Text[i] == '.')
+                    {
+                        num++;
+                        flag = true;
+                    }
+                    if (((flag && char.IsNumber(txthfmoney.Text[i])) && (e.KeyChar != '\b')) && (e.KeyChar != '.'))
+                    {
+                        num2++;
+                    }
+                    if ((((num >= 1) && (e.KeyChar == '.')) && (txthfmoney.SelectedText.IndexOf('.') == -1)))
+                    {
+                        e.Handled = true;
+                    }
+                    if (((!flag && (e.KeyChar == '.')) && ((txthfmoney.Text.Length - txthfmoney.SelectionStart) - txthfmoney.SelectedText.Length) > 2))
+                    {
+                        e.Handled = true;
+                    }
+                    if (((((num2 == 2) && (txthfmoney.SelectionStart > txthfmoney.Text.IndexOf('.'))) && ((txthfmoney.SelectedText.Length == 0) && (e.KeyChar != '.'))) && (e.KeyChar != '\b'))) {
+                        e.Handled = true;
+                    }
+                }
+            }
+            else
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void txthfmoney_Leave(object sender, EventArgs e)
+        {
+         
+        }
+
+        private void txtmonthmoney_Enter(object sender, EventArgs e)
+        {
+            if (txtmonthmoney.Text == "0.00")
+            {
+                txtmonthmoney.Clear();
+            }
+        }
+
+        private void txtmonthmoney_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((char.IsNumber(e.KeyChar) || (e.KeyChar == 46)) || ((e.KeyChar == '\b') || (e.KeyChar == '.')))
+            {
+                e.Handled = false;
+                int num = 0;
+                int num2 = 0;
+                bool flag = false;
+                for (int i = 0; i < txtmonthmoney.Text.Length; i++)
+                {
+                    if (txtmonthmoney.Text[i] == '.')
+                    {
+                        num++;
+                        flag = true;
+                    }
+                    if (((flag && char.IsNumber(txtmonthmoney.Text[i])) && (e.KeyChar != '\b')) && (e.KeyChar != '.'))
+                    {
+                        num2++;
+                    }
+                    if ((((num >= 1) && (e.KeyChar == '.')) && (txtmonthmoney.SelectedText.IndexOf('.') == -1)))
+                    {
+                        e.Handled = true;
+                    }
+                    if (((!flag && (e.KeyChar == '.')) && ((txtmonthmoney.Text.Length - txtmonthmoney.SelectionStart) - txtmonthmoney.SelectedText.Length) > 2))
+                    {
+                        e.Handled = true;
+                    }
+                    if (((((num2 == 2) && (txtmonthmoney.SelectionStart > txtmonthmoney.Text.IndexOf('.'))) && ((txtmonthmoney.SelectedText.Length == 0) && (e.KeyChar != '.'))) && (e.KeyChar != '\b'))) {
+                        e.Handled = true;
+                    }
+                }
+            }
+            else
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void txtmonthmoney_Leave(object sender, EventArgs e)
+        {
+         
+        }
+
         private void cbauto_CheckedChanged(object sender, EventArgs e)
         {
            if(cbauto.Checked)
@@ -635,6 +820,65 @@ namespace TELRANIA
             ddlmb.Items.Add("模板设计");
             ddlmb.SelectedIndex = 0;
 
+        }
+
+        private void ddlmb_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (ddlmb.SelectedItem.ToString() == "模板设计")
+            {
+                if (Login.s_mb != "1")
+                {
+                    MessageBox.Show("无相关权限!");
+                    return;
+                }
+                Bandprint();
+                Reporting.FrsetFrm kj = new Reporting.FrsetFrm("stowage", "标准样式.frx", "", ds1, ds2, ds3, ds4);
+                kj.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// 打印（1=直接打印,2=预览)
+        /// <summary>
+        private void print(int anction)
+        {
+            Bandprint();
+            string file = Application.StartupPath.ToString() + "\\Reporting\\stowage\\标准样式.frx";
+            if (anction == 1)
+            {
+                Report f = new Report();
+                f.Load(file);
+                f.RegisterData(ds1);
+                f.RegisterData(ds2);
+                f.RegisterData(ds3);
+                f.RegisterData(ds4);
+                f.PrintSettings.ShowDialog = false;
+                f.Print();
+            }
+            else
+            {
+                TELRANIA.Reporting.RepviewFrm report = new TELRANIA.Reporting.RepviewFrm("stowage", file, ds1, ds2, ds3, ds4);
+                report.ShowDialog();
+            }
+        }
+
+        //打印数据：main 发车单, item 运单, comp 公司, network 本网点
+        private void Bandprint()
+        {
+            System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(con.GetConnectionString());
+            System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter("select a.s_code as '单号',a.s_time as '时间',(Case a.s_sort When 2 Then '集散中心分拨'  Else '目的地网点' End )AS '发车到',(select network_name from p_network where network_id=a.s_fromnetwork)as '发车网点',(select network_name from p_network where network_id=a.s_tonetwork)as '到站网点',a.s_towaynetworkname as '途径网点',a.s_carcode as '车牌号',(select driver_name from p_driver where driver_id=a.s_driver)as '驾驶员',a.s_mobile as '手机号',a.s_money as '承运费',a.s_xfmoney as '现付',a.s_dfmoney as '到付',a.s_hfmoney as '回付',a.s_monthmoney as '月结',a.s_zxname as '装卸员',a.s_zxmoney as '装卸费',(select network_name from p_network where network_id=a.s_wxnetwork)as '外协网点',a.s_wxmoney as '外协网点费用',a.s_othermoney as '其他费用',a.s_remark as '备注',a.s_oper as '制单人' from p_stowage a where a.s_code=?", conn);
+            da.SelectCommand.Parameters.AddWithValue("?", txtcode.Text.Trim());
+            ds1 = new DataSet();
+            da.Fill(ds1, "main");
+            da = new System.Data.OleDb.OleDbDataAdapter("select b.chitty_code as '运单编号',b.chitty_time as '托运时间',(Case b.chitty_jj When 2 Then '派送上门'  Else '客户自提' End )AS '交货方式',(Case b.chitty_billsort When 1 Then '现付' When 2 Then '提付' When 3 Then '回单付' When 4 Then '月结'   Else '其他' End )AS '结算方式',(select network_name from p_network where network_id=b.chitty_fromnetwork)as '揽货网点',(select provincename from p_province where provinceid=b.chitty_province)+(select cityname from p_city where cityid=b.chitty_city)+(select areaname from p_area where areaid=b.chitty_area) as '目的地',(select network_name from p_network where network_id=a.item_tonetwork)as '到站网点',(select corp_name from p_corp where corp_id=b.chitty_corp) as '寄件人',b.chitty_mobile as '寄件人电话',(select corp_name from p_corp where corp_id=b.chitty_corp2) as '收件人',b.chitty_mobile2 as '收件人电话',b.chitty_add2 as '收件人地址',b.chitty_dsmoney as '代收货款',b.chitty_money as '总运费',b.chitty_repaymoney as '现付金额',b.chitty_pickmoney as '到付金额',b.chitty_receiptmoney as '回单付金额',b.chitty_monthmoney as '月结金额',(select top 1 item_name = dbo.f_str(b.chitty_code)) as '货物名称',(select top 1 item_pack = dbo.f_packstr(b.chitty_code)) as '包装',(select sum(convert(decimal(18,2),(COALESCE(item_amount,'0')))) from p_chittyitem where item_chitty=b.chitty_code) as '件数',(select sum(convert(decimal(18,2),(COALESCE(item_weight,'0')))) from p_chittyitem where item_chitty=b.chitty_code) as '重量',(select sum(convert(decimal(18,2),(COALESCE(item_buck,'0')))) from p_chittyitem where item_chitty=b.chitty_code) as '体积',b.chitty_remark as '备注' from p_stowageitem a left join p_chitty b on b.chitty_code=a.item_chitty where a.item_code=? order by a.item_id asc", conn);
+            da.SelectCommand.Parameters.AddWithValue("?", txtcode.Text.Trim());
+            ds2 = new DataSet();
+            da.Fill(ds2, "item");
+            ds3 = con.getDS2("select c_name as 公司名称,c_tel as 电话,c_fax as 传真,c_mail as 电子邮箱,c_bank as 开户银行,c_bankcode 银行账号,c_taxcode as 税号,c_add as 地址,c_remark as 备注 from p_company", "comp");
+            da = new System.Data.OleDb.OleDbDataAdapter("select network_name as 网点名称,network_tel as 电话,network_fax as 传真,network_linkman as 联系人,network_mobile as 手机,(select provincename from p_province where provinceid=p_network.network_province)+(select cityname from p_city where cityid=p_network.network_city)+(select areaname from p_area where areaid=p_network.network_area)+p_network.network_add as '地址' from p_network where network_id=?", conn);
+            da.SelectCommand.Parameters.AddWithValue("?", Login.Mainnetwork);
+            ds4 = new DataSet();
+            da.Fill(ds4, "network");
         }
 
     }

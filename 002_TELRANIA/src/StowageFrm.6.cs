@@ -10,6 +10,218 @@ namespace TELRANIA
 {
 	public partial class StowageFrm : Form
 	{
+		private void txtzxmoney_Enter(object sender, EventArgs e)
+		{
+			if (txtzxmoney.Text == "0.00")
+			{
+				txtzxmoney.Clear();
+			}
+		}
+
+		private void txtzxmoney_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (char.IsNumber(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == '\b' || e.KeyChar == '.')
+			{
+				e.Handled = false;
+				int num = 0;
+				int num2 = 0;
+				bool flag = false;
+				for (int i = 0; i < txtzxmoney.Text.Length; i++)
+				{
+					if (txtzxmoney.Text[i] == '.')
+					{
+						num++;
+						flag = true;
+					}
+					if (flag && char.IsNumber(txtzxmoney.Text[i]) && e.KeyChar != '\b' && e.KeyChar != '.')
+					{
+						num2++;
+					}
+					if (num >= 1 && e.KeyChar == '.' && txtzxmoney.SelectedText.IndexOf('.') == -1)
+					{
+						e.Handled = true;
+					}
+					if (!flag && e.KeyChar == '.' && txtzxmoney.Text.Length - txtzxmoney.SelectionStart - txtzxmoney.SelectedText.Length > 2)
+					{
+						e.Handled = true;
+					}
+					if (num2 == 2 && txtzxmoney.SelectionStart > txtzxmoney.Text.IndexOf('.') && txtzxmoney.SelectedText.Length == 0 && e.KeyChar != '.' && e.KeyChar != '\b')
+					{
+						e.Handled = true;
+					}
+				}
+			}
+			else
+			{
+				e.Handled = true;
+			}
+		}
+
+		private void txtzxmoney_Leave(object sender, EventArgs e)
+		{
+		}
+
+		private void txtzxxfmoney_Enter(object sender, EventArgs e)
+		{
+			if (txtzxxfmoney.Text == "0.00")
+			{
+				txtzxxfmoney.Clear();
+			}
+		}
+
+		private void txtzxxfmoney_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (char.IsNumber(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == '\b' || e.KeyChar == '.')
+			{
+				e.Handled = false;
+				int num = 0;
+				int num2 = 0;
+				bool flag = false;
+				for (int i = 0; i < txtzxxfmoney.Text.Length; i++)
+				{
+					if (txtzxxfmoney.Text[i] == '.')
+					{
+						num++;
+						flag = true;
+					}
+					if (flag && char.IsNumber(txtzxxfmoney.Text[i]) && e.KeyChar != '\b' && e.KeyChar != '.')
+					{
+						num2++;
+					}
+					if (num >= 1 && e.KeyChar == '.' && txtzxxfmoney.SelectedText.IndexOf('.') == -1)
+					{
+						e.Handled = true;
+					}
+					if (!flag && e.KeyChar == '.' && txtzxxfmoney.Text.Length - txtzxxfmoney.SelectionStart - txtzxxfmoney.SelectedText.Length > 2)
+					{
+						e.Handled = true;
+					}
+					if (num2 == 2 && txtzxxfmoney.SelectionStart > txtzxxfmoney.Text.IndexOf('.') && txtzxxfmoney.SelectedText.Length == 0 && e.KeyChar != '.' && e.KeyChar != '\b')
+					{
+						e.Handled = true;
+					}
+				}
+			}
+			else
+			{
+				e.Handled = true;
+			}
+		}
+
+		private void txtzxxfmoney_Leave(object sender, EventArgs e)
+		{
+		}
+
+		private void txtzxdfmoney_Enter(object sender, EventArgs e)
+		{
+			if (txtzxdfmoney.Text == "0.00")
+			{
+				txtzxdfmoney.Clear();
+			}
+		}
+
+		private void txtzxdfmoney_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (char.IsNumber(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == '\b' || e.KeyChar == '.')
+			{
+				e.Handled = false;
+				int num = 0;
+				int num2 = 0;
+				bool flag = false;
+				for (int i = 0; i < txtzxdfmoney.Text.Length; i++)
+				{
+					if (txtzxdfmoney.Text[i] == '.')
+					{
+						num++;
+						flag = true;
+					}
+					if (flag && char.IsNumber(txtzxdfmoney.Text[i]) && e.KeyChar != '\b' && e.KeyChar != '.')
+					{
+						num2++;
+					}
+					if (num >= 1 && e.KeyChar == '.' && txtzxdfmoney.SelectedText.IndexOf('.') == -1)
+					{
+						e.Handled = true;
+					}
+					if (!flag && e.KeyChar == '.' && txtzxdfmoney.Text.Length - txtzxdfmoney.SelectionStart - txtzxdfmoney.SelectedText.Length > 2)
+					{
+						e.Handled = true;
+					}
+					if (num2 == 2 && txtzxdfmoney.SelectionStart > txtzxdfmoney.Text.IndexOf('.') && txtzxdfmoney.SelectedText.Length == 0 && e.KeyChar != '.' && e.KeyChar != '\b')
+					{
+						e.Handled = true;
+					}
+				}
+			}
+			else
+			{
+				e.Handled = true;
+			}
+		}
+
+		private void txtzxdfmoney_Leave(object sender, EventArgs e)
+		{
+		}
+
+		private void txtzxhfmoney_Enter(object sender, EventArgs e)
+		{
+			if (txtzxhfmoney.Text == "0.00")
+			{
+				txtzxhfmoney.Clear();
+			}
+		}
+
+		private void txtzxhfmoney_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (char.IsNumber(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == '\b' || e.KeyChar == '.')
+			{
+				e.Handled = false;
+				int num = 0;
+				int num2 = 0;
+				bool flag = false;
+				for (int i = 0; i < txtzxhfmoney.Text.Length; i++)
+				{
+					if (txtzxhfmoney.Text[i] == '.')
+					{
+						num++;
+						flag = true;
+					}
+					if (flag && char.IsNumber(txtzxhfmoney.Text[i]) && e.KeyChar != '\b' && e.KeyChar != '.')
+					{
+						num2++;
+					}
+					if (num >= 1 && e.KeyChar == '.' && txtzxhfmoney.SelectedText.IndexOf('.') == -1)
+					{
+						e.Handled = true;
+					}
+					if (!flag && e.KeyChar == '.' && txtzxhfmoney.Text.Length - txtzxhfmoney.SelectionStart - txtzxhfmoney.SelectedText.Length > 2)
+					{
+						e.Handled = true;
+					}
+					if (num2 == 2 && txtzxhfmoney.SelectionStart > txtzxhfmoney.Text.IndexOf('.') && txtzxhfmoney.SelectedText.Length == 0 && e.KeyChar != '.' && e.KeyChar != '\b')
+					{
+						e.Handled = true;
+					}
+				}
+			}
+			else
+			{
+				e.Handled = true;
+			}
+		}
+
+		private void txtzxhfmoney_Leave(object sender, EventArgs e)
+		{
+		}
+
+		private void txtzxmonthmoney_Enter(object sender, EventArgs e)
+		{
+			if (txtzxmonthmoney.Text == "0.00")
+			{
+				txtzxmonthmoney.Clear();
+			}
+		}
+
 		private void txtzxmonthmoney_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			if (char.IsNumber(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == '\b' || e.KeyChar == '.')

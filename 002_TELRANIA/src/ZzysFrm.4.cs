@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using CSharpControls.Pager;
-using TELRANIA.Entity;
 using System.Data.SqlClient;
 using ComponentFactory.Krypton.Toolkit;
 using System.Data.OleDb;
@@ -14,15 +12,6 @@ namespace TELRANIA
 {
     public partial class ZzysFrm : Form
     {
-        //SQL文本转义
-        private static string SqlText(string value)
-        {
-            // Doubles every single quote so the value can sit inside a quoted SQL literal, e.g.
-            // O'Neil becomes O''Neil. Null becomes an empty string, so callers can pass control
-            // text without a null check.
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
         //保存并打印
         private void saveprint()
         {

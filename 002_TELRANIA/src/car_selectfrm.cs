@@ -88,9 +88,10 @@ namespace TELRANIA
         //放回
         private void car_listFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Every close, including 退出 and the close box, reports OK, so callers must check carid
-            // rather than the result to tell whether a vehicle was picked.
-            DialogResult = System.Windows.Forms.DialogResult.OK;
+            // A close reports OK only once a vehicle has been picked (carid set), so callers can
+            // read the fields after OK.
+            if (carid != null)
+                DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
         private void txtkey_Enter(object sender, EventArgs e)

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using TELRANIA.Model;
 using TELRANIA.Reporting;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
@@ -162,19 +161,19 @@ namespace TELRANIA
                 }
                 try
                 {
-                    this.ddlarea.SelectedValue = dt.Rows[0]["chitty_area"].ToString();
-                }
-                catch
-                {
-                    this.ddlarea.SelectedIndex = -1;
-                }
-                try
-                {
                     this.ddlcity.SelectedValue = dt.Rows[0]["chitty_city"].ToString();
                 }
                 catch
                 {
                     this.ddlcity.SelectedIndex = -1;
+                }
+                try
+                {
+                    this.ddlarea.SelectedValue = dt.Rows[0]["chitty_area"].ToString();
+                }
+                catch
+                {
+                    this.ddlarea.SelectedIndex = -1;
                 }
                 try
                 {
@@ -186,19 +185,19 @@ namespace TELRANIA
                 }
                 try
                 {
-                    this.ddlarea2.SelectedValue = dt.Rows[0]["chitty_area2"].ToString();
-                }
-                catch
-                {
-                    this.ddlarea2.SelectedIndex = -1;
-                }
-                try
-                {
                     this.ddlcity2.SelectedValue = dt.Rows[0]["chitty_city2"].ToString();
                 }
                 catch
                 {
                     this.ddlcity2.SelectedIndex = -1;
+                }
+                try
+                {
+                    this.ddlarea2.SelectedValue = dt.Rows[0]["chitty_area2"].ToString();
+                }
+                catch
+                {
+                    this.ddlarea2.SelectedIndex = -1;
                 }
 
 
@@ -309,19 +308,19 @@ namespace TELRANIA
             }
             try
             {
-                this.ddlarea2.SelectedValue = Login.Mainarea;
-            }
-            catch
-            {
-                this.ddlarea2.SelectedIndex = -1;
-            }
-            try
-            {
                 this.ddlcity2.SelectedValue = Login.Maincity;
             }
             catch
             {
                 this.ddlcity2.SelectedIndex = -1;
+            }
+            try
+            {
+                this.ddlarea2.SelectedValue = Login.Mainarea;
+            }
+            catch
+            {
+                this.ddlarea2.SelectedIndex = -1;
             }
             // Both search lists start hidden and appear only when typed text finds matches.
             dv_corp.Visible = false;
@@ -442,19 +441,19 @@ namespace TELRANIA
             }
             try
             {
-                this.ddlarea2.SelectedValue = areaid;
-            }
-            catch
-            {
-                this.ddlarea2.SelectedIndex = -1;
-            }
-            try
-            {
                 this.ddlcity2.SelectedValue = cityid;
             }
             catch
             {
                 this.ddlcity2.SelectedIndex = -1;
+            }
+            try
+            {
+                this.ddlarea2.SelectedValue = areaid;
+            }
+            catch
+            {
+                this.ddlarea2.SelectedIndex = -1;
             }
             // Hide the list only after the text is set. Assigning txtcorpname.Text raises
             // TextChanged, which re-runs the search and can make the list visible again.
@@ -531,19 +530,19 @@ namespace TELRANIA
             }
             try
             {
-                this.ddlarea.SelectedValue = areaid;
-            }
-            catch
-            {
-                this.ddlarea.SelectedIndex = -1;
-            }
-            try
-            {
                 this.ddlcity.SelectedValue = cityid;
             }
             catch
             {
                 this.ddlcity.SelectedIndex = -1;
+            }
+            try
+            {
+                this.ddlarea.SelectedValue = areaid;
+            }
+            catch
+            {
+                this.ddlarea.SelectedIndex = -1;
             }
             // The list is hidden last for the same reason as with dv_corp: the text assignment
             // above re-runs the search.

@@ -151,6 +151,43 @@ namespace TELRANIA
             this.dv_grid.Rows.Add();
         }
 
+        private void sm_del_Click(object sender, EventArgs e)
+        {
+            if (dv_grid.CurrentCell == null)
+            {
+                return;
+            }
+            dv_grid.Rows.Remove(dv_grid.CurrentRow);
+        }
+
+        private void sm_alldel_Click(object sender, EventArgs e)
+        {
+            dv_grid.Rows.Clear();
+        }
+
+        private void dv_grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+                return;
+            getsum();
+        }
+
+        private void dv_grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            dgvTxt = (DataGridViewTextBoxEditingControl)e.Control;
+            dgvTxt.SelectAll();
+            dgvTxt.KeyPress += new KeyPressEventHandler(Cells_KeyPress);
+        }
+
+        private void Cells_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            //件数、重量、体积、运费、投保价值、保费只能输入数字
+            if (dv_grid.CurrentCellAddress.X >= 2 && dv_grid.CurrentCellAddress.X <= 7)
+            {
+                ZzysFrm.keyPressXS(e, dgvTxt);
+            }
+        }
+
         private void btnsave_Click(object sender, EventArgs e)
         {
             // IsBackground lets the process exit while a save is still running, so closing the app

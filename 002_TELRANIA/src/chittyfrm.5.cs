@@ -60,5 +60,47 @@ namespace TELRANIA
                 txtzxremark.Text = morefrm.remark;
             }
         }
+
+        private void btnzj_Click(object sender, EventArgs e)
+        {
+            zjfrm morefrm = new zjfrm(id, txtcode.Text, txtzjname.Text, txtzjmoney.Text, txtzjxfmoney.Text, txtzjqfmoney.Text, txtzjremark.Text);
+            DialogResult rr = morefrm.ShowDialog();
+            if (rr == DialogResult.OK)
+            {
+                txtzj.Text = "1";
+                zjname = morefrm.name;
+                txtzjname.Text = morefrm.name;
+                zjmoney = morefrm.money;
+                txtzjmoney.Text = morefrm.money;
+                zjxfmoney = morefrm.xfmoney;
+                txtzjxfmoney.Text = morefrm.xfmoney;
+                zjqfmoney = morefrm.qfmoney;
+                txtzjqfmoney.Text = morefrm.qfmoney;
+                zjtime = morefrm.time;
+                zjremark = morefrm.remark;
+                txtzjremark.Text = morefrm.remark;
+            }
+        }
+
+        private void btnzr_Click(object sender, EventArgs e)
+        {
+            zrfrm morefrm = new zrfrm(id, txtcode.Text, txtzrname.Text, txtzrmoney.Text, txtzrxfmoney.Text, txtzrqfmoney.Text, txtzrremark.Text);
+            DialogResult rr = morefrm.ShowDialog();
+            if (rr == DialogResult.OK)
+            {
+                txtzr.Text = "1";
+                zrname = morefrm.name;
+                txtzrname.Text = morefrm.name;
+                zrmoney = morefrm.money;
+                txtzrmoney.Text = morefrm.money;
+                zrxfmoney = morefrm.xfmoney;
+                txtzrxfmoney.Text = morefrm.xfmoney;
+                zrqfmoney = morefrm.qfmoney;
+                txtzrqfmoney.Text = morefrm.qfmoney;
+                zrtime = morefrm.time;
+                zrremark = morefrm.remark;
+                txtzrremark.Text = morefrm.remark;
+            }
+        }
     }
 }

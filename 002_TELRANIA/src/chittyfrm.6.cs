@@ -12,7 +12,6 @@ using System.Threading;
 using TELRANIA.API;
 using System.Data.OleDb;
 using System.Web;
-using mshtml;
 using myhtmlControl;
 using Microsoft.SqlServer.Management.Smo;
 using System.Security.Cryptography;
@@ -92,6 +91,193 @@ namespace TELRANIA
             {
                 getsum();
             }
+        }
+
+        private void txtothermoney_Enter(object sender, EventArgs e)
+        {
+            if (txtothermoney.Text == "0.00")
+            {
+                txtothermoney.Clear();
+            }
+        }
+
+        /// <summary>
+        /// Same one-dot, two-decimal filter as txtothermoney_KeyPress, for the given box.
+        /// </summary>
+        private void keyPressMoney(KeyPressEventArgs e, KryptonTextBox txt)
+        {
+            if (Char.IsNumber(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == (char)8)
+            {
+                e.Handled = false;
+                int dotcount = 0;
+                int valicount = 0;
+                bool isdot = false;
+
+                for (int i = 0; i < txt.Text.Length; i++)
+                {
+                    if (txt.Text[i] == '.')
+                    {
+                        dotcount++;
+                        isdot = true;
+                    }
+                    if (isdot && Char.IsNumber(txt.Text[i]) && e.KeyChar != (char)8 && e.KeyChar != '.')
+                    {
+                        valicount++;
+                    }
+
+                    if (dotcount >= 1 && e.KeyChar == '.' && txt.SelectedText.IndexOf('.') == -1)
+                    {
+                        e.Handled = true;
+                    }
+                    if (!isdot && e.KeyChar == '.' && (txt.Text.Length - txt.SelectionStart - txt.SelectedText.Length) > 2)
+                    {
+                        e.Handled = true;
+                    }
+                    //判断是否有两位数字，如果有两位数字，就不能输入，除非你选中一定的数字
+                    if ((valicount == 2 && txt.SelectionStart > txt.Text.IndexOf('.') && txt.SelectedText.Length == 0 && e.KeyChar != '.' && e.KeyChar != (char)8))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+            else
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void txtdelivermoney_Enter(object sender, EventArgs e)
+        {
+            if (txtdelivermoney.Text == "0.00")
+            {
+                txtdelivermoney.Clear();
+            }
+        }
+
+        private void txtdelivermoney_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            keyPressMoney(e, txtdelivermoney);
+        }
+
+        private void txtdelivermoney_Leave(object sender, EventArgs e)
+        {
+            if (txtdelivermoney.Text == "")
+            {
+                txtdelivermoney.Text = "0.00";
+            }
+            else
+            {
+                getsum();
+            }
+        }
+
+        private void txtqhmoney_Enter(object sender, EventArgs e)
+        {
+            if (txtqhmoney.Text == "0.00")
+            {
+                txtqhmoney.Clear();
+            }
+        }
+
+        private void txtqhmoney_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            keyPressMoney(e, txtqhmoney);
+        }
+
+        private void txtqhmoney_Leave(object sender, EventArgs e)
+        {
+            if (txtqhmoney.Text == "")
+            {
+                txtqhmoney.Text = "0.00";
+            }
+            else
+            {
+                getsum();
+            }
+        }
+
+        private void txtbzmoney_Enter(object sender, EventArgs e)
+        {
+            if (txtbzmoney.Text == "0.00")
+            {
+                txtbzmoney.Clear();
+            }
+        }
+
+        private void txtbzmoney_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            keyPressMoney(e, txtbzmoney);
+        }
+
+        private void txtbzmoney_Leave(object sender, EventArgs e)
+        {
+            if (txtbzmoney.Text == "")
+            {
+                txtbzmoney.Text = "0.00";
+            }
+            else
+            {
+                getsum();
+            }
+        }
+
+        private void txtzxmoney_Enter(object sender, EventArgs e)
+        {
+            if (txtzxmoney.Text == "0.00")
+            {
+                txtzxmoney.Clear();
+            }
+        }
+
+        private void txtzxmoney_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            keyPressMoney(e, txtzxmoney);
+        }
+
+        private void txtzxmoney_Leave(object sender, EventArgs e)
+        {
+            if (txtzxmoney.Text == "")
+            {
+                txtzxmoney.Text = "0.00";
+            }
+            else
+            {
+                getsum();
+            }
+        }
+
+        private void txtdsmoney_Enter(object sender, EventArgs e)
+        {
+            if (txtdsmoney.Text == "0.00")
+            {
+                txtdsmoney.Clear();
+            }
+        }
+
+        private void txtdsmoney_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            keyPressMoney(e, txtdsmoney);
+        }
+
+        private void txtdsmoney_Leave(object sender, EventArgs e)
+        {
+            if (txtdsmoney.Text == "")
+            {
+                txtdsmoney.Text = "0.00";
+            }
+        }
+
+        private void txtdssxfmoney_Enter(object sender, EventArgs e)
+        {
+            if (txtdssxfmoney.Text == "0.00")
+            {
+                txtdssxfmoney.Clear();
+            }
+        }
+
+        private void txtdssxfmoney_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            keyPressMoney(e, txtdssxfmoney);
         }
 
 
@@ -694,6 +880,12 @@ namespace TELRANIA
             txtmoney.Text = (totaltranmoney + decimal.Parse(qhmoney) + decimal.Parse(brquickpay) + decimal.Parse(insurecharge) + decimal.Parse(charge2) + decimal.Parse(charge3) + decimal.Parse(charge4) + decimal.Parse(insurecharge1)).ToString("N2");
         }
 
+        //合计运费
+        private void getsum()
+        {
+            button1_Click(null, null);
+        }
+
         /// <summary>
         /// Opens the picker in mode 1 and copies the chosen party into the first party's fields and
         /// the province2, area2 and city2 lists.
@@ -722,20 +914,20 @@ namespace TELRANIA
                 }
                 try
                 {
-                    ddlarea2.SelectedValue = recfrm.area;
-                }
-                catch
-                {
-                    ddlarea2.SelectedIndex = -1;
-                }
-                try
-                {
                     ddlcity2.SelectedValue = recfrm.city;
-
                 }
                 catch
                 {
                     ddlcity2.SelectedIndex = -1;
+                }
+                try
+                {
+                    ddlarea2.SelectedValue = recfrm.area;
+
+                }
+                catch
+                {
+                    ddlarea2.SelectedIndex = -1;
                 }
             }
             // dv_corp is hidden whether or not a party was picked.
@@ -767,20 +959,20 @@ namespace TELRANIA
                 }
                 try
                 {
-                    ddlarea.SelectedValue = recfrm.area;
-                }
-                catch
-                {
-                    ddlarea.SelectedIndex = -1;
-                }
-                try
-                {
                     ddlcity.SelectedValue = recfrm.city;
-
                 }
                 catch
                 {
                     ddlcity.SelectedIndex = -1;
+                }
+                try
+                {
+                    ddlarea.SelectedValue = recfrm.area;
+
+                }
+                catch
+                {
+                    ddlarea.SelectedIndex = -1;
                 }
             }
             dv_corp2.Visible = false;
@@ -875,7 +1067,7 @@ namespace TELRANIA
         /// </summary>
         private void tm_view_Click(object sender, EventArgs e)
         {
-
+            if (this.Parent == null) { this.Close(); return; } //以对话框打开时直接关闭
             if (Login.s_chittyview != "1")
             {
                 MessageBox.Show("您无相关权限！");

@@ -170,7 +170,8 @@ namespace TELRANIA
 
         private void driver_selectFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.DialogResult = DialogResult.OK;
+            if (id != null)
+                this.DialogResult = DialogResult.OK;
         }
 
         private void dv_grid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

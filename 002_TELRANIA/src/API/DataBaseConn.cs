@@ -469,8 +469,9 @@ namespace TELRANIA.API
         }
 
         //Getexec
-        public void getExec(string Query)
+        public int getExec(string Query)
         {
+            int n = 0;
             try
             {
                 if (this.objConn.State != ConnectionState.Open)
@@ -488,7 +489,7 @@ namespace TELRANIA.API
                     // tell failure from success.
                     cmd.Transaction = objConn.BeginTransaction();
                     cmd.CommandText = Query;
-                    cmd.ExecuteNonQuery();
+                    n = cmd.ExecuteNonQuery();
                     cmd.Transaction.Commit();
                 }
                 catch (Exception err)
@@ -503,6 +504,24 @@ namespace TELRANIA.API
             catch (Exception err)
             {
                 throw new Exception("Error In Error in ExecuteQuery!!! Source:" + err.Source.ToString() + " Message:" + err.Message.ToString());
+            }
+            return n;
+        }
+
+        public int ExecProc(string proc, SqlParameter[] ps)
+        {
+            SqlConnection conn = new SqlConnection(GetConnectionString());
+            SqlCommand cmd = new SqlCommand(proc, conn);
+            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.Parameters.AddRange(ps);
+            try
+            {
+                conn.Open();
+                return cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
             }
         }
 

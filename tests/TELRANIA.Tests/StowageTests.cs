@@ -1,0 +1,352 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TELRANIA.API;
+using Xunit;
+
+namespace TELRANIA.Tests
+{
+    /// <summary>
+    /// Issue #7: dispatch manifests (StowageFrm), arrival (DStowage_listFrm, chittydrfrm), customer
+    /// self-pickup (Pickup_listFrm), branch stock (netstockfrm) and the pickers, driven through the
+    /// program's own forms on a fresh catalog. Waybills are put in by the same insert chittyfrm runs.
+    /// </summary>
+    public class StowageTests : IClassFixture<TestDb>
+    {
+        readonly DataBaseConn con = new DataBaseConn();
+        readonly List<string> messages = new List<string>();
+        readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
+        static int serial;
+
+        public StowageTests(TestDb db)
+        {
+            Login.MainUname = "admin";
+            Login.Mainallnetwork = "2";
+            Login.Mainnetwork = Convert.ToString(con.getDT("select min(network_id) from p_network").Rows[0][0]);
+            Login.s_stowageview = Login.s_stowageadd = Login.s_stowageupdate = Login.s_stowagedel = Login.s_stowageexportprint = "1";
+            Login.s_ar = Login.s_sign = Login.s_zdset = "1";
+            Login.s_sms = "0";   // no SMS from the tests: the gateway is not reached here
+            Answer();
+        }
+
+        [Fact]
+        public void ManifestWithTwoWaybillsIsSaved()
+        {
+            string to = Network("到站A");
+            string c1 = Waybill(Login.Mainnetwork, to, 1), c2 = Waybill(Login.Mainnetwork, to, 2);
+            string code = SaveManifest(to, c1, c2);
+
+            Assert.Contains("操作成功!", messages);
+            DataRow s = Row("select * from p_stowage where s_code='" + code + "'");
+            Assert.Equal(to, Convert.ToString(s["s_tonetwork"]));
+            Assert.Equal(100m, Convert.ToDecimal(s["s_money"]));
+            Assert.Equal("2", Value("select count(*) from p_stowageitem where item_code='" + code + "' and item_arstate=1"));
+            foreach (string c in new[] { c1, c2 })
+            {
+                DataRow w = Row("select * from p_chitty where chitty_code='" + c + "'");
+                Assert.Equal("1", Convert.ToString(w["chitty_currentstate"]));
+                Assert.Equal(to, Convert.ToString(w["chitty_currentnetwork"]));
+                Assert.Equal(Login.Mainnetwork, Convert.ToString(w["chitty_beginnetwork"]));
+                Assert.Equal("已发车", Value("select ot_content from p_ordertrance where ot_sort='stowage' and ot_chitty='" + c + "'"));
+            }
+            Assert.Equal("3", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='stowagexf'"));
+            DataRow df = Row("select * from p_finance where finance_code='" + code + "' and finance_sort='stowagedf'");
+            Assert.Equal("1", Convert.ToString(df["finance_state"]));
+            Assert.Equal(to, Convert.ToString(df["finance_network"]));
+            Assert.Equal(40m, Convert.ToDecimal(df["finance_money"]));
+        }
+
+        [Fact]
+        public void ManifestWithoutDestinationIsRefused()
+        {
+            string c1 = Waybill(Login.Mainnetwork, Network("到站B"), 1);
+            var f = new StowageFrm("");
+            using (Host(f))
+            {
+                Scan(f, c1);
+                Call(f, "save");
+            }
+            Assert.Contains("请选择到站网点!", messages);
+            Assert.Equal("0", Value("select count(*) from p_stowageitem where item_chitty='" + c1 + "'"));
+        }
+
+        [Fact]
+        public void ArrivalByScanAndByTheWaybillDialogMovesThemToTheDestination()
+        {
+            string to = Network("到站C");
+            string c1 = Waybill(Login.Mainnetwork, to, 1), c2 = Waybill(Login.Mainnetwork, to, 1);
+            string code = SaveManifest(to, c1, c2);
+            messages.Clear();
+
+            var f = new DStowage_listFrm();
+            using (Host(f))
+            {
+                Get<ComboBox>(f, "ddlnetwork").SelectedValue = int.Parse(to);
+                // scan the first waybill
+                Get<CheckBox>(f, "cbsm").Checked = true;
+                Get<TextBox>(f, "txtsm").Text = c1;
+                Call(f, "txtsm_KeyPress", null, new KeyPressEventArgs('\r'));
+                // tick the other one (still in transit) and confirm it through the right-click dialog
+                var grid = Get<DataGridView>(f, "dv_grid");
+                Assert.Equal(1, grid.RowCount);
+                Assert.Equal(c2, Convert.ToString(grid.Rows[0].Cells["chitty_code"].Value));
+                Call(f, "dv_grid_CellClick", grid, new DataGridViewCellEventArgs(0, 0));
+                dialogs["chittydrfrm"] = d =>
+                {
+                    Get<TextBox>(d, "txtremark").Text = "完好";
+                    Get<Button>(d, "btn_save").PerformClick();
+                };
+                Get<ContextMenuStrip>(f, "contextMenuStrip2").Items["sm_ar2"].PerformClick();
+            }
+
+            foreach (string c in new[] { c1, c2 })
+            {
+                DataRow w = Row("select * from p_chitty where chitty_code='" + c + "'");
+                Assert.Equal("2", Convert.ToString(w["chitty_currentstate"]));
+                Assert.Equal(to, Convert.ToString(w["chitty_currentnetwork"]));
+            }
+            Assert.Equal("2", Value("select count(*) from p_stowageitem where item_code='" + code + "' and item_arstate=2"));
+            Assert.Equal("完好", Value("select item_arremark from p_stowageitem where item_chitty='" + c2 + "'"));
+            Assert.Equal("2", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='stowagedf'"));
+            Assert.Equal("2", Value("select count(*) from p_ordertrance where ot_sort='dsstowage' and (ot_chitty='" + c1 + "' or ot_chitty='" + c2 + "')"));
+        }
+
+        [Fact]
+        public void SelfPickupIsSignedAndTheSignCancelled()
+        {
+            string to = Network("到站D");
+            string c = Waybill(Login.Mainnetwork, to, 1);
+            con.getExec("update p_chitty set chitty_currentnetwork=chitty_tonetwork,chitty_currentstate=2 where chitty_code='" + c + "'");
+
+            var f = new Pickup_listFrm();
+            using (Host(f))
+            {
+                Get<ComboBox>(f, "ddlnetwork").SelectedValue = int.Parse(to);
+                Get<CheckBox>(f, "rbsm").Checked = true;   // 快速签收
+                var grid = Get<DataGridView>(f, "dv_grid");
+                Assert.Equal(1, grid.RowCount);
+                grid.CurrentCell = FirstCell(grid);
+                Call(f, "ok");
+                Assert.Equal("2", Value("select chitty_signstate from p_chitty where chitty_code='" + c + "'"));
+                Assert.Equal("已签收", Value("select ot_content from p_ordertrance where ot_sort='sign' and ot_chitty='" + c + "'"));
+
+                Assert.Equal(1, grid.RowCount);   // now listed under 已签收
+                grid.CurrentCell = FirstCell(grid);
+                Call(f, "ok");
+            }
+            Assert.Equal("1", Value("select chitty_signstate from p_chitty where chitty_code='" + c + "'"));
+            Assert.Equal("1", Value("select count(*) from p_ordertrance where ot_content='签收取消' and ot_chitty='" + c + "'"));
+        }
+
+        [Fact]
+        public void StockListCountsTheWaybillsWaitingAtANetwork()
+        {
+            string from = Network("始发E"), to = Network("到站E");
+            Waybill(from, to, 1);
+            Waybill(from, to, 2);
+            string c3 = Waybill(from, to, 1);
+            con.getExec("update p_chitty set chitty_currentnetwork=chitty_tonetwork where chitty_code='" + c3 + "'");
+
+            var f = new netstockfrm();
+            using (Host(f))
+            {
+                var grid = Get<DataGridView>(f, "dv_grid");
+                Get<ComboBox>(f, "ddlnetwork").SelectedValue = int.Parse(from);
+                Get<ComboBox>(f, "ddlstate").SelectedValue = "1";   // 待发车
+                Assert.Equal(2, grid.RowCount);
+                Get<ComboBox>(f, "ddlnetwork").SelectedValue = int.Parse(to);
+                Get<ComboBox>(f, "ddlstate").SelectedValue = "3";   // 待客户自提
+                Assert.Equal(1, grid.RowCount);
+                Assert.Equal(c3, Convert.ToString(grid.Rows[0].Cells["chitty_code"].Value));
+            }
+        }
+
+        [Fact]
+        public void PickersReturnOkOnlyWhenSomethingIsPicked()
+        {
+            Car("测A" + (++serial));
+            dialogs["car_selectfrm"] = d => Get<Button>(d, "btn_exit").PerformClick();
+            Assert.Equal(DialogResult.Cancel, new car_selectfrm().ShowDialog());
+            var car = new car_selectfrm();
+            dialogs["car_selectfrm"] = d =>
+            {
+                var g = Get<DataGridView>(d, "dv_grid");
+                g.CurrentCell = FirstCell(g);
+                Get<Button>(d, "btn_ok").PerformClick();
+            };
+            Assert.Equal(DialogResult.OK, car.ShowDialog());
+            Assert.NotNull(car.carcode);
+
+            dialogs["driver_selectFrm"] = d => Get<Button>(d, "btn_exit").PerformClick();
+            Assert.Equal(DialogResult.Cancel, new driver_selectFrm().ShowDialog());
+
+            var net = new Select_networkFrm(2, Login.Mainnetwork + ",0");
+            dialogs["Select_networkFrm"] = d =>
+            {
+                Get<Button>(d, "btn_ok").PerformClick();   // nothing ticked: stays open
+                Get<Button>(d, "btn_exit").PerformClick();
+            };
+            Assert.Equal(DialogResult.Cancel, net.ShowDialog());
+            Assert.Null(net.id);
+        }
+
+        [Fact]
+        public void ArrivalTemplateTakesTheDepartureNetworkPlaceholder()
+        {
+            var f = new ArawokesetFrm();
+            using (Host(f))
+            {
+                Get<TextBox>(f, "txtcontent").Text = "";
+                Get<Button>(f, "btn_beginarea").PerformClick();
+                Get<Button>(f, "btn_save").PerformClick();
+            }
+            Assert.Equal("$发车网点$", Value("select smsmb_content from p_smsmb where smsmb_id=2"));
+        }
+
+        // ---- helpers -----------------------------------------------------------------------
+
+        string SaveManifest(string to, params string[] codes)
+        {
+            Driver("司机" + (++serial));
+            Car("测B" + serial);
+            var f = new StowageFrm("");
+            using (Host(f))
+            {
+                Get<ComboBox>(f, "ddltonetwork").SelectedValue = int.Parse(to);
+                foreach (string c in codes) Scan(f, c);
+                Assert.Equal(codes.Length, Get<DataGridView>(f, "dv_grid").Rows.Count);
+                // car from the type-ahead list (fills its driver), then the driver list
+                Call(f, "txtcarcode_Enter", null, EventArgs.Empty);
+                var cars = Get<DataGridView>(f, "dv_car");
+                cars.CurrentCell = FirstCell(cars);
+                Call(f, "dv_car_CellClick", cars, new DataGridViewCellEventArgs(1, 0));
+                Call(f, "txtdriver_Enter", null, EventArgs.Empty);
+                var drivers = Get<DataGridView>(f, "dv_driver");
+                drivers.CurrentCell = FirstCell(drivers);
+                Call(f, "dv_driver_CellClick", drivers, new DataGridViewCellEventArgs(1, 0));
+                Get<TextBox>(f, "txtmoney").Text = "100.00";
+                Get<TextBox>(f, "txtxfmoney").Text = "60.00";
+                Get<TextBox>(f, "txtdfmoney").Text = "40.00";
+                string code = Get<TextBox>(f, "txtcode").Text;
+                Call(f, "save");
+                return code;
+            }
+        }
+
+        static void Scan(StowageFrm f, string code)
+        {
+            Get<TextBox>(f, "txtitemcode").Text = code;
+            Call(f, "txtitemcode_KeyPress", null, new KeyPressEventArgs('\r'));
+        }
+
+        string Network(string name)
+        {
+            name += ++serial;
+            con.getExec("insert into p_network(network_name,network_fb,network_wx) values('" + name + "','1','1')");
+            return Value("select network_id from p_network where network_name='" + name + "'");
+        }
+
+        void Driver(string name)
+        {
+            con.getExec("insert into p_driver(driver_name,driver_mobile,driver_state) values('" + name + "','13900000000','2')");
+        }
+
+        void Car(string carcode)
+        {
+            con.getExec("insert into p_car(car_code,car_mobile,car_driver,car_state) values('" + carcode + "','13800000000',(select max(driver_id) from p_driver),'2')");
+        }
+
+        // A waybill as chittyfrm inserts it: taken in at `from` (current network, state 2), bound for `to`.
+        string Waybill(string from, string to, int jj)
+        {
+            string code = "YD" + DateTime.Now.ToString("HHmmssfff") + (++serial);
+            con.getExec("insert into p_chitty(chitty_code,chitty_time,chitty_fromnetwork,chitty_currentnetwork,chitty_currentstate,chitty_tonetwork,chitty_dhzz,chitty_zzps,chitty_zzwb,chitty_mobile,chitty_mobile2,chitty_add2,chitty_tranmoney,chitty_money,chitty_jj,chitty_billsort,chitty_repaymoney,chitty_pickmoney,chitty_receiptmoney,chitty_monthmoney,chitty_dsmoney,chitty_opername,chitty_qhd,chitty_kp) values('"
+                + code + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','" + from + "','" + from + "','2','" + to + "','1','1','1','13700000000','13600000000','收货地址','50','50','" + jj + "','2','0','50','0','0','0','admin','1','1')");
+            con.getExec("insert into p_chittyitem(item_chitty,item_name,item_pack,item_amount,item_weight,item_buck,item_money) values('" + code + "','配件','纸箱','2','10','1','50')");
+            return code;
+        }
+
+        static DataGridViewCell FirstCell(DataGridView g)
+        {
+            return g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        DataRow Row(string sql)
+        {
+            return con.getDT(sql).Rows[0];
+        }
+
+        string Value(string sql)
+        {
+            DataTable dt = con.getDT(sql);
+            return dt.Rows.Count == 0 ? null : Convert.ToString(dt.Rows[0][0]);
+        }
+
+        // Hosts a screen the way MainFrm does (Panelm inside a window with txtformname/button1), and
+        // answers message boxes and the dialogs named in `dialogs` while it is open.
+        IDisposable Host(Form f)
+        {
+            var main = new Form();
+            main.Controls.Add(new TextBox { Name = "txtformname" });
+            main.Controls.Add(new TextBox { Name = "txtformid" });
+            main.Controls.Add(new Button { Name = "button1" });
+            var panelm = new Panel { Name = "Panelm", Dock = DockStyle.Fill };
+            main.Controls.Add(panelm);
+            f.TopLevel = false;
+            f.FormBorderStyle = FormBorderStyle.None;
+            f.Dock = DockStyle.Fill;
+            panelm.Controls.Add(f);
+            main.Show();
+            f.Show();
+            Application.DoEvents();
+            return new Closer(main);
+        }
+
+        sealed class Closer : IDisposable
+        {
+            readonly Form main;
+            public Closer(Form main) { this.main = main; }
+            public void Dispose() { main.Close(); main.Dispose(); }
+        }
+
+        Timer answering;
+        readonly HashSet<Form> answered = new HashSet<Form>();
+
+        void Answer()
+        {
+            if (answering != null) return;
+            answering = new Timer { Interval = 50 };
+            answering.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (d.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add(Convert.ToString(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)));
+                        d.DialogResult = DialogResult.OK;
+                    }
+                    else if (d.Modal && dialogs.ContainsKey(d.GetType().Name) && answered.Add(d))
+                    {
+                        dialogs[d.GetType().Name](d);
+                    }
+                }
+            };
+            answering.Start();
+        }
+
+        static T Get<T>(object form, string name) where T : class
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Call(object form, string method, params object[] args)
+        {
+            var m = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            try { m.Invoke(form, args.Length == 0 ? null : args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+    }
+}
