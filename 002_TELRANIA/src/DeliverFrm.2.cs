@@ -241,46 +241,46 @@ namespace TELRANIA
                     }
 
                     sql1 = "insert into p_deliver(d_code,d_time,d_carcode,d_driver,d_mobile,d_money,d_xfmoney,d_hfmoney,d_monthmoney,d_zxname,d_zxmoney,d_zxxfmoney,d_zxhfmoney,d_zxmonthmoney,d_othermoney,d_otherxfmoney,d_otherhfmoney,d_othermonthmoney,d_network,d_remark,d_oper)  values('" + QuoteSqlText(txtcode.Text.Trim()) + "','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + QuoteSqlText(txtcarcode.Text.Trim()) + "','" + QuoteSqlText(txtdriverid.Text.Trim()) + "','" + QuoteSqlText(txtmobile.Text.Trim()) + "','" + money + "','" + xfmoney + "','" + hfmoney + "','" + monthmoney + "','"+QuoteSqlText(txtzxname.Text)+"','" + zxmoney + "','" + zxxfmoney + "','" + zxhfmoney + "','" + zxmonthmoney + "','" + othermoney + "','" + otherxfmoney + "','" + otherhfmoney + "','" + othermonthmoney + "','" + network + "','" + QuoteSqlText(txtremark.Text.Trim()) + "','" + Login.MainUname + "')|";
-                    if (decimal.Parse(xfmoney) == 0)
+                    if (decimal.Parse(xfmoney) != 0)
                     {
                         sql4 = "insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network,finance_cashmoney,finance_billman,finance_billtime)  values('2','"
                         + QuoteSqlText(txtcarcode.Text.Trim()) + "','" + QuoteSqlText(txtdriverid.Text) + "','deliverxf','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + QuoteSqlText(txtcode.Text.Trim()) + "','" + xfmoney + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','3','" +network +"','"+xfmoney+"'"+",'"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')|";
                     }
-                    if (decimal.Parse(hfmoney) == 0)
+                    if (decimal.Parse(hfmoney) != 0)
                     {
                         sql5 = "insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  values('2','"
                         + QuoteSqlText(txtcarcode.Text.Trim()) + "','" + QuoteSqlText(txtdriverid.Text) + "','deliverhf','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + QuoteSqlText(txtcode.Text.Trim()) + "','" + hfmoney + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','1','" + network + "')|";
                     }
-                    if (decimal.Parse(monthmoney) == 0)
+                    if (decimal.Parse(monthmoney) != 0)
                     {
                         sql6 = "insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  values('2','"
                         + QuoteSqlText(txtcarcode.Text.Trim()) + "','" + QuoteSqlText(txtdriverid.Text) + "','delivermonth','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + QuoteSqlText(txtcode.Text.Trim()) + "','" + monthmoney + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','2','" + network + "')|";
                     }
 
-                    if (decimal.Parse(zxxfmoney) == 0)
+                    if (decimal.Parse(zxxfmoney) != 0)
                     {
                         sqlzx4 = "insert into p_finance(finance_anction,finance_name,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network,finance_cashmoney,finance_billman,finance_billtime)  values('2','"
                         + QuoteSqlText(txtzxname.Text) + "','deliverzxxf','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + QuoteSqlText(txtcode.Text.Trim()) + "','" + zxxfmoney + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','3','" + network + "','" + zxxfmoney + "'" + ",'" + Login.MainUname + "','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "')|";
                     }
-                    if (decimal.Parse(zxhfmoney) == 0)
+                    if (decimal.Parse(zxhfmoney) != 0)
                     {
                         sqlzx5 = "insert into p_finance(finance_anction,finance_name,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  values('2','"
                         + QuoteSqlText(txtzxname.Text) + "','deliverzxhf','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + QuoteSqlText(txtcode.Text.Trim()) + "','" + zxhfmoney + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','1','" + network + "')|";
                     }
-                    if (decimal.Parse(zxmonthmoney) == 0)
+                    if (decimal.Parse(zxmonthmoney) != 0)
                     {
                         sqlzx6 = "insert into p_finance(finance_anction,finance_name,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  values('2','"
                         + QuoteSqlText(txtzxname.Text) + "','deliverzxmonth','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + QuoteSqlText(txtcode.Text.Trim()) + "','" + zxmonthmoney + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','2','" + network + "')|";
                     }
-                    if (decimal.Parse(otherxfmoney) == 0)
+                    if (decimal.Parse(otherxfmoney) != 0)
                     {
                         sqlother4 = "insert into p_finance(finance_anction,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network,finance_cashmoney,finance_billman,finance_billtime)  values('2','deliverotherxf','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + QuoteSqlText(txtcode.Text.Trim()) + "','" + otherxfmoney + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','3','" + network + "','" + otherxfmoney + "'" + ",'" + Login.MainUname + "','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "')|";
                     }
-                    if (decimal.Parse(otherhfmoney) == 0)
+                    if (decimal.Parse(otherhfmoney) != 0)
                     {
                         sqlother5 = "insert into p_finance(finance_anction,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  values('2','deliverotherhf','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + QuoteSqlText(txtcode.Text.Trim()) + "','" + otherhfmoney + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','1','" + network + "')|";
                     }
-                    if (decimal.Parse(othermonthmoney) == 0)
+                    if (decimal.Parse(othermonthmoney) != 0)
                     {
                         sqlother6 = "insert into p_finance(finance_anction,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  values('2','deliverothermonth','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + QuoteSqlText(txtcode.Text.Trim()) + "','" + othermonthmoney + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','2','" + network + "')|";
                     }
@@ -463,7 +463,7 @@ namespace TELRANIA
                     }
                 }
                 //重新组织sql
-                sql = sql1 + sql2 + sql3 + sql4 + sql5 + sql6 + sql7 + sql8 + sqlzx4 + sqlzx5 + sqlzx6 + sqlother4 + sqlother5 + sqlother6 + sql7 + sql9;
+                sql = sql1 + sql2 + sql3 + sql4 + sql5 + sql6 + sql7 + sql8 + sqlzx4 + sqlzx5 + sqlzx6 + sqlother4 + sqlother5 + sqlother6 + sql9;
                 
                 String[] _sArray = sql.Split('|');
                 //执行这个查询 

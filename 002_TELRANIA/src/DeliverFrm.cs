@@ -309,14 +309,14 @@ namespace TELRANIA
                 this.txtzxname.Text = dt.Rows[0]["d_zxname"].ToString();
                 // The loading-fee and other-fee boxes are filled from the same d_money, d_xfmoney,
                 // d_hfmoney and d_monthmoney columns as the main fee boxes.
-                this.txtzxmoney.Text = dt.Rows[0]["d_money"].ToString();
-                this.txtzxxfmoney.Text = dt.Rows[0]["d_xfmoney"].ToString();
-                this.txtzxhfmoney.Text = dt.Rows[0]["d_hfmoney"].ToString();
-                this.txtzxmonthmoney.Text = dt.Rows[0]["d_monthmoney"].ToString();
-                this.txtothermoney.Text = dt.Rows[0]["d_money"].ToString();
-                this.txtotherxfmoney.Text = dt.Rows[0]["d_xfmoney"].ToString();
-                this.txtotherhfmoney.Text = dt.Rows[0]["d_hfmoney"].ToString();
-                this.txtothermonthmoney.Text = dt.Rows[0]["d_monthmoney"].ToString();
+                this.txtzxmoney.Text = dt.Rows[0]["d_zxmoney"].ToString();
+                this.txtzxxfmoney.Text = dt.Rows[0]["d_zxxfmoney"].ToString();
+                this.txtzxhfmoney.Text = dt.Rows[0]["d_zxhfmoney"].ToString();
+                this.txtzxmonthmoney.Text = dt.Rows[0]["d_zxmonthmoney"].ToString();
+                this.txtothermoney.Text = dt.Rows[0]["d_othermoney"].ToString();
+                this.txtotherxfmoney.Text = dt.Rows[0]["d_otherxfmoney"].ToString();
+                this.txtotherhfmoney.Text = dt.Rows[0]["d_otherhfmoney"].ToString();
+                this.txtothermonthmoney.Text = dt.Rows[0]["d_othermonthmoney"].ToString();
                 // Printing is enabled only when the loaded manifest has a number. This can
                 // re-enable print after checkrole disabled it, if checkrole ran first.
                 if (dt.Rows[0]["d_code"].ToString() == "") { tm_print.Enabled = false; } else { tm_print.Enabled = true; }

@@ -43,7 +43,7 @@ namespace TELRANIA
                 string strsql1 = "select a.*,b.network_name,b.network_mark from p_ordertrance a left join p_network b on a.ot_network=b.network_id where ot_id=" + id + " ";
                 dtable = con.getDT(strsql1);
 
-                txtcode.Text = dtable.Rows[0]["chitty_code"].ToString();
+                txtcode.Text = dtable.Rows[0]["ot_chitty"].ToString();
                 txtcorp.Text = dtable.Rows[0]["network_name"].ToString();
                 dpk_time.Value = Convert.ToDateTime(dtable.Rows[0]["ot_time"].ToString());
                 txtcontent.Text = dtable.Rows[0]["ot_content"].ToString();
@@ -86,7 +86,7 @@ namespace TELRANIA
             if (id == "0")
             {
                 string str1 = "";
-                str1 = "insert into p_ordertrance(chitty_id,chitty_code,ot_network,ot_time,ot_content,ot_oper,ot_date,ot_remark) values('"+schittyid.Replace("'", "''")+"','" + scode.Replace("'", "''") + "','" + network.Replace("'", "''") + "','" + sdate + "','" + scontent.Replace("'", "''") + "','" + susername.Replace("'", "''") + "','" + dt + "','" + sremark.Replace("'", "''") + "')";
+                str1 = "insert into p_ordertrance(chitty_id,ot_chitty,ot_network,ot_time,ot_content,ot_oper,ot_date,ot_remark) values('"+schittyid.Replace("'", "''")+"','" + scode.Replace("'", "''") + "','" + network.Replace("'", "''") + "','" + sdate + "','" + scontent.Replace("'", "''") + "','" + susername.Replace("'", "''") + "','" + dt + "','" + sremark.Replace("'", "''") + "')";
                 int i = 0;
                 i = con.getExec(str1);
                 if (i > 0)
@@ -120,7 +120,7 @@ namespace TELRANIA
             else { 
                 //编辑                
                 string str1 = "";
-                str1 = "update p_ordertrance set chitty_code='"+scode.Replace("'", "''")+"',ot_network='"+network.Replace("'", "''")+"',ot_time='" + sdate + "',ot_content='" + scontent.Replace("'", "''") + "',ot_oper='" + soper.Replace("'", "''") + "',ot_remark='" + sremark.Replace("'", "''") + "' where ot_id=" + id + " ";
+                str1 = "update p_ordertrance set ot_chitty='"+scode.Replace("'", "''")+"',ot_network='"+network.Replace("'", "''")+"',ot_time='" + sdate + "',ot_content='" + scontent.Replace("'", "''") + "',ot_oper='" + soper.Replace("'", "''") + "',ot_remark='" + sremark.Replace("'", "''") + "' where ot_id=" + id + " ";
 
                 int i = 0;
                 i = con.getExec(str1);

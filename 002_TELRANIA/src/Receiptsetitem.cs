@@ -300,13 +300,13 @@ namespace TELRANIA
             // The remote folder is built from the service user and login name, and the delete in
             // save uses the same folder. A size of zero or less means no file, so no download is
             // tried.
-            long size = upftp.GetFileSize(strFile, "telrania/" + Login.serviceuser + "/" + Login.MainLoginname + "/");
+            long size = upftp.GetFileSize(strFile, "v3s/" + Login.serviceuser + "/" + Login.MainLoginname + "/");
             if (size > 0)
             {
                 // The link stays disabled only while the download runs and is re-enabled whether
                 // it succeeds or not.
                 lbfile.Enabled = false; 
-                if (upftp.ftpDownload("telrania/" + Login.serviceuser + "/" + Login.MainLoginname + "/" + strFile, strFile, progressBar1))
+                if (upftp.ftpDownload("v3s/" + Login.serviceuser + "/" + Login.MainLoginname + "/" + strFile, strFile, progressBar1))
                 {
                     lbfile.Enabled = true ;
                     // The download lands in the startup folder under the same file name, so the
@@ -337,6 +337,7 @@ namespace TELRANIA
                     pic1.SizeMode = PictureBoxSizeMode.CenterImage;
                     pic1.SizeMode = PictureBoxSizeMode.Zoom;
                     txtpath.Text = openFileDialog1.FileName;
+                    txtpath.Visible = true;
                 }
             }
         }
@@ -373,7 +374,7 @@ namespace TELRANIA
                 // remote file is deleted before the upload.
                 if (this.lbfile.Text.Trim().Length > 1 && Path.GetFileName(this.txtpath.Text.Trim()) != this.lbfile.Text.Trim())
                 {
-                    upftp.ftpDelete("telrania/" + Login.serviceuser + "/" + Login.MainLoginname + "/" + this.lbfile.Text.Trim(), this.lbfile.Text.Trim());
+                    upftp.ftpDelete("v3s/" + Login.serviceuser + "/" + Login.MainLoginname + "/" + this.lbfile.Text.Trim(), this.lbfile.Text.Trim());
                 }
                 // A failed upload returns before any update, so no receipt is marked collected.
                 if (!upftp.UPloadFile(this.txtpath.Text, progressBar1))

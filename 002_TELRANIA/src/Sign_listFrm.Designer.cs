@@ -140,7 +140,7 @@ namespace TELRANIA
             this.btn_search.StateCommon.Border.DrawBorders = ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.All;
             this.btn_search.TabIndex = 589;
             this.btn_search.Values.Text = "搜 索";
-            this.btn_search.Enter += new System.EventHandler(this.btn_search_Click);
+            this.btn_search.Click += new System.EventHandler(this.btn_search_Click);
             // 
             // contextMenuStrip1
             // 

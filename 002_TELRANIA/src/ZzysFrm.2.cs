@@ -298,10 +298,10 @@ namespace TELRANIA
                 this.txtdriver.Text = table.Rows[0]["driver_name"].ToString();
                 this.txtdriverid.Text = table.Rows[0]["z_driver"].ToString();
                 this.txtmobile.Text = table.Rows[0]["z_mobile"].ToString();
-                this.txtjsymoney.Text = table.Rows[0]["z_money"].ToString();
-                this.txtjsyxfmoney.Text = table.Rows[0]["z_xfmoney"].ToString();
-                this.txtjsyhfmoney.Text = table.Rows[0]["z_hfmoney"].ToString();
-                this.txtjsymonthmoney.Text = table.Rows[0]["z_monthmoney"].ToString();
+                this.txtjsymoney.Text = table.Rows[0]["z_jsymoney"].ToString();
+                this.txtjsyxfmoney.Text = table.Rows[0]["z_jsyxfmoney"].ToString();
+                this.txtjsyhfmoney.Text = table.Rows[0]["z_jsyhfmoney"].ToString();
+                this.txtjsymonthmoney.Text = table.Rows[0]["z_jsymonthmoney"].ToString();
                 this.txtmoney.Text = table.Rows[0]["z_money"].ToString();
                 this.txtxfmoney.Text = table.Rows[0]["z_xfmoney"].ToString();
                 this.txthfmoney.Text = table.Rows[0]["z_hfmoney"].ToString();
@@ -313,14 +313,14 @@ namespace TELRANIA
                 this.txtoper.Text = table.Rows[0]["z_oper"].ToString();
                 this.txtremark.Text = table.Rows[0]["z_remark"].ToString();
                 this.txtzxname.Text = table.Rows[0]["z_zxname"].ToString();
-                this.txtzxmoney.Text = table.Rows[0]["z_money"].ToString();
-                this.txtzxxfmoney.Text = table.Rows[0]["z_xfmoney"].ToString();
-                this.txtzxhfmoney.Text = table.Rows[0]["z_hfmoney"].ToString();
-                this.txtzxmonthmoney.Text = table.Rows[0]["z_monthmoney"].ToString();
-                this.txtothermoney.Text = table.Rows[0]["z_money"].ToString();
-                this.txtotherxfmoney.Text = table.Rows[0]["z_xfmoney"].ToString();
-                this.txtotherhfmoney.Text = table.Rows[0]["z_hfmoney"].ToString();
-                this.txtothermonthmoney.Text = table.Rows[0]["z_monthmoney"].ToString();
+                this.txtzxmoney.Text = table.Rows[0]["z_zxmoney"].ToString();
+                this.txtzxxfmoney.Text = table.Rows[0]["z_zxxfmoney"].ToString();
+                this.txtzxhfmoney.Text = table.Rows[0]["z_zxhfmoney"].ToString();
+                this.txtzxmonthmoney.Text = table.Rows[0]["z_zxmonthmoney"].ToString();
+                this.txtothermoney.Text = table.Rows[0]["z_othermoney"].ToString();
+                this.txtotherxfmoney.Text = table.Rows[0]["z_otherxfmoney"].ToString();
+                this.txtotherhfmoney.Text = table.Rows[0]["z_otherhfmoney"].ToString();
+                this.txtothermonthmoney.Text = table.Rows[0]["z_othermonthmoney"].ToString();
                 // If selecting the stored network fails, the combo is left with no selection.
                 try
                 {

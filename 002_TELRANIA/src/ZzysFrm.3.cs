@@ -1113,7 +1113,7 @@ namespace TELRANIA
 									// when zero, as for the carrier rows above.
 									if (decimal.Parse(text6) != 0m)
 									{
-										str = "select finance_id from p_finance where finance_code='" + SqlText(this.txtcode.Text) + "' and finance_sort='zzysjsyxf'";
+										str = "select finance_id from p_finance where finance_code='" + SqlText(this.txtcode.Text) + "' and finance_sort='zzyjsyxf'";
 										if (this.con.getDT(str).Rows.Count > 0)
 										{
 											this.sql4jsy = string.Concat(new string[]
@@ -1138,7 +1138,7 @@ namespace TELRANIA
 												Login.MainUname,
 												"' where finance_code='",
 												SqlText(this.txtcode.Text),
-												"' and finance_sort='zzysjsyxf'"
+												"' and finance_sort='zzyjsyxf'"
 											});
 										}
 										else
@@ -1149,7 +1149,7 @@ namespace TELRANIA
 												SqlText(this.txtcarcode.Text.Trim()),
 												"','",
 												SqlText(this.txtdriverid.Text.Trim()),
-												"','zzysxf','",
+												"','zzyjsyxf','",
 												this.txttime.Value.ToString("yyyy-MM-dd HH:mm"),
 												"','",
 												SqlText(this.txtcode.Text.Trim()),
@@ -1173,11 +1173,11 @@ namespace TELRANIA
 									}
 									else
 									{
-										this.sql4jsy = "delete from p_finance where finance_code='" + SqlText(this.txtcode.Text) + "' and finance_sort='zzysjsyxf'";
+										this.sql4jsy = "delete from p_finance where finance_code='" + SqlText(this.txtcode.Text) + "' and finance_sort='zzyjsyxf'";
 									}
 									if (decimal.Parse(text7) != 0m)
 									{
-										str = "select finance_id from p_finance where finance_code='" + SqlText(this.txtcode.Text) + "' and finance_sort='zzysjsyhf'";
+										str = "select finance_id from p_finance where finance_code='" + SqlText(this.txtcode.Text) + "' and finance_sort='zzyjsyhf'";
 										if (this.con.getDT(str).Rows.Count > 0)
 										{
 											this.sql5jsy = string.Concat(new string[]
@@ -1196,7 +1196,7 @@ namespace TELRANIA
 												Login.MainUname,
 												"' where finance_code='",
 												SqlText(this.txtcode.Text),
-												"' and finance_sort='zzysjsyhf'"
+												"' and finance_sort='zzyjsyhf'"
 											});
 										}
 										else
@@ -1207,7 +1207,7 @@ namespace TELRANIA
 												SqlText(this.txtcarcode.Text.Trim()),
 												"','",
 												SqlText(this.txtdriverid.Text.Trim()),
-												"','zzyjsyshf','",
+												"','zzyjsyhf','",
 												this.txttime.Value.ToString("yyyy-MM-dd HH:mm"),
 												"','",
 												SqlText(this.txtcode.Text.Trim()),
@@ -1225,11 +1225,11 @@ namespace TELRANIA
 									}
 									else
 									{
-										this.sql5jsy = "delete from p_finance where finance_code='" + SqlText(this.txtcode.Text) + "' and finance_sort='zzysjsyhf'";
+										this.sql5jsy = "delete from p_finance where finance_code='" + SqlText(this.txtcode.Text) + "' and finance_sort='zzyjsyhf'";
 									}
 									if (decimal.Parse(text8) != 0m)
 									{
-										str = "select finance_id from p_finance where finance_code='" + SqlText(this.txtcode.Text) + "' and finance_sort='zzysjsymonth'";
+										str = "select finance_id from p_finance where finance_code='" + SqlText(this.txtcode.Text) + "' and finance_sort='zzyjsymonth'";
 										if (this.con.getDT(str).Rows.Count > 0)
 										{
 											this.sql6jsy = string.Concat(new string[]
@@ -1248,7 +1248,7 @@ namespace TELRANIA
 												Login.MainUname,
 												"' where finance_code='",
 												SqlText(this.txtcode.Text),
-												"' and finance_sort='zzysjsymonth'"
+												"' and finance_sort='zzyjsymonth'"
 											});
 										}
 										else
@@ -1259,7 +1259,7 @@ namespace TELRANIA
 												SqlText(this.txtcarcode.Text.Trim()),
 												"','",
 												SqlText(this.txtdriverid.Text.Trim()),
-												"','zzysmonth','",
+												"','zzyjsymonth','",
 												this.txttime.Value.ToString("yyyy-MM-dd HH:mm"),
 												"','",
 												SqlText(this.txtcode.Text.Trim()),
@@ -1277,7 +1277,7 @@ namespace TELRANIA
 									}
 									else
 									{
-										this.sql6jsy = "delete from p_finance where finance_code='" + SqlText(this.txtcode.Text) + "' and finance_sort='zzysjsymonth'";
+										this.sql6jsy = "delete from p_finance where finance_code='" + SqlText(this.txtcode.Text) + "' and finance_sort='zzyjsymonth'";
 									}
 									// Other-fee rows carry no party column, only code, sort and
 									// amounts.

@@ -567,54 +567,54 @@ values('2','" + SqlText(txtzxname.Text) + "','zzyszxmonth','" + txttime.Value.To
                         if (decimal.Parse(jsys) != 0)
                         {
 
-                            sqlcheck = "select finance_id from p_finance where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzysjsyxf'";
+                            sqlcheck = "select finance_id from p_finance where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzyjsyxf'";
                             if (con.getDT(sqlcheck).Rows.Count > 0)
                             {
-                                sql4jsy = @"update p_finance set finance_network='" + network + "',finance_carcode='" + SqlText(txtcarcode.Text) + "',finance_driver='" + SqlText(txtdriverid.Text) + "',finance_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "' ,finance_money='" + jsys + "',finance_oper='" + Login.MainUname + "',finance_cashmoney='" + jsys + "',finance_billtime='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',finance_billman='" + Login.MainUname + "' where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzysjsyxf'";
+                                sql4jsy = @"update p_finance set finance_network='" + network + "',finance_carcode='" + SqlText(txtcarcode.Text) + "',finance_driver='" + SqlText(txtdriverid.Text) + "',finance_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "' ,finance_money='" + jsys + "',finance_oper='" + Login.MainUname + "',finance_cashmoney='" + jsys + "',finance_billtime='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',finance_billman='" + Login.MainUname + "' where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzyjsyxf'";
                             }
                             else
                             {
                                 sql4jsy = @"insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network,finance_cashmoney,finance_billman,finance_billtime) 
-values('2','" + SqlText(txtcarcode.Text.Trim()) + "','" + SqlText(txtdriverid.Text.Trim()) + "','zzysxf','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + SqlText(txtcode.Text.Trim()) + "','" + jsys + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','3','" + network + "','" + jsys + "','" + Login.MainUname + "','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "')|";//现付在发车的时候结算账款
+values('2','" + SqlText(txtcarcode.Text.Trim()) + "','" + SqlText(txtdriverid.Text.Trim()) + "','zzyjsyxf','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + SqlText(txtcode.Text.Trim()) + "','" + jsys + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','3','" + network + "','" + jsys + "','" + Login.MainUname + "','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "')|";//现付在发车的时候结算账款
                             }
                         }
                         else
                         {
-                            sql4jsy = "delete from p_finance where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzysjsyxf'";
+                            sql4jsy = "delete from p_finance where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzyjsyxf'";
                         }   
                         if (decimal.Parse(jsyh) != 0)
                         {
-                            sqlcheck = "select finance_id from p_finance where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzysjsyhf'";
+                            sqlcheck = "select finance_id from p_finance where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzyjsyhf'";
                             if (con.getDT(sqlcheck).Rows.Count > 0)
                             {
-                                sql5jsy = @"update p_finance set finance_network='" + network + "',finance_carcode='" + SqlText(txtcarcode.Text) + "',finance_driver='" + SqlText(txtdriverid.Text) + "',finance_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "' ,finance_money='" + jsyh + "',finance_oper='" + Login.MainUname + "' where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzysjsyhf'";
+                                sql5jsy = @"update p_finance set finance_network='" + network + "',finance_carcode='" + SqlText(txtcarcode.Text) + "',finance_driver='" + SqlText(txtdriverid.Text) + "',finance_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "' ,finance_money='" + jsyh + "',finance_oper='" + Login.MainUname + "' where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzyjsyhf'";
                             }
                             else
                             {
                                 sql5jsy = @"insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network) 
-values('2','" + SqlText(txtcarcode.Text.Trim()) + "','" + SqlText(txtdriverid.Text.Trim()) + "','zzyjsyshf','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + SqlText(txtcode.Text.Trim()) + "','" + jsyh + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','1','" + network + "')|";
+values('2','" + SqlText(txtcarcode.Text.Trim()) + "','" + SqlText(txtdriverid.Text.Trim()) + "','zzyjsyhf','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + SqlText(txtcode.Text.Trim()) + "','" + jsyh + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','1','" + network + "')|";
                             }
                         }
                         else
                         {
-                            sql5jsy = "delete from p_finance where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzysjsyhf'";
+                            sql5jsy = "delete from p_finance where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzyjsyhf'";
                         }
                         if (decimal.Parse(jsyz) != 0)
                         {
-                            sqlcheck = "select finance_id from p_finance where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzysjsymonth'";
+                            sqlcheck = "select finance_id from p_finance where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzyjsymonth'";
                             if (con.getDT(sqlcheck).Rows.Count > 0)
                             {
-                                sql6jsy = @"update p_finance set finance_network='" + network + "',finance_carcode='" + SqlText(txtcarcode.Text) + "',finance_driver='" + SqlText(txtdriverid.Text) + "',finance_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "' ,finance_money='" + jsyz + "',finance_oper='" + Login.MainUname + "' where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzysjsymonth'";
+                                sql6jsy = @"update p_finance set finance_network='" + network + "',finance_carcode='" + SqlText(txtcarcode.Text) + "',finance_driver='" + SqlText(txtdriverid.Text) + "',finance_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "' ,finance_money='" + jsyz + "',finance_oper='" + Login.MainUname + "' where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzyjsymonth'";
                             }
                             else
                             {
                                 sql6jsy = @"insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network) 
-values('2','" + SqlText(txtcarcode.Text.Trim()) + "','" + SqlText(txtdriverid.Text.Trim()) + "','zzysmonth','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + SqlText(txtcode.Text.Trim()) + "','" + jsyz + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','2','" + network + "')|";
+values('2','" + SqlText(txtcarcode.Text.Trim()) + "','" + SqlText(txtdriverid.Text.Trim()) + "','zzyjsymonth','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + SqlText(txtcode.Text.Trim()) + "','" + jsyz + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','2','" + network + "')|";
                             }
                         }
                         else
                         {
-                            sql6jsy = "delete from p_finance where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzysjsymonth'";
+                            sql6jsy = "delete from p_finance where finance_code='" + SqlText(txtcode.Text) + "' and finance_sort='zzyjsymonth'";
                         }
 
                         //往来账更改  收款转账往来账  

@@ -174,6 +174,96 @@ namespace TELRANIA
         private void txtdriver_Leave(object sender, EventArgs e)
         {
         }
+        private void dv_driver_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            this.txtdriverid.Text = Convert.ToString(this.dv_driver.CurrentRow.Cells["driver_id"].Value);
+            this.txtdriver.Text = Convert.ToString(this.dv_driver.CurrentRow.Cells["drivername"].Value);
+            this.txtmobile.Text = Convert.ToString(this.dv_driver.CurrentRow.Cells["drivermobile"].Value);
+            this.dv_driver.Visible = false;
+        }
+        private void btn_driver_Click(object sender, EventArgs e)
+        {
+            driver_selectFrm zs = new driver_selectFrm();
+            if (zs.ShowDialog() == DialogResult.OK)
+            {
+                this.txtdriverid.Text = zs.id.ToString();
+                this.txtdriver.Text = zs.name.ToString();
+                this.dv_driver.Visible = false;
+            }
+        }
+        private void dv_car_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            this.txtcarid.Text = Convert.ToString(this.dv_car.CurrentRow.Cells["car_id"].Value);
+            this.txtcarcode.Text = Convert.ToString(this.dv_car.CurrentRow.Cells["car_code"].Value);
+            this.txtdriver.Text = Convert.ToString(this.dv_car.CurrentRow.Cells["driver_name"].Value);
+            this.txtdriverid.Text = Convert.ToString(this.dv_car.CurrentRow.Cells["car_driver"].Value);
+            this.txtmobile.Text = Convert.ToString(this.dv_car.CurrentRow.Cells["car_mobile"].Value);
+            this.dv_car.Visible = false;
+        }
+        private void btn_viewcar_Click(object sender, EventArgs e)
+        {
+            car_selectfrm MainForm = new car_selectfrm();
+            if (MainForm.ShowDialog() == DialogResult.OK)
+            {
+                this.txtcarid.Text = MainForm.carid.ToString();
+                this.txtcarcode.Text = MainForm.carcode.ToString();
+                this.txtdriver.Text = MainForm.drivername.ToString();
+                this.txtdriverid.Text = MainForm.driverid.ToString();
+                this.txtmobile.Text = MainForm.mobile.ToString();
+                this.dv_car.Visible = false;
+            }
+        }
+        /// <summary>
+        /// 承运商
+        /// <summary>
+        private void txtzcorpname_Enter(object sender, EventArgs e)
+        {
+            this.txtzcorpname.Text = "";
+            DataTable dt = con.getDT("select top 500 zcorp_id,zcorp_name,zcorp_tel,zcorp_add from p_zcorp a where 1=1  order by zcorp_id desc");
+            this.dv_zcorp.Visible = dt.Rows.Count > 0;
+            this.dv_zcorp.DataSource = dt;
+        }
+        private void dv_zcorp_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            this.txtzcorpid.Text = Convert.ToString(this.dv_zcorp.CurrentRow.Cells["zcorp_id"].Value);
+            this.txtzcorpname.Text = Convert.ToString(this.dv_zcorp.CurrentRow.Cells["zcorp_name"].Value);
+            this.txttel.Text = Convert.ToString(this.dv_zcorp.CurrentRow.Cells["zcorp_tel"].Value);
+            this.txtadd.Text = Convert.ToString(this.dv_zcorp.CurrentRow.Cells["zcorp_add"].Value);
+            this.dv_zcorp.Visible = false;
+        }
+        private void btn_viewzcorp_Click(object sender, EventArgs e)
+        {
+            zcorp_selectfrm zs = new zcorp_selectfrm();
+            if (zs.ShowDialog() == DialogResult.OK)
+            {
+                this.txtzcorpid.Text = zs.id.ToString();
+                this.txtzcorpname.Text = zs.name.ToString();
+                this.dv_zcorp.Visible = false;
+            }
+        }
+        /// <summary>
+        /// 扫描区
+        /// <summary>
+        private void cbsm_CheckedChanged(object sender, EventArgs e)
+        {
+            this.txtitemcode.Visible = this.cbsm.Checked;
+            if (this.cbsm.Checked)
+            {
+                this.txtitemcode.Focus();
+            }
+        }
+        private void txtitemcode_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Enter adds the scanned number; several numbers pasted one per line are added in turn.
+            if (e.KeyChar == '\r')
+            {
+                e.Handled = true;
+                foreach (string item in this.txtitemcode.Text.Replace("\r\n", "@").Split('@'))
+                {
+                    getiteminfo(item);
+                }
+            }
+        }
         private void boxcar_SelectedValueChanged(object sender, EventArgs e)
         {
 

@@ -284,6 +284,64 @@ namespace TELRANIA
     private void txtjsymonthmoney_Leave(object sender, EventArgs e)
     {
     }
+    private void txtmoney_Enter(object sender, EventArgs e) { if (txtmoney.Text == "0.00") txtmoney.Clear(); }
+    private void txtmoney_KeyPress(object sender, KeyPressEventArgs e) { moneyKeyPress(txtmoney, e); }
+    private void txtmoney_Leave(object sender, EventArgs e) { }
+    private void txtxfmoney_Enter(object sender, EventArgs e) { if (txtxfmoney.Text == "0.00") txtxfmoney.Clear(); }
+    private void txtxfmoney_Leave(object sender, EventArgs e) { }
+    private void txthfmoney_Enter(object sender, EventArgs e) { if (txthfmoney.Text == "0.00") txthfmoney.Clear(); }
+    private void txthfmoney_KeyPress(object sender, KeyPressEventArgs e) { moneyKeyPress(txthfmoney, e); }
+    private void txthfmoney_Leave(object sender, EventArgs e) { }
+    private void txtmonthmoney_Enter(object sender, EventArgs e) { if (txtmonthmoney.Text == "0.00") txtmonthmoney.Clear(); }
+    private void txtmonthmoney_KeyPress(object sender, KeyPressEventArgs e) { moneyKeyPress(txtmonthmoney, e); }
+    private void txtmonthmoney_Leave(object sender, EventArgs e) { }
+    private void txtzxmoney_Enter(object sender, EventArgs e) { if (txtzxmoney.Text == "0.00") txtzxmoney.Clear(); }
+    private void txtzxmoney_KeyPress(object sender, KeyPressEventArgs e) { moneyKeyPress(txtzxmoney, e); }
+    private void txtzxmoney_Leave(object sender, EventArgs e) { }
+    private void txtzxxfmoney_Enter(object sender, EventArgs e) { if (txtzxxfmoney.Text == "0.00") txtzxxfmoney.Clear(); }
+    private void txtzxxfmoney_KeyPress(object sender, KeyPressEventArgs e) { moneyKeyPress(txtzxxfmoney, e); }
+    private void txtzxxfmoney_Leave(object sender, EventArgs e) { }
+    private void txtzxhfmoney_Enter(object sender, EventArgs e) { if (txtzxhfmoney.Text == "0.00") txtzxhfmoney.Clear(); }
+    private void txtzxhfmoney_KeyPress(object sender, KeyPressEventArgs e) { moneyKeyPress(txtzxhfmoney, e); }
+    private void txtzxhfmoney_Leave(object sender, EventArgs e) { }
+    private void txtzxmonthmoney_Enter(object sender, EventArgs e) { if (txtzxmonthmoney.Text == "0.00") txtzxmonthmoney.Clear(); }
+    private void txtzxmonthmoney_KeyPress(object sender, KeyPressEventArgs e) { moneyKeyPress(txtzxmonthmoney, e); }
+    private void txtzxmonthmoney_Leave(object sender, EventArgs e) { }
+    private void txtothermoney_Enter(object sender, EventArgs e) { if (txtothermoney.Text == "0.00") txtothermoney.Clear(); }
+    private void txtothermoney_KeyPress(object sender, KeyPressEventArgs e) { moneyKeyPress(txtothermoney, e); }
+    private void txtothermoney_Leave(object sender, EventArgs e) { }
+    private void txtotherxfmoney_Enter(object sender, EventArgs e) { if (txtotherxfmoney.Text == "0.00") txtotherxfmoney.Clear(); }
+    // 金额输入：只允许数字、小数点和退格，小数点后最多两位（同 txtotherxfmoney_KeyPress）
+    private void moneyKeyPress(TextBox txt, KeyPressEventArgs e)
+    {
+      if (char.IsNumber(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == (Char)8)
+      {
+        e.Handled = false;
+        int count = 0;
+        int co = 0;
+        bool flg = false;
+        for (int i = 0; i < txt.Text.Length; i++)
+        {
+          if (txt.Text[i] == '.')
+          {
+            count++;
+            flg = true;
+          }
+          if (flg && char.IsNumber(txt.Text[i]) && e.KeyChar != 8 && e.KeyChar != '.')
+            co++;
+          if (count >= 1 && e.KeyChar == '.' && txt.SelectedText.IndexOf('.') == -1)
+            e.Handled = true;
+          if (!flg && e.KeyChar == '.' && txt.Text.Length - txt.SelectionStart - txt.SelectedText.Length > 2)
+            e.Handled = true;
+          if (co == 2 && txt.SelectionStart > txt.Text.IndexOf('.') && txt.SelectedText.Length == 0 && e.KeyChar != '.' && e.KeyChar != (Char)8)
+            e.Handled = true;
+        }
+      }
+      else
+      {
+        e.Handled = true;
+      }
+    }
     private void btn_item_Click(object sender, EventArgs e)
     {
       // With no network selected, "0" is passed to the picker.

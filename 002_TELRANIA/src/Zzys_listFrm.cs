@@ -53,6 +53,7 @@ namespace TELRANIA
         private ToolStripMenuItem tm_export;
         private ToolStripMenuItem tm_del;
         private ToolStripMenuItem tm_print;
+        private ToolStripMenuItem tm_bill;
         private ToolStripMenuItem tm_l;
         private ToolStripMenuItem tm_l1;
         private ToolStripMenuItem tm_l2;
@@ -167,6 +168,7 @@ namespace TELRANIA
             this.tm_l2 = new System.Windows.Forms.ToolStripMenuItem();
             this.tm_export = new System.Windows.Forms.ToolStripMenuItem();
             this.tm_print = new System.Windows.Forms.ToolStripMenuItem();
+            this.tm_bill = new System.Windows.Forms.ToolStripMenuItem();
             this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
             this.dv_grid = new TELRANIA.API.DataGridViewSummary();
             this.z_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -713,7 +715,8 @@ namespace TELRANIA
             this.tm_del,
             this.tm_l,
             this.tm_export,
-            this.tm_print});
+            this.tm_print,
+            this.tm_bill});
             this.menuStrip1.Location = new System.Drawing.Point(5, 2);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(365, 24);
@@ -778,6 +781,13 @@ namespace TELRANIA
             this.tm_print.Size = new System.Drawing.Size(58, 20);
             this.tm_print.Text = "打印(P)";
             this.tm_print.Click += new System.EventHandler(this.lb_print_Clicked);
+            // 
+            // tm_bill
+            // 
+            this.tm_bill.Name = "tm_bill";
+            this.tm_bill.Size = new System.Drawing.Size(58, 20);
+            this.tm_bill.Text = "结算(J)";
+            this.tm_bill.Click += new System.EventHandler(this.tm_bill_Click);
             // 
             // dv_grid
             // 
@@ -1616,7 +1626,7 @@ namespace TELRANIA
                             // the base, loading, driver and other fees, matching the fee columns
                             // of dv_grid. A new fee split needs its finance_sort added here, or
                             // its entries outlive the order.
-                            string str3 = "delete from p_finance where finance_code='" + str + "' and (finance_sort='zzysxf' or finance_sort='zzyshf' or finance_sort='zzysmonth' or finance_sort='zzyszxxf' or finance_sort='zzyszxhf' or finance_sort='zzyszxmonth' or finance_sort='zzysjsyxf' or finance_sort='zzysjsyhf' or finance_sort='zzysjsymonth' or finance_sort='zzysotherxf' or finance_sort='zzysotherhf' or finance_sort='zzysothermonth')";
+                            string str3 = "delete from p_finance where finance_code='" + str + "' and (finance_sort='zzysxf' or finance_sort='zzyshf' or finance_sort='zzysmonth' or finance_sort='zzyszxxf' or finance_sort='zzyszxhf' or finance_sort='zzyszxmonth' or finance_sort='zzyjsyxf' or finance_sort='zzyjsyhf' or finance_sort='zzyjsymonth' or finance_sort='zzysotherxf' or finance_sort='zzysotherhf' or finance_sort='zzysothermonth')";
                             string str4 = "delete from p_zzysitem where item_code='" + str + "'|";
                             string str5 = "delete from p_zzys where z_code='" + str + "'";
                             // Waybill resets run first, then the finance, item and order deletes.
@@ -1672,6 +1682,33 @@ namespace TELRANIA
                     ShowTotalPageNumber = true
                 };
                 printer.PrintPreviewDataGridView(this.dv_grid);
+            }
+        }
+
+        /// <summary>
+        /// 中转结算: settles the current order against its carrier finance row.
+        /// </summary>
+        private void tm_bill_Click(object sender, EventArgs e)
+        {
+            if (Login.s_zzysbill != "1")
+            {
+                MessageBox.Show("您无相关权限！");
+                return;
+            }
+            if (this.dv_grid.CurrentCell == null)
+            {
+                return;
+            }
+            string code = Convert.ToString(this.dv_grid.CurrentRow.Cells["z_code"].Value);
+            OleDbCommand cmd = new OleDbCommand("select min(finance_id) from p_finance where finance_code=? and (finance_sort='zzysxf' or finance_sort='zzyshf' or finance_sort='zzysmonth')", new OleDbConnection(this.con.GetConnectionString()));
+            cmd.Parameters.AddWithValue("code", code);
+            cmd.Connection.Open();
+            object id = cmd.ExecuteScalar();
+            cmd.Connection.Close();
+            ZzysbillsetFrm frm = new ZzysbillsetFrm(id == DBNull.Value ? 0 : Convert.ToInt32(id), code);
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                this.BindData();
             }
         }
 

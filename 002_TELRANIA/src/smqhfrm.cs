@@ -299,7 +299,7 @@ namespace TELRANIA
                 {
                     // this.time is not passed through SafeSql. It is built above as either
                     // yyyy-MM-dd HH:mm or an empty string.
-                    sql = "insert into p_smqh(smqh_code,smqh_carcode,smqh_driver,smqh_mobile,smqh_money,smqh_xfmoney,smqh_qfmoney,smqh_time,smqh_remark)  values('" + this.id + "','" + SafeSql(this.carcode) + "','" + SafeSql(driver) + "','" + SafeSql(this.mobile) + "','" + SafeSql(money) + "','" + SafeSql(xfmoney) + "','" + SafeSql(qfmoney) + "','" + this.time + "','" + SafeSql(this.remark) + "')";
+                    sql = "insert into p_smqh(smqh_code,smqh_carcode,smqh_driver,smqh_mobile,smqh_money,smqh_xfmoney,smqh_qfmoney,smqh_time,smqh_remark)  values('" + SafeSql(code) + "','" + SafeSql(this.carcode) + "','" + SafeSql(driver) + "','" + SafeSql(this.mobile) + "','" + SafeSql(money) + "','" + SafeSql(xfmoney) + "','" + SafeSql(qfmoney) + "','" + this.time + "','" + SafeSql(this.remark) + "')";
                     // The paid-now part is booked as finance_sort smqhxf with finance_anction 2,
                     // stamped with the current user, network and time. Both entries are keyed by
                     // code.

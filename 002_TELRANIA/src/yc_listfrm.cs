@@ -409,7 +409,9 @@ namespace TELRANIA
                     // The batch removes the record by id and its yc_yf and yc_ys finance rows by
                     // waybill number.
                     strsql = string.Format("delete from p_yc where yc_id='" + index + "';delete from p_finance where 1=1 and finance_code='" + cc.Replace("'", "''") + "' and (finance_sort='yc_yf' or finance_sort='yc_ys')");
-                    MessageBox.Show(strsql);
+                    con.getExec(strsql);
+                    MessageBox.Show("删除成功!");
+                    BindData();
                 }
                 catch
                 {

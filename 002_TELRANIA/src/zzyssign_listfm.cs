@@ -539,6 +539,13 @@ namespace TELRANIA
                         }
                     default:
                         {
+                            if (!cbsm.Checked)
+                            {
+                                zzyssignfrm sf = new zzyssignfrm(code);
+                                sf.refreshData += new EventHandler(this.ff_refreshData);
+                                sf.ShowDialog();
+                                return;
+                            }
                             strsql = "update p_chitty set  chitty_signstate=2,chitty_signds='1',chitty_signbillsort='1',chitty_signoper='" + SqlText(Login.MainUname) + "',chitty_signtime='" + sessiontime + "' where chitty_code='" + code + "'";
                             sql2 = "insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('" + code + "','sign','" + sessiontime + "','已签收','" + SqlText(tonetwork) + "','" + SqlText(Login.MainUname) + "')";
                             con.getExecS(strsql, sql2, "", "", "", "", "", "", "", "", "", "");

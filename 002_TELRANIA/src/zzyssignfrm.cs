@@ -38,8 +38,8 @@ namespace TELRANIA
         string sql10;
 
         string strsql;
-        string uid;
-        string pwd;
+        string uid = Login.Mainsmsuid;
+        string pwd = Login.Mainsmspwd;
         string mbcontent;
         string corpname;
         string corpmobile;
@@ -298,6 +298,12 @@ namespace TELRANIA
 
         private void ok()
         {
+            // Re-run on the UI thread, as SignFrm.save does: ok() reads controls and closes the form.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(ok));
+                return;
+            }
 
             // A blank or whitespace-only ID number stops the save before anything is written.
             if (txtsigncard.Text.Trim() == string.Empty)
@@ -334,7 +340,7 @@ namespace TELRANIA
 
 
             // The waybill update and the tracking entry are passed together in one getExecS call.
-            con.getExecS(sql1, sql2, sql3, sql4, sql5, "", "", "", "", "", "", "");
+            con.getExecS(sql1, "", "", "", sql5, "", "", "", "", "", "", "");
 
             // The text is sent only after the database writes.
             if (cbsms.Checked)

@@ -90,7 +90,7 @@ namespace SqlServerStandIn
             if (string.IsNullOrEmpty(dir)) dir = AppDomain.CurrentDomain.BaseDirectory;
             string path = Path.Combine(dir, catalog + ".db");
             lock (gate) if (!File.Exists(path)) Create(path, catalog);
-            var db = new SqliteConnection("Data Source=" + path + ";Version=3;");
+            var db = new SqliteConnection("Data Source=" + path + ";Version=3;Journal Mode=Wal;"); // readers never wait for a writer
             db.Open();
             return db;
         }
@@ -120,12 +120,37 @@ namespace SqlServerStandIn
                 }
             }
             File.Move(tmp, path);
-            using (var db = new SqliteConnection("Data Source=" + path + ";Version=3;")) { db.Open(); Run(db, "PRAGMA journal_mode=WAL"); }
         }
 
         public static void Run(SqliteConnection db, string sql)
         {
             using (var c = db.CreateCommand()) { c.CommandText = sql; c.ExecuteNonQuery(); }
+        }
+
+        // column name -> declared type, over all tables (null where two tables disagree)
+        static readonly Dictionary<string, Tuple<long, Dictionary<string, string>>> columns = new Dictionary<string, Tuple<long, Dictionary<string, string>>>();
+        public static Func<string, string> Columns(SqliteConnection db)
+        {
+            Tuple<long, Dictionary<string, string>> t;
+            using (var c = db.CreateCommand())
+            {
+                c.CommandText = "PRAGMA schema_version";
+                long v = System.Convert.ToInt64(c.ExecuteScalar());
+                lock (columns) columns.TryGetValue(db.ConnectionString, out t);
+                if (t == null || t.Item1 != v)
+                {
+                    var d = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                    c.CommandText = "SELECT p.name, p.type FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table'";
+                    using (var r = c.ExecuteReader())
+                        while (r.Read())
+                        {
+                            string n = r.GetString(0), decl = r.GetString(1), o;
+                            d[n] = d.TryGetValue(n, out o) && o != decl ? null : decl;
+                        }
+                    lock (columns) columns[db.ConnectionString] = t = Tuple.Create(v, d);
+                }
+            }
+            return n => { string s; return t.Item2.TryGetValue(n, out s) ? s : null; };
         }
 
         static readonly Dictionary<string, Routine> parsed = new Dictionary<string, Routine>();
@@ -238,17 +263,12 @@ namespace SqlServerStandIn
             string f;
             switch (style)
             {
-                case 1: f = "MM/dd/yy"; break; case 101: f = "MM/dd/yyyy"; break;
-                case 2: f = "yy.MM.dd"; break; case 102: f = "yyyy.MM.dd"; break;
-                case 3: f = "dd/MM/yy"; break; case 103: f = "dd/MM/yyyy"; break;
-                case 8: case 108: case 24: f = "HH:mm:ss"; break;
-                case 11: f = "yy/MM/dd"; break; case 111: f = "yyyy/MM/dd"; break;
-                case 12: f = "yyMMdd"; break; case 112: f = "yyyyMMdd"; break;
                 case 20: case 120: f = "yyyy-MM-dd HH:mm:ss"; break;
-                case 21: case 121: case 25: f = "yyyy-MM-dd HH:mm:ss.fff"; break;
+                case 21: case 121: f = "yyyy-MM-dd HH:mm:ss.fff"; break;
                 case 23: f = "yyyy-MM-dd"; break;
-                case 114: f = "HH:mm:ss:fff"; break;
-                case 126: f = "yyyy-MM-ddTHH:mm:ss.fff"; break;
+                case 102: f = "yyyy.MM.dd"; break;
+                case 108: f = "HH:mm:ss"; break;
+                case 111: f = "yyyy/MM/dd"; break;
                 default: return Canon(d);
             }
             return d.ToString(f, Inv);
@@ -281,30 +301,14 @@ namespace SqlServerStandIn
             switch (((string)u).ToLowerInvariant())
             {
                 case "yy": case "yyyy": case "year": return "year";
-                case "qq": case "q": case "quarter": return "quarter";
                 case "mm": case "m": case "month": return "month";
-                case "dy": case "y": case "dayofyear": return "dayofyear";
                 case "dd": case "d": case "day": return "day";
                 case "wk": case "ww": case "week": return "week";
-                case "dw": case "w": case "weekday": return "weekday";
                 case "hh": case "hour": return "hour";
                 case "mi": case "n": case "minute": return "minute";
                 case "ss": case "s": case "second": return "second";
-                case "ms": case "millisecond": return "millisecond";
             }
             throw new Exception("'" + u + "' is not a recognized datepart option.");
-        }
-
-        static long Part(string u, DateTime d)
-        {
-            switch (u)
-            {
-                case "year": return d.Year; case "quarter": return (d.Month + 2) / 3; case "month": return d.Month;
-                case "dayofyear": return d.DayOfYear; case "day": return d.Day; case "weekday": return (int)d.DayOfWeek + 1;
-                case "week": return (d.DayOfYear + (int)new DateTime(d.Year, 1, 1).DayOfWeek - 1) / 7 + 1;
-                case "hour": return d.Hour; case "minute": return d.Minute; case "second": return d.Second;
-                default: return d.Millisecond;
-            }
         }
 
         // The one SQLite function: tsql('name', args…).
@@ -333,9 +337,8 @@ namespace SqlServerStandIn
                         DateTime d = D(a[3]); double n = System.Convert.ToDouble(a[2]); int k = (int)n;
                         switch (Unit(a[1]))
                         {
-                            case "year": d = d.AddYears(k); break; case "quarter": d = d.AddMonths(3 * k); break; case "month": d = d.AddMonths(k); break;
-                            case "week": d = d.AddDays(7 * k); break; case "hour": d = d.AddHours(k); break; case "minute": d = d.AddMinutes(k); break;
-                            case "second": d = d.AddSeconds(k); break; case "millisecond": d = d.AddMilliseconds(k); break;
+                            case "year": d = d.AddYears(k); break; case "month": d = d.AddMonths(k); break; case "week": d = d.AddDays(7 * k); break;
+                            case "hour": d = d.AddHours(k); break; case "minute": d = d.AddMinutes(k); break; case "second": d = d.AddSeconds(k); break;
                             default: d = d.AddDays(k); break;
                         }
                         return Canon(d);
@@ -346,18 +349,14 @@ namespace SqlServerStandIn
                         switch (Unit(a[1]))
                         {
                             case "year": return (long)(y.Year - x.Year);
-                            case "quarter": return (long)((y.Year - x.Year) * 4 + (y.Month + 2) / 3 - (x.Month + 2) / 3);
                             case "month": return (long)((y.Year - x.Year) * 12 + y.Month - x.Month);
                             case "week": return (long)((y.Date.AddDays(-(int)y.DayOfWeek) - x.Date.AddDays(-(int)x.DayOfWeek)).Days / 7);
                             case "hour": return (long)(new DateTime(y.Year, y.Month, y.Day, y.Hour, 0, 0) - new DateTime(x.Year, x.Month, x.Day, x.Hour, 0, 0)).TotalHours;
                             case "minute": return (long)(y.AddSeconds(-y.Second).AddMilliseconds(-y.Millisecond) - x.AddSeconds(-x.Second).AddMilliseconds(-x.Millisecond)).TotalMinutes;
                             case "second": return (long)(y.AddMilliseconds(-y.Millisecond) - x.AddMilliseconds(-x.Millisecond)).TotalSeconds;
-                            case "millisecond": return (long)(y - x).TotalMilliseconds;
                             default: return (long)(y.Date - x.Date).TotalDays;
                         }
                     }
-                case "datepart": return Part(Unit(a[1]), D(a[2]));
-                case "datename": { string u = Unit(a[1]); DateTime d = D(a[2]); return u == "month" ? d.ToString("MMMM", Inv) : u == "weekday" ? d.DayOfWeek.ToString() : Part(u, d).ToString(Inv); }
                 case "len": return (long)Str(a[1]).TrimEnd(' ').Length;
                 case "charindex":
                     {
@@ -366,16 +365,6 @@ namespace SqlServerStandIn
                     }
                 case "left": { string s = Str(a[1]); int n = System.Convert.ToInt32(a[2]); if (n < 0) throw new Exception("Invalid length parameter passed to the left function."); return s.Substring(0, Math.Min(n, s.Length)); }
                 case "right": { string s = Str(a[1]); int n = System.Convert.ToInt32(a[2]); if (n < 0) throw new Exception("Invalid length parameter passed to the right function."); return s.Substring(s.Length - Math.Min(n, s.Length)); }
-                case "isnumeric": { double d; string s = Str(a[1]).Trim(); return s != "" && double.TryParse(s, NumberStyles.Any, Inv, out d) ? 1L : 0L; }
-                case "replicate": return string.Concat(Enumerable.Repeat(Str(a[1]), Math.Max(0, System.Convert.ToInt32(a[2]))));
-                case "space": return new string(' ', Math.Max(0, System.Convert.ToInt32(a[1])));
-                case "reverse": return new string(Str(a[1]).Reverse().ToArray());
-                case "str":
-                    {
-                        int len = a.Length > 2 ? System.Convert.ToInt32(a[2]) : 10, dec = a.Length > 3 ? System.Convert.ToInt32(a[3]) : 0;
-                        string s = Math.Round(System.Convert.ToDecimal(a[1], Inv), dec, MidpointRounding.AwayFromZero).ToString("F" + dec, Inv);
-                        return s.Length > len ? new string('*', len) : s.PadLeft(len);
-                    }
             }
             throw new Exception("'" + f + "' is not a recognized built-in function name.");
         }
@@ -396,14 +385,12 @@ namespace SqlServerStandIn
                     case "smallint": return typeof(short);
                     case "tinyint": return typeof(byte);
                     case "bit": return typeof(bool);
-                    case "float": return typeof(double);
-                    case "real": return typeof(float);
-                    case "binary": case "varbinary": case "image": case "timestamp": return typeof(byte[]);
+                    case "float": case "real": return typeof(double);
                 }
                 return t.Date ? typeof(DateTime) : typeof(string);
             }
             // An expression: the type of its values.
-            bool any = false, lng = true, num = true, date = true, fits = true, bin = true;
+            bool any = false, lng = true, num = true, date = true, fits = true;
             foreach (var r in rows)
             {
                 object v = r[col];
@@ -412,10 +399,9 @@ namespace SqlServerStandIn
                 if (!(v is long)) lng = false; else if ((long)v > int.MaxValue || (long)v < int.MinValue) fits = false;
                 if (!(v is long || v is double)) num = false;
                 if (!(v is string && CanonRx.IsMatch((string)v))) date = false;
-                if (!(v is byte[])) bin = false;
             }
             if (!any) return typeof(string);
-            return lng ? (fits ? typeof(int) : typeof(long)) : num ? typeof(decimal) : date ? typeof(DateTime) : bin ? typeof(byte[]) : typeof(string);
+            return lng ? (fits ? typeof(int) : typeof(long)) : num ? typeof(decimal) : date ? typeof(DateTime) : typeof(string);
         }
 
         public static object ToClr(Type t, int scale, object v)
@@ -425,7 +411,6 @@ namespace SqlServerStandIn
             {
                 double d;
                 if (t == typeof(string)) return Str(v);
-                if (t == typeof(byte[])) return v is byte[] ? v : Encoding.UTF8.GetBytes(Str(v));
                 if (t == typeof(DateTime)) { DateTime dt; return Date(v, out dt) ? (object)dt : DBNull.Value; }
                 if (t == typeof(bool)) return System.Convert.ToInt64(Conv(new TT { B = "bit" }, v)) != 0;
                 if (!Number(v, out d)) return DBNull.Value;
@@ -435,7 +420,6 @@ namespace SqlServerStandIn
                     return scale < 0 ? m : Math.Round(m, scale, MidpointRounding.AwayFromZero) + new decimal(0, 0, 0, false, (byte)scale);
                 }
                 if (t == typeof(double)) return d;
-                if (t == typeof(float)) return (float)d;
                 return System.Convert.ChangeType(v is long ? (long)v : (long)Math.Truncate(d), t, Inv);
             }
             catch (OverflowException) { return DBNull.Value; }

@@ -14,6 +14,7 @@ namespace System.Data.OleDb
         string cs = "", catalog = "";
         internal SqliteConnection Db;
         internal Dictionary<string, Routine> Routines;
+        internal Func<string, string> Columns;
         public OleDbConnection() { }
         public OleDbConnection(string connectionString) { cs = connectionString; }
         public override string ConnectionString { get { return cs; } set { cs = value; } }
@@ -26,11 +27,13 @@ namespace System.Data.OleDb
             if (Db != null) throw new InvalidOperationException("The connection was not closed. The connection's current state is open.");
             Db = Engine.Open(cs, out catalog);
             Routines = Engine.Routines(Db);
+            Columns = Engine.Columns(Db);
         }
         public override void Close() { if (Db != null) { Db.Dispose(); Db = null; } }
         public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
         public new OleDbTransaction BeginTransaction() { return (OleDbTransaction)base.BeginTransaction(); }
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return new OleDbTransaction(this, Db.BeginTransaction()); }
+        // Deferred: a transaction locks nothing until it writes, as on SQL Server.
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return new OleDbTransaction(this, Db.BeginTransaction(IsolationLevel.ReadCommitted)); }
         protected override DbCommand CreateDbCommand() { return new OleDbCommand("", this); }
         protected override void Dispose(bool disposing) { Close(); base.Dispose(disposing); }
     }
@@ -70,7 +73,7 @@ namespace System.Data.OleDb
         Session Run()
         {
             if (conn == null || conn.Db == null) throw new InvalidOperationException("The command requires an open and available Connection. The connection's current state is closed.");
-            var s = new Session(conn.Db, conn.Routines);
+            var s = new Session(conn.Db, conn.Routines) { ColType = conn.Columns };
             s.Run(CommandText, CommandType, ps.List);
             return s;
         }

@@ -21,7 +21,6 @@ namespace SqlServerStandIn
         public static Routine Parse(string src)
         {
             var t = Lexer.Lex(src); int p = 1;
-            if (t[p].Is("or")) p += 2;
             var r = new Routine { Func = t[p++].Is("function") };
             r.Name = Session.ObjName(t, ref p);
             bool paren = t[p].K == T.LP; if (paren) p++;
@@ -29,8 +28,7 @@ namespace SqlServerStandIn
             {
                 string n = t[p++].S.ToLowerInvariant(); if (t[p].Is("as")) p++;
                 TT ty = TT.Read(t, ref p); List<Tok> def = null;
-                if (t[p].IsOp("=")) { p++; def = new List<Tok>(); while (t[p].K != T.Comma && t[p].K != T.RP && !t[p].Is("as") && !t[p].Is("output") && !t[p].Is("out")) def.Add(t[p++]); }
-                if (t[p].Is("output") || t[p].Is("out") || t[p].Is("readonly")) p++;
+                if (t[p].IsOp("=")) { p++; def = new List<Tok>(); while (t[p].K != T.Comma && t[p].K != T.RP && !t[p].Is("as")) def.Add(t[p++]); }
                 r.Params.Add(Tuple.Create(n, ty, def));
                 if (t[p].K == T.Comma) p++;
             }
@@ -52,6 +50,7 @@ namespace SqlServerStandIn
         Dictionary<string, TT> types = new Dictionary<string, TT>();
         public List<ResultSet> Results = new List<ResultSet>();
         public int Affected = -1;
+        public Func<string, string> ColType;
         bool noCount, returned; object retVal; long rowcount;
 
         public Session(SqliteConnection db, Dictionary<string, Routine> routines) { this.db = db; this.routines = routines; }
@@ -75,14 +74,9 @@ namespace SqlServerStandIn
 
         // ---- statements -------------------------------------------------------------------------
         static readonly HashSet<string> Start = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {
-            "select","insert","update","delete","declare","set","if","else","begin","end","exec","execute","create","drop",
-            "alter","truncate","print","return","while","use","grant","raiserror","commit","rollback","go","merge","dbcc" };
+            "select","insert","update","delete","declare","set","if","else","begin","end","exec","execute","create","return" };
 
-        static bool Starts(List<Tok> t, int p)
-        {
-            if (t[p].Is("with")) return p + 2 < t.Count && (t[p + 1].K == T.Word || t[p + 1].K == T.Quoted) && (t[p + 2].Is("as") || t[p + 2].K == T.LP);
-            return t[p].K == T.Word && Start.Contains(t[p].S);
-        }
+        static bool Starts(List<Tok> t, int p) { return t[p].K == T.Word && Start.Contains(t[p].S); }
 
         public static List<St> Parse(List<Tok> t) { int p = 0; return Block(t, ref p, false); }
 
@@ -101,7 +95,7 @@ namespace SqlServerStandIn
 
         static St Stmt(List<Tok> t, ref int p)
         {
-            if (t[p].Is("begin") && !(p + 1 < t.Count && (t[p + 1].Is("tran") || t[p + 1].Is("transaction"))))
+            if (t[p].Is("begin"))
             {
                 p++;
                 return new St { Block = Block(t, ref p, true) };
@@ -116,9 +110,8 @@ namespace SqlServerStandIn
                 if (q < t.Count && t[q].Is("else")) { p = q + 1; s.Else = Stmt(t, ref p); }
                 return s;
             }
-            if (t[p].Is("while")) throw new Exception("WHILE is not supported by the SQL Server stand-in.");
             int st = p; Tok f = t[p++];
-            if ((f.Is("create") || f.Is("alter")) && t.Skip(p).Take(3).Any(x => x.Is("view") || x.Is("proc") || x.Is("procedure") || x.Is("function") || x.Is("trigger")))
+            if (f.Is("create") && (t[p].Is("view") || t[p].Is("proc") || t[p].Is("procedure") || t[p].Is("function")))
                 p = t.Count; // the rest of the batch is its body
             int d = 0, cs = 0; bool body = false;
             for (; p < t.Count; p++)
@@ -131,9 +124,8 @@ namespace SqlServerStandIn
                 if (cs > 0) { if (x.Is("end")) cs--; continue; }
                 if (!Starts(t, p)) { if (x.Is("values")) body = true; continue; }
                 Tok pv = t[p - 1];
-                if (x.Is("select") && (pv.Is("union") || pv.Is("all") || pv.Is("except") || pv.Is("intersect") || (f.Is("insert") || f.Is("with")) && !body)) { body = true; continue; }
+                if (x.Is("select") && (pv.Is("union") || pv.Is("all") || f.Is("insert") && !body)) { body = true; continue; }
                 if (x.Is("set") && f.Is("update") && !body) { body = true; continue; }
-                if ((x.Is("insert") || x.Is("update") || x.Is("delete")) && f.Is("with") && !body) { body = true; continue; }
                 break;
             }
             return new St { T = t.GetRange(st, p - st) };
@@ -160,19 +152,15 @@ namespace SqlServerStandIn
             {
                 case "declare": Declare(t); return;
                 case "set":
-                    if (t.Count > 2 && t[1].K == T.Var) SetVar(t);
+                    if (t.Count > 3 && t[1].K == T.Var) Assign(t[1].S, Scalar(t.Skip(3).ToList()));
                     else if (t.Count > 2 && t[1].Is("nocount")) noCount = t[2].Is("on");
                     return;
-                case "print": case "use": case "grant": case "commit": case "rollback": case "go": case "dbcc": case "begin": return;
-                case "raiserror": throw new Exception(t.Count > 2 && t[2].K == T.Str ? t[2].S : "RAISERROR");
                 case "return": returned = true; if (t.Count > 1) retVal = Scalar(t.Skip(1).ToList()); return;
                 case "exec": case "execute": ExecCall(t); return;
-                case "create": case "alter": case "drop": case "truncate": if (Ddl(t)) return; break;
+                case "create": Ddl(t); return;
                 case "select":
-                    int p = 1;
-                    if (t[p].Is("distinct")) p++;
-                    if (t[p].Is("top")) p += 2;
-                    if (t[p].K == T.Var && !t[p].S.StartsWith("@@") && t[p + 1].IsOp("=")) { AssignSelect(t, p); return; }
+                    int p = t.Count > 1 && t[1].Is("top") ? 3 : 1;
+                    if (p + 1 < t.Count && t[p].K == T.Var && !t[p].S.StartsWith("@@") && t[p + 1].IsOp("=")) { AssignSelect(t, p); return; }
                     break;
             }
             var rs = Sql(t);
@@ -182,7 +170,7 @@ namespace SqlServerStandIn
         // Runs one statement on SQLite; a statement that gives rows returns them (raw).
         ResultSet Sql(List<Tok> t)
         {
-            var tr = new Translator(n => { Routine r; return routines.TryGetValue(n, out r) && r.Func; });
+            var tr = new Translator(n => { Routine r; return routines.TryGetValue(n, out r) && r.Func; }, ColType);
             string sql = tr.Translate(t);
             using (var c = db.CreateCommand())
             {
@@ -206,7 +194,11 @@ namespace SqlServerStandIn
                             return null;
                         }
                         var rs = new ResultSet { Names = new string[r.FieldCount], Decl = new string[r.FieldCount] };
-                        for (int i = 0; i < r.FieldCount; i++) { rs.Names[i] = r.GetName(i); rs.Decl[i] = r.GetDataTypeName(i); }
+                        for (int i = 0; i < r.FieldCount; i++)
+                        {
+                            rs.Names[i] = r.GetName(i); rs.Decl[i] = r.GetDataTypeName(i);
+                            if (string.IsNullOrEmpty(rs.Decl[i]) && tr.Types != null && i < tr.Types.Count) rs.Decl[i] = tr.Types[i];
+                        }
                         while (r.Read())
                         {
                             var row = new object[r.FieldCount];
@@ -249,19 +241,10 @@ namespace SqlServerStandIn
             while (p < t.Count)
             {
                 string n = t[p++].S.ToLowerInvariant();
-                if (t[p].Is("as")) p++;
-                if (t[p].Is("table")) throw new Exception("Table variables are not supported by the SQL Server stand-in.");
                 types[n] = TT.Read(t, ref p); vars[n] = null;
                 if (p < t.Count && t[p].IsOp("=")) { p++; Assign(n, Scalar(Upto(t, ref p, x => x.K == T.Comma))); }
                 p++;
             }
-        }
-
-        void SetVar(List<Tok> t)
-        {
-            var e = t.Skip(3).ToList();
-            if (t[2].S.Length == 2) { e.Insert(0, new Tok(T.LP, "(")); e.Insert(0, new Tok(T.Op, t[2].S.Substring(0, 1))); e.Insert(0, t[1]); e.Add(new Tok(T.RP, ")")); }
-            Assign(t[1].S, Scalar(e));
         }
 
         // SELECT @a = x, @b = y FROM … : the values of the last row.
@@ -290,23 +273,17 @@ namespace SqlServerStandIn
 
         void ExecCall(List<Tok> t)
         {
-            int p = 1; string ret = null;
-            if (t[p].K == T.Var && t[p + 1].IsOp("=")) { ret = t[p].S; p += 2; }
+            int p = 1;
             string name = ObjName(t, ref p);
-            if (name.StartsWith("sp_", StringComparison.OrdinalIgnoreCase) && !routines.ContainsKey(name)) return; // system procedures (extended properties…)
             var named = new Dictionary<string, object>(); var pos = new List<object>();
             while (p < t.Count)
             {
                 string pn = null;
                 if (t[p].K == T.Var && p + 1 < t.Count && t[p + 1].IsOp("=")) { pn = t[p].S.ToLowerInvariant(); p += 2; }
-                var e = Upto(t, ref p, x => x.K == T.Comma); p++;
-                if (e.Count > 0 && (e[e.Count - 1].Is("output") || e[e.Count - 1].Is("out"))) e.RemoveAt(e.Count - 1);
-                if (e.Count == 1 && e[0].Is("default")) continue;
-                object v = e.Count == 1 && e[0].K == T.Word ? e[0].S : Scalar(e); // EXEC p abc passes 'abc'
+                object v = Scalar(Upto(t, ref p, x => x.K == T.Comma)); p++;
                 if (pn != null) named[pn] = v; else pos.Add(v);
             }
             CallProc(Proc(name), named, pos);
-            if (ret != null) Assign(ret, 0L);
         }
 
         void Enter(Routine r, Func<int, string, object> arg, Action body)
@@ -349,47 +326,15 @@ namespace SqlServerStandIn
         static string Q(string n) { return "\"" + n.Replace("\"", "\"\"") + "\""; }
         string Tx(List<Tok> t) { return new Translator(n => { Routine r; return routines.TryGetValue(n, out r) && r.Func; }).Translate(t); }
 
-        bool Ddl(List<Tok> t)
+        // CREATE TABLE / VIEW / FUNCTION / PROCEDURE, as the catalog's script uses them.
+        void Ddl(List<Tok> t)
         {
-            string verb = t[0].S.ToLowerInvariant(); int p = 1;
-            if (verb == "truncate")
-            {
-                p++; string n = ObjName(t, ref p);
-                Engine.Run(db, "DELETE FROM " + Q(n));
-                Engine.Run(db, "DELETE FROM sqlite_sequence WHERE name = '" + n.Replace("'", "''") + "'");
-                return true;
-            }
-            if (t[p].Is("or")) p += 2;
-            bool unique = t[p].Is("unique"); if (unique) p++;
-            if (t[p].Is("clustered") || t[p].Is("nonclustered")) p++;
-            string what = t[p++].S.ToLowerInvariant();
-            if (verb == "drop")
-            {
-                if (t[p].Is("if")) p += 2;
-                for (; p < t.Count; p++)
-                {
-                    string n = ObjName(t, ref p);
-                    if (what == "table" || what == "view") Engine.Run(db, "DROP " + what + " IF EXISTS " + Q(n));
-                    else if (what == "proc" || what == "procedure" || what == "function") { routines.Remove(n); Engine.Run(db, "DELETE FROM __tsql_routines WHERE name = '" + n.Replace("'", "''") + "'"); }
-                    if (p >= t.Count || t[p].K != T.Comma) break;
-                }
-                return true;
-            }
+            int p = 2;
+            string what = t[1].S.ToLowerInvariant(), n = ObjName(t, ref p);
             switch (what)
             {
                 case "table":
                     {
-                        string n = ObjName(t, ref p);
-                        if (verb == "alter")
-                        {
-                            if (t[p].Is("add") && !t[p + 1].Is("constraint") && !t[p + 1].Is("primary") && !t[p + 1].Is("foreign"))
-                            {
-                                p++; bool id, pk; string col;
-                                foreach (var it in Items(t.GetRange(p, t.Count - p))) Engine.Run(db, "ALTER TABLE " + Q(n) + " ADD COLUMN " + Column(it, out id, out col, out pk));
-                                Triggers(n);
-                            }
-                            return true; // constraints and column changes are not kept
-                        }
                         var cols = new List<string>(); var extra = new List<string>(); string ident = null; List<string> key = null;
                         foreach (var it in Items(t.GetRange(p + 1, t.FindLastIndex(x => x.K == T.RP) - p - 1)))
                         {
@@ -400,7 +345,7 @@ namespace SqlServerStandIn
                                 if (it[i].Is("primary")) key = ks; else extra.Add("UNIQUE (" + string.Join(", ", ks.Select(Q)) + ")");
                                 continue;
                             }
-                            if (it[i].Is("foreign") || it[i].Is("check") || it[i].Is("index")) continue;
+                            if (it[i].Is("foreign") || it[i].Is("check")) continue;
                             bool id, pk; string col;
                             cols.Add(Column(it, out id, out col, out pk));
                             if (id) ident = col;
@@ -410,18 +355,12 @@ namespace SqlServerStandIn
                             extra.Add((ident == null ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", key.Select(Q)) + ")");
                         Engine.Run(db, "CREATE TABLE " + Q(n) + " (" + string.Join(", ", cols.Concat(extra)) + ")");
                         Triggers(n);
-                        return true;
+                        return;
                     }
                 case "view":
-                    {
-                        string n = ObjName(t, ref p);
-                        string cols = t[p].K == T.LP ? "(" + string.Join("", t.Skip(p + 1).TakeWhile(x => x.K != T.RP).Select(x => x.ToString())) + ")" : "";
-                        while (!t[p].Is("as")) p++;
-                        p++;
-                        Engine.Run(db, "DROP VIEW IF EXISTS " + Q(n));
-                        Engine.Run(db, "CREATE VIEW " + Q(n) + cols + " AS " + Tx(t.GetRange(p, t.Count - p)));
-                        return true;
-                    }
+                    while (!t[p].Is("as")) p++;
+                    Engine.Run(db, "CREATE VIEW " + Q(n) + " AS " + Tx(t.GetRange(p + 1, t.Count - p - 1)));
+                    return;
                 case "proc": case "procedure": case "function":
                     {
                         string src = string.Join(" ", t.Select(x => x.ToString()));
@@ -433,19 +372,10 @@ namespace SqlServerStandIn
                             c.ExecuteNonQuery();
                         }
                         routines[r.Name] = r;
-                        return true;
+                        return;
                     }
-                case "index":
-                    {
-                        string n = ObjName(t, ref p); p++;
-                        string tb = ObjName(t, ref p);
-                        string cols = string.Join("", t.Skip(p + 1).TakeWhile(x => x.K != T.RP).Select(x => x.K == T.Comma ? ", " : x.ToString() + " ")).Trim();
-                        Engine.Run(db, "CREATE " + (unique ? "UNIQUE " : "") + "INDEX IF NOT EXISTS " + Q(tb + "_" + n) + " ON " + Q(tb) + " (" + cols + ")");
-                        return true;
-                    }
-                case "database": case "schema": case "login": case "user": case "statistics": return true;
             }
-            throw new Exception("The SQL Server stand-in cannot run " + verb.ToUpperInvariant() + " " + what.ToUpperInvariant() + ".");
+            throw new Exception("The SQL Server stand-in cannot run CREATE " + what.ToUpperInvariant() + ".");
         }
 
         static List<List<Tok>> Items(List<Tok> t)

@@ -73,7 +73,7 @@ namespace SqlServerStandIn
                     case '.': r.Add(new Tok(T.Dot, ".")); break;
                     case '?': r.Add(new Tok(T.Var, "@__p" + (++pn))); break; // OleDb binds '?' by position
                     default:
-                        if (i < n && ("<>!+-*/%&|^".IndexOf(c) >= 0 && s[i] == '=' || c == '<' && s[i] == '>' || c == '!' && (s[i] == '<' || s[i] == '>')))
+                        if (i < n && ("<>!".IndexOf(c) >= 0 && s[i] == '=' || c == '<' && s[i] == '>'))
                             r.Add(new Tok(T.Op, s.Substring(st, ++i - st)));
                         else r.Add(new Tok(T.Op, c.ToString()));
                         break;
@@ -94,8 +94,10 @@ namespace SqlServerStandIn
             "from","where","group","order","having","union","except","intersect","into","limit" };
 
         readonly Func<string, bool> isUdf;
+        readonly Func<string, string> colType;
         public HashSet<string> Vars = new HashSet<string>();
-        public Translator(Func<string, bool> isUdf) { this.isUdf = isUdf; }
+        public List<string> Types; // declared types SQL Server would give the select list's expressions
+        public Translator(Func<string, bool> isUdf, Func<string, string> colType = null) { this.isUdf = isUdf; this.colType = colType; }
 
         public static List<N> Tree(List<Tok> ts, ref int p, string stop)
         {
@@ -117,8 +119,42 @@ namespace SqlServerStandIn
         {
             int p = 0;
             var sb = new StringBuilder();
-            Emit(Tx(Tree(ts, ref p, null)), sb);
+            var l = Tx(Tree(ts, ref p, null));
+            if (l.Count > 1 && l[0].Is("select")) Types = ItemTypes(l);
+            Emit(l, sb);
             return sb.ToString();
+        }
+
+        // sum(a.money) -> the column's decimal(18,2), convert(decimal(18,2), …) -> its scale: the values
+        // alone would not tell 12.50 from 12.5.
+        List<string> ItemTypes(List<N> l)
+        {
+            var r = new List<string>(); var item = new List<N>();
+            for (int i = l[1].Is("distinct") || l[1].Is("all") ? 2 : 1; ; i++)
+            {
+                if (i < l.Count && !(l[i].IsK(T.Comma) || l[i].Kind == 'l' && l[i].T.K == T.Word && ListEnd.Contains(l[i].T.S))) { item.Add(l[i]); continue; }
+                int a = item.FindIndex(n => n.Is("as"));
+                if (a >= 0) item = item.Take(a).ToList();
+                else if (item.Count > 1 && item[item.Count - 1].Kind == 'l' && item[item.Count - 1].T.K != T.Num) item.RemoveAt(item.Count - 1);
+                if (item.Any(n => n.Kind == 'l' && n.T.IsOp("*")) || item.Count == 1 && item[0].Kind == 's' && item[0].K.Count == 3 && item[0].K[2].Kind == 'l' && item[0].K[2].T.IsOp("*")) return null;
+                r.Add(ItemType(item));
+                item = new List<N>();
+                if (i >= l.Count || !l[i].IsK(T.Comma)) return r;
+            }
+        }
+        string ItemType(List<N> x)
+        {
+            if (x.Count == 1)
+            {
+                N n = x[0];
+                if (n.Scale >= 0) return "tsql_decimal_real(38," + n.Scale + ")";
+                if (n.Kind != 'l') return ItemType(n.K);
+                return (n.T.K == T.Word || n.T.K == T.Quoted) && colType != null ? colType(n.T.S) : null;
+            }
+            if (x.Count == 3 && x[1].IsK(T.Dot) && x[2].Kind == 'l') return ItemType(x.Skip(2).ToList());
+            if (x.Count == 2 && x[0].Kind == 'l' && x[1].Kind == '(' && "sum min max avg ifnull coalesce".Split(' ').Contains(x[0].T.S.ToLowerInvariant()))
+                return ItemType(Args(x[1])[0]);
+            return null;
         }
 
         public void Emit(List<N> l, StringBuilder sb) { foreach (var n in l) Emit(n, sb); }
@@ -162,8 +198,6 @@ namespace SqlServerStandIn
             {
                 N n = s[i], nx = i + 1 < s.Count ? s[i + 1] : null;
                 if (n.Kind == 'l' && (n.T.K == T.Word || n.T.K == T.Quoted) && n.T.S.Equals("dbo", StringComparison.OrdinalIgnoreCase) && nx != null && nx.IsK(T.Dot)) { i++; continue; }
-                if (n.Is("with") && nx != null && nx.Kind == '(' && nx.K.Count > 0 && nx.K.All(k => k.IsK(T.Comma) || k.Is("nolock") || k.Is("readuncommitted") || k.Is("rowlock") || k.Is("updlock"))) { i++; continue; }
-                if (n.Is("current_timestamp")) { o.Add(Call("tsql", Str("getdate"))); continue; }
                 if (n.IsK(T.Var) && n.T.S.StartsWith("@@"))
                 {
                     string v = n.T.S.ToLowerInvariant();
@@ -194,24 +228,15 @@ namespace SqlServerStandIn
             var a = Args(g);
             switch (name.ToLowerInvariant())
             {
-                case "getdate": case "sysdatetime": return Call("tsql", Str("getdate"));
-                case "dateadd": case "datediff": case "datepart": case "datename":
+                case "getdate": return Call("tsql", Str("getdate"));
+                case "dateadd": case "datediff":
                     return Call("tsql", new[] { Str(name.ToLowerInvariant()), Str(Word(a[0])) }.Concat(a.Skip(1).Select(x => N.S(x.ToArray()))).ToArray());
-                case "year": case "month": case "day": return Call("tsql", Str("datepart"), Str(name), N.S(a[0].ToArray()));
                 case "isnull": return N.S(N.W("ifnull"), g);
                 case "substring": return N.S(N.W("substr"), g);
                 case "string_agg": return N.S(N.W("group_concat"), g);
-                case "len": case "charindex": case "left": case "right": case "isnumeric": case "replicate": case "space": case "str": case "reverse":
+                case "len": case "charindex": case "left": case "right":
                     return Call("tsql", new[] { Str(name.ToLowerInvariant()) }.Concat(a.Select(x => N.S(x.ToArray()))).ToArray());
                 case "scope_identity": return Call("last_insert_rowid");
-                case "newid": return Call("lower", Call("hex", Call("randomblob", Num("16"))));
-                case "ident_current": case "object_id":
-                    {
-                        string t = a[0][0].T.S; if (t.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase)) t = t.Substring(4);
-                        var sb = new StringBuilder(name.ToLowerInvariant() == "object_id" ? "(SELECT rowid FROM sqlite_master WHERE name = " : "(SELECT seq FROM sqlite_sequence WHERE name = ");
-                        sb.Append(Str(t).T).Append(" COLLATE NOCASE)");
-                        return N.W(sb.ToString());
-                    }
                 case "convert":
                     return Convert(a[0], N.S(a[1].ToArray()), a.Count > 2 ? Word(a[2]) : null);
                 case "cast":
@@ -255,7 +280,7 @@ namespace SqlServerStandIn
             return -1;
         }
 
-        // SELECT [DISTINCT] TOP n … -> SELECT [DISTINCT] … LIMIT n (wrapped when it is one member of a UNION)
+        // SELECT [DISTINCT] TOP n … -> SELECT [DISTINCT] … LIMIT n (also in sub-selects: each group is translated alone)
         static List<N> Top(List<N> s)
         {
             for (int i = 0; i < s.Count; i++)
@@ -264,21 +289,11 @@ namespace SqlServerStandIn
                 int j = i + 1;
                 if (j < s.Count && (s[j].Is("distinct") || s[j].Is("all"))) j++;
                 if (j + 1 >= s.Count || !s[j].Is("top")) continue;
-                N cnt = s[j + 1]; int k = j + 2; bool pct = false;
-                if (k < s.Count && s[k].Is("percent")) { pct = true; k++; }
-                if (k + 1 < s.Count && s[k].Is("with") && s[k + 1].Is("ties")) k += 2;
-                s.RemoveRange(j, k - j);
-                if (pct) continue;
+                N cnt = s[j + 1];
+                s.RemoveRange(j, 2);
                 int e = i + 1;
-                while (e < s.Count && !(s[e].Is("union") || s[e].Is("except") || s[e].Is("intersect") || s[e].IsK(T.Semi))) e++;
-                var lim = new[] { N.W("LIMIT"), cnt };
-                if (e < s.Count && !s[e].IsK(T.Semi) || i > 0 && (s[i - 1].Is("union") || s[i - 1].Is("all") || s[i - 1].Is("except") || s[i - 1].Is("intersect")))
-                {
-                    var inner = s.GetRange(i, e - i).Concat(lim).ToList();
-                    s.RemoveRange(i, e - i);
-                    s.Insert(i, N.S(N.W("SELECT"), N.W("*"), N.W("FROM"), N.G(inner)));
-                }
-                else s.InsertRange(e, lim);
+                while (e < s.Count && !s[e].Is("union")) e++;
+                s.InsertRange(e, new[] { N.W("LIMIT"), cnt });
             }
             return s;
         }
@@ -313,7 +328,7 @@ namespace SqlServerStandIn
         static bool Arith(N n) { return n.Kind == 'l' && (n.T.K == T.Op && "+-*/%&|^~".Contains(n.T.S) && n.T.S.Length == 1 || n.T.K == T.Dot); }
 
         // a + b -> tsql('add', a, b): T-SQL adds numbers and joins strings, decided by the values.
-        static List<N> Plus(List<N> s)
+        List<N> Plus(List<N> s)
         {
             var o = new List<N>();
             int i = 0;
@@ -350,7 +365,10 @@ namespace SqlServerStandIn
             for (int k = 1; k + 1 < o.Count; k++)
             {
                 if (o[k].Is("set")) set = true; else if (o[k].Is("where") || o[k].Is("from")) set = false;
-                if (!(o[k].Kind == 'l' && o[k].T.K == T.Op && "= < > <= >= <> != !< !>".Split(' ').Contains(o[k].T.S)) || set && o[k].T.S == "=") continue;
+                if (!(o[k].Kind == 'l' && o[k].T.K == T.Op && "= < > <= >= <> !=".Split(' ').Contains(o[k].T.S)) || set && o[k].T.S == "=") continue;
+                for (int e = -1; e <= 1; e += 2) // '' compared with a number column is 0 there
+                    if (o[k + e].IsK(T.Str) && o[k + e].T.S.Trim() == "" && new[] { "int", "bigint", "smallint", "tinyint", "bit", "decimal", "numeric", "money", "float" }.Contains(TT.Parse(ItemType(new List<N> { o[k - e] }) ?? "").B))
+                        o[k + e] = Num("0");
                 bool ln = IsNum(o[k - 1]), rn = IsNum(o[k + 1]);
                 int j = ln ? k + 1 : k - 1;
                 if (ln != rn && Operand(o[j])) o[j] = N.S(N.W("CAST"), N.G(new[] { o[j], N.W("AS"), N.W("NUMERIC") }));
