@@ -97,6 +97,7 @@ namespace TELRANIA
 					form.Controls["txtformname"].Text = "networkbill";
                     Button bta = (form.Controls["button1"]) as Button;
 					bta.PerformClick();
+					return;
 				}
                 if (e.Node.Name == "tn_otherbill") //其他结算
                 {

@@ -32,9 +32,7 @@ namespace TELRANIA
             // 
             // CondataFrm
             // 
-            // Name stays "Login" (inherited), so DataFrm's CheckFormIsOpen("Login") finds this form.
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.ClientSize = new System.Drawing.Size(434, 282);
+            // Name, size and scaling stay Login's: DataFrm's CheckFormIsOpen("Login") finds this form.
             this.Text = "更换用户";
             this.ResumeLayout(false);
             this.PerformLayout();

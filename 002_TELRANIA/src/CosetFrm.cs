@@ -28,7 +28,7 @@ namespace TELRANIA
         {           
            // Single quotes are doubled so a sort value like O'x stays one literal, and a null sort
            // matches an empty co_sort.
-           sql = "select a.* from p_column a  where a.co_sort='" + (sort == null ? "" : sort.Replace("'", "''")) + "' order by a.co_id asc";          
+           sql = "select a.* from p_column a  where a.co_sort='" + (sort == null ? "" : sort.Replace("'", "''")) + "' order by a.co_xh asc";          
            DataTable dt = con.getDT(sql);
            bindingSource1.DataSource = dt;
            this.dv_grid.DataSource = dt;             

@@ -40,9 +40,9 @@ namespace TELRANIA
             // below throws. A repeated key makes ToDictionary throw.
             string[] strpath = cs.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             Dictionary<string, string> d = strpath.ToDictionary(x => x.Split(new char[] { '=' })[0], x => x.Split(new char[] { '=' })[1]);
-            // The "Database" key is matched case-sensitively. For "Server=s;Database=Ship" the
+            // The "Initial Catalog" key is matched case-sensitively. For "Initial Catalog=Ship" the
             // server file is "data/Ship.bak".
-            if (upftp.ftpDownload("data/" + d["Database"] + ".bak", this.txtpath.Text.Trim(), progressBar1))//下载文件并显示进度条
+            if (upftp.ftpDownload("data/" + d["Initial Catalog"] + ".bak", this.txtpath.Text.Trim(), progressBar1))//下载文件并显示进度条
             {
                 MessageBox.Show("操作成功!");
                 this.Close();  

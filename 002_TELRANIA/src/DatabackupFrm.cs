@@ -25,8 +25,8 @@ namespace TELRANIA
 
             string yh = con.GetConnectionString();
             string[] par = yh.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-            // Keys are matched case-sensitively, so the connection string must spell "Database",
-            // "server", "uid" and "pwd" exactly like this. A duplicate key or an entry without '='
+            // Keys are matched case-sensitively, so the connection string must spell "Initial Catalog",
+            // "Data Source", "User ID" and "Password" exactly like this. A duplicate key or an entry without '='
             // throws, and a value containing '=' is cut at its first '='.
             Dictionary<string, string> con1 = par.ToDictionary(x => x.Split('=')[0], x => x.Split('=')[1]);
             foreach (var item1 in con1)
@@ -36,18 +36,18 @@ namespace TELRANIA
             progressBar1.Maximum = 100;
             progressBar1.Style = ProgressBarStyle.Blocks;
 
-            string k = con1["Database"];
+            string k = con1["Initial Catalog"];
 
             // SQL Server writes this path on its own machine, e.g. database "Sales" gives
             // D:\clientftp\data\Sales.bak.
-            string backupDeviceName = "D:\\clientftp\\data\\" + con1["Database"] + ".bak";
+            string backupDeviceName = "D:\\clientftp\\data\\" + con1["Initial Catalog"] + ".bak";
 
-            Microsoft.SqlServer.Management.Common.ServerConnection srvconn = new Microsoft.SqlServer.Management.Common.ServerConnection(con1["server"], con1["uid"], con1["pwd"]);
+            Microsoft.SqlServer.Management.Common.ServerConnection srvconn = new Microsoft.SqlServer.Management.Common.ServerConnection(con1["Data Source"], con1["User ID"], con1["Password"]);
 
             Microsoft.SqlServer.Management.Smo.Server dbserver = new Microsoft.SqlServer.Management.Smo.Server(srvconn);
 
             Microsoft.SqlServer.Management.Smo.Backup bkup = new Microsoft.SqlServer.Management.Smo.Backup();
-            bkup.Database = con1["Database"];
+            bkup.Database = con1["Initial Catalog"];
             bkup.BackupSetDescription = "Full backup of master";
             bkup.BackupSetName = "master Backup";
 

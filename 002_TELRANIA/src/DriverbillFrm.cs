@@ -361,6 +361,7 @@ namespace TELRANIA
         {
             if (e.ColumnIndex == 0 && e.RowIndex != -1)
             {
+                dcheck = GetDgvToTable(dv_grid);
                 DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)dv_grid.Rows[e.RowIndex].Cells["cb_check"];
 
                 bool bl = Convert.ToBoolean(chk.Value);
@@ -486,7 +487,7 @@ namespace TELRANIA
             }
             else
             {
-                if (dcheck.Rows.Count > 0 && dcheck.Rows[e.RowIndex][0].ToString() != "") { e.Value = dcheck.Rows[e.RowIndex][0].ToString(); }
+                if (dcheck.Rows.Count > e.RowIndex && dcheck.Rows[e.RowIndex][0].ToString() != "") { e.Value = dcheck.Rows[e.RowIndex][0].ToString(); }
             }
         }
 

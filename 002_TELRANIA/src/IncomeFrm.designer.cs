@@ -306,6 +306,8 @@ namespace TELRANIA
             this.Name = "IncomeFrm";
             this.Text = "结算项设置";
             this.Load += new System.EventHandler(this.IncomeFrm_Load);
+            this.Load += new System.EventHandler(this.ddldx_SelectedIndexChanged);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.IncomeFrm_FormClosing);
             this.kryptonGroupBox5.Panel.ResumeLayout(false);
             this.kryptonGroupBox5.Panel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.kryptonGroupBox5)).EndInit();
@@ -472,7 +474,7 @@ namespace TELRANIA
                 {
                     btn_save.Enabled = false;
                 }
-                txtxm.Text = dt.Rows[0]["sort_name"].ToString();
+                txtxm.Text = dt.Rows[0][dt.Rows[0]["finance_other"].ToString() == "other" ? "finance_remark" : "sort_name"].ToString();
 
                 if (sort == "network")
                 {

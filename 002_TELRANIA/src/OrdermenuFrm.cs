@@ -161,7 +161,7 @@ namespace TELRANIA
             treeNode14});
 			this.tree.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.tree.SelectedImageIndex = 0;
-			this.tree.Size = new System.Drawing.Size(150, 330);
+			this.tree.Size = new System.Drawing.Size(140, 330);
 			this.tree.TabIndex = 8001;
 			this.tree.Tag = "0";
 			this.tree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tree_NodeMouseClick);
@@ -191,7 +191,7 @@ namespace TELRANIA
 			this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(217)))), ((int)(((byte)(234)))), ((int)(((byte)(255)))));
 			this.Controls.Add(this.tree);
 			this.Name = "OrdermenuFrm";
-			this.Size = new System.Drawing.Size(150, 330);
+			this.Size = new System.Drawing.Size(140, 330);
 			this.ResumeLayout(false);
 
 		}

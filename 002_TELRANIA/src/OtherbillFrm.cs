@@ -426,6 +426,7 @@ namespace TELRANIA
             // without dcheck the tick would be lost.
             if (e.ColumnIndex == 0 && e.RowIndex != -1)
             {
+                dcheck = GetDgvToTable(dv_grid);
                 DataGridViewCheckBoxCell ch = (DataGridViewCheckBoxCell)dv_grid.Rows[e.RowIndex].Cells["cb_check"];
                 bool flag = Convert.ToBoolean(ch.Value);
                 if (flag == true)

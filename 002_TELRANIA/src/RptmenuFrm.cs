@@ -45,8 +45,8 @@ namespace TELRANIA
 		{
 			this.components = new System.ComponentModel.Container();
 			System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("当前网点库存", 7, 7);
-			System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("网点开单统计", 12, 12);
-			System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("网点开单按月分析", 12, 12);
+			System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("网点开单统计", 11, 11);
+			System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("网点开单按月分析", 11, 11);
 			System.Windows.Forms.TreeNode treeNode4 = new System.Windows.Forms.TreeNode("网点应收应付统计", 3, 3);
 			System.Windows.Forms.TreeNode treeNode5 = new System.Windows.Forms.TreeNode("网点应收应付明细", 4, 4);
 			System.Windows.Forms.TreeNode treeNode6 = new System.Windows.Forms.TreeNode("收支明细表", 10, 10);
@@ -72,14 +72,14 @@ namespace TELRANIA
 			treeNode1.SelectedImageIndex = 7;
 			treeNode1.Tag = "1";
 			treeNode1.Text = "当前网点库存";
-			treeNode2.ImageIndex = 12;
+			treeNode2.ImageIndex = 11;
 			treeNode2.Name = "tn_bizrpt";
-			treeNode2.SelectedImageIndex = 12;
+			treeNode2.SelectedImageIndex = 11;
 			treeNode2.Tag = "1";
 			treeNode2.Text = "网点开单统计";
-			treeNode3.ImageIndex = 12;
+			treeNode3.ImageIndex = 11;
 			treeNode3.Name = "tn_bizrptmonth";
-			treeNode3.SelectedImageIndex = 12;
+			treeNode3.SelectedImageIndex = 11;
 			treeNode3.Tag = "1";
 			treeNode3.Text = "网点开单按月分析";
 			treeNode4.ImageIndex = 3;
@@ -112,7 +112,7 @@ namespace TELRANIA
             treeNode7});
 			this.tree.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.tree.SelectedImageIndex = 0;
-			this.tree.Size = new System.Drawing.Size(150, 170);
+			this.tree.Size = new System.Drawing.Size(140, 170);
 			this.tree.TabIndex = 8005;
 			this.tree.Tag = "0";
 			this.tree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tree_NodeMouseClick);
@@ -142,7 +142,7 @@ namespace TELRANIA
 			this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(217)))), ((int)(((byte)(234)))), ((int)(((byte)(255)))));
 			this.Controls.Add(this.tree);
 			this.Name = "RptmenuFrm";
-			this.Size = new System.Drawing.Size(150, 170);
+			this.Size = new System.Drawing.Size(140, 170);
 			this.ResumeLayout(false);
 
 		}

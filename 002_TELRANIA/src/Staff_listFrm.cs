@@ -76,6 +76,7 @@ namespace TELRANIA
         private System.Windows.Forms.DataGridViewTextBoxColumn staff_sex;
         private System.Windows.Forms.DataGridViewTextBoxColumn staff_birth;
         private System.Windows.Forms.DataGridViewTextBoxColumn staff_tel;
+        private System.Windows.Forms.DataGridViewTextBoxColumn staff_mobile;
         private System.Windows.Forms.DataGridViewTextBoxColumn staff_add;
         private System.Windows.Forms.DataGridViewTextBoxColumn state_name;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lb_sms;
@@ -109,6 +110,7 @@ namespace TELRANIA
             this.staff_sex = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.staff_birth = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.staff_tel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.staff_mobile = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.staff_add = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.state_name = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1.SuspendLayout();
@@ -294,6 +296,7 @@ namespace TELRANIA
             this.staff_sex,
             this.staff_birth,
             this.staff_tel,
+            this.staff_mobile,
             this.staff_add,
             this.state_name});
             this.dv_grid.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -378,6 +381,12 @@ namespace TELRANIA
             this.staff_tel.DataPropertyName = "staff_tel";
             this.staff_tel.HeaderText = "联系电话";
             this.staff_tel.Name = "staff_tel";
+            // 
+            // staff_mobile
+            // 
+            this.staff_mobile.DataPropertyName = "staff_mobile";
+            this.staff_mobile.HeaderText = "手机号码";
+            this.staff_mobile.Name = "staff_mobile";
             // 
             // staff_add
             // 

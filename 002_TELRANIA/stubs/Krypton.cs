@@ -159,6 +159,18 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public void BeginInit() { }
         public void EndInit() { }
+        // Windows Forms converts a value to the value member's type when it selects by value; Mono compares with Equals
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set
+            {
+                if (DataSource == null || string.IsNullOrEmpty(ValueMember) || value == null) { base.SelectedValue = value; return; }
+                for (int i = 0; i < Items.Count; i++)
+                    if (Convert.ToString(FilterItemOnProperty(Items[i], ValueMember)) == Convert.ToString(value)) { SelectedIndex = i; return; }
+                SelectedIndex = -1;
+            }
+        }
     }
 
     public class KryptonCheckBox : CheckBox

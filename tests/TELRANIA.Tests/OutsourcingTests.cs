@@ -1,0 +1,577 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using TELRANIA.API;
+using Xunit;
+
+namespace TELRANIA.Tests
+{
+    /// <summary>
+    /// Issue #9: outsourced transit (ZzysFrm, Zzys_listFrm, ZzysbillsetFrm), its sign-off
+    /// (zzyssign_listfm, zzyssignfrm, the SMS templates) and the receipt cycle (Receipt_listFrm,
+    /// Receiptsetitem, Receiptreturn_listFrm, ReceiptreturnsetFrm, Receiptys_listFrm,
+    /// Receiptfc_listFrm), driven through the program's own forms on a fresh catalog.
+    /// </summary>
+    public class OutsourcingTests : IClassFixture<TestDb>
+    {
+        readonly DataBaseConn con = new DataBaseConn();
+        readonly List<string> messages = new List<string>();
+        readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
+        static int serial;
+
+        public OutsourcingTests(TestDb db)
+        {
+            Login.MainUname = "admin";
+            Login.Mainloginname = Login.MainLoginname = "admin";
+            Login.Mainallnetwork = "2";
+            Login.Mainnetwork = Convert.ToString(con.getDT("select min(network_id) from p_network").Rows[0][0]);
+            Login.s_zzysview = Login.s_zzysadd = Login.s_zzysupdate = Login.s_zzysdel = Login.s_zzysexportprint = "1";
+            Login.s_zzyssign = Login.s_zzysbill = Login.s_zdset = "1";
+            Login.s_sms = "0";   // no SMS from the tests: the gateway is not reached here
+            // ZzysFrm lists the templates of Reporting\chitty when it opens.
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Reporting", "chitty"));
+            Answer();
+        }
+
+        [Fact]
+        public void ShipmentWithTwoWaybillsIsSavedAndEdited()
+        {
+            string zcorp = Carrier();
+            string car = Car();
+            string c1 = Waybill(), c2 = Waybill();
+            string code;
+            var f = new ZzysFrm("");
+            using (Host(f))
+            {
+                Get<CheckBox>(f, "cbsm").Checked = false;
+                Get<CheckBox>(f, "cbsm").Checked = true;
+                Assert.True(Get<TextBox>(f, "txtitemcode").Visible);
+                Scan(f, c1);
+                Scan(f, c2);
+                Scan(f, c1);   // the same waybill is not added twice
+                Assert.Equal(2, Get<DataGridView>(f, "dv_grid").Rows.Count);
+                // carrier and car from the type-ahead lists (the car fills its driver)
+                Call(f, "txtzcorpname_Enter", null, EventArgs.Empty);
+                Pick(f, "dv_zcorp");
+                Call(f, "txtcarcode_Enter", null, EventArgs.Empty);
+                Pick(f, "dv_car");
+                Assert.Equal(zcorp, Get<TextBox>(f, "txtzcorpid").Text);
+                Assert.Equal(car, Get<TextBox>(f, "txtcarcode").Text);
+                Set(f, "txtmoney", "100.00"); Set(f, "txtxfmoney", "100.00");
+                Set(f, "txtjsymoney", "30.00"); Set(f, "txtjsyxfmoney", "30.00");
+                Set(f, "txtzxname", "装卸队"); Set(f, "txtzxmoney", "20.00"); Set(f, "txtzxhfmoney", "20.00");
+                code = Get<TextBox>(f, "txtcode").Text;
+                Call(f, "save");
+            }
+            Assert.Contains("操作成功!", messages);
+            DataRow z = Row("select * from p_zzys where z_code='" + code + "'");
+            Assert.Equal(zcorp, Convert.ToString(z["z_zcorp"]));
+            Assert.Equal(car, Convert.ToString(z["z_carcode"]));
+            Assert.Equal(30m, Convert.ToDecimal(z["z_jsymoney"]));
+            Assert.Equal("2", Value("select count(*) from p_zzysitem where item_code='" + code + "'"));
+            foreach (string c in new[] { c1, c2 })
+            {
+                Assert.Equal("2", Value("select chitty_zzysstate from p_chitty where chitty_code='" + c + "'"));
+                Assert.Equal("已经中转", Value("select ot_content from p_ordertrance where ot_sort='zzys' and ot_chitty='" + c + "'"));
+            }
+            Assert.Equal("3", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='zzysxf'"));
+            Assert.Equal(30m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + code + "' and finance_sort='zzyjsyxf'")));
+            Assert.Equal("1", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='zzyszxhf'"));
+
+            // edit: the fee boxes show their own columns; drop the second waybill, split the driver fee
+            messages.Clear();
+            var g = new ZzysFrm(code);
+            using (Host(g))
+            {
+                Assert.Equal(30m, decimal.Parse(Get<TextBox>(g, "txtjsymoney").Text));
+                Assert.Equal(20m, decimal.Parse(Get<TextBox>(g, "txtzxhfmoney").Text));
+                Assert.Equal(0m, decimal.Parse(Get<TextBox>(g, "txtothermoney").Text));
+                var grid = Get<DataGridView>(g, "dv_grid");
+                int row = Enumerable.Range(0, grid.Rows.Count).First(i => Convert.ToString(grid.Rows[i].Cells["chitty_code"].Value) == c2);
+                grid.CurrentCell = grid.Rows[row].Cells["item_del"];
+                Call(g, "dv_grid_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["item_del"].Index, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.Equal(1, grid.Rows.Count);
+                Set(g, "txtjsymoney", "40.00"); Set(g, "txtjsyxfmoney", "30.00"); Set(g, "txtjsyhfmoney", "10.00");
+                Call(g, "save");
+            }
+            Assert.Contains("操作成功!", messages);
+            z = Row("select * from p_zzys where z_code='" + code + "'");
+            Assert.Equal(40m, Convert.ToDecimal(z["z_jsymoney"]));
+            Assert.Equal(20m, Convert.ToDecimal(z["z_zxmoney"]));
+            Assert.Equal(c1, Value("select item_chitty from p_zzysitem where item_code='" + code + "'"));
+            Assert.Equal("1", Value("select count(*) from p_zzysitem where item_code='" + code + "'"));
+            Assert.Equal("1", Value("select chitty_zzysstate from p_chitty where chitty_code='" + c2 + "'"));
+            Assert.Equal("2", Value("select chitty_zzysstate from p_chitty where chitty_code='" + c1 + "'"));
+            Assert.Equal(30m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + code + "' and finance_sort='zzyjsyxf'")));
+            Assert.Equal(10m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + code + "' and finance_sort='zzyjsyhf'")));
+            Assert.Equal("1", Value("select count(*) from p_finance where finance_code='" + code + "' and finance_sort='zzysxf'"));
+            Assert.Equal(20m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + code + "' and finance_sort='zzyszxhf'")));
+        }
+
+        [Fact]
+        public void ShipmentWithoutCarrierIsRefused()
+        {
+            string c1 = Waybill();
+            var f = new ZzysFrm("");
+            using (Host(f))
+            {
+                Scan(f, c1);
+                Call(f, "save");
+            }
+            Assert.Contains("请选择承运商！", messages);
+            Assert.Equal("0", Value("select count(*) from p_zzysitem where item_chitty='" + c1 + "'"));
+        }
+
+        [Fact]
+        public void ShipmentIsListedSettledAndDeleted()
+        {
+            string c1 = Waybill();
+            string code = SaveShipment(c1);
+            var f = new Zzys_listFrm();
+            using (Host(f))
+            {
+                Get<TextBox>(f, "txtkey").Text = code;
+                Call(f, "btn_search_Clicked", null, EventArgs.Empty);
+                var grid = Get<DataGridView>(f, "dv_grid");
+                Assert.Equal(1, grid.RowCount);
+                grid.CurrentCell = grid.Rows[0].Cells["z_code"];
+                Call(f, "dv_grid_CellClick", grid, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(1, Get<DataGridView>(f, "dv_grid2").Rows.Count);
+
+                dialogs["ZzysbillsetFrm"] = d =>
+                {
+                    Set(d, "txtbillrepaymoney", "100.00");
+                    Set(d, "txtbillpickmoney", "0.00");
+                    Set(d, "txtbillreceiptmoney", "0.00");
+                    Set(d, "txtbillmoney", "100.00");
+                    Get<RadioButton>(d, "rbyes").Checked = true;
+                    Set(d, "txtbillmoney", "100.00");
+                    Get<Button>(d, "btn_ok").PerformClick();
+                };
+                Get<MenuStrip>(f, "menuStrip1").Items["tm_bill"].PerformClick();
+                Assert.Contains("保存数据成功!", messages);
+                DataRow z = Row("select * from p_zzys where z_code='" + code + "'");
+                Assert.Equal("2", Convert.ToString(z["z_isbill"]));
+                Assert.Equal(100m, Convert.ToDecimal(z["z_billmoney"]));
+                Assert.Equal("2", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='zzysxf'"));
+
+                grid.CurrentCell = grid.Rows[0].Cells["z_code"];
+                Call(f, "lb_del_Clicked", null, EventArgs.Empty);
+            }
+            Assert.Equal("0", Value("select count(*) from p_zzys where z_code='" + code + "'"));
+            Assert.Equal("0", Value("select count(*) from p_zzysitem where item_code='" + code + "'"));
+            Assert.Equal("0", Value("select count(*) from p_finance where finance_code='" + code + "'"));
+            Assert.Equal("1", Value("select chitty_zzysstate from p_chitty where chitty_code='" + c1 + "'"));
+        }
+
+        [Fact]
+        public void CarrierSignOffQuickUndoAndWithIdCard()
+        {
+            string c1 = Waybill(zzys: true), c2 = Waybill(zzys: true);
+            var f = new zzyssign_listfm();
+            using (Host(f))
+            {
+                var grid = Get<DataGridView>(f, "dv_grid");
+                // quick sign by scan, then its undo
+                Get<TextBox>(f, "txtsm").Text = c1;
+                Call(f, "ok");
+                Assert.Equal("2", Value("select chitty_signstate from p_chitty where chitty_code='" + c1 + "'"));
+                Assert.Equal("已签收", Value("select ot_content from p_ordertrance where ot_sort='sign' and ot_chitty='" + c1 + "'"));
+                Call(f, "ok");
+                Assert.Equal("1", Value("select chitty_signstate from p_chitty where chitty_code='" + c1 + "'"));
+                Assert.Equal("签收取消", Value("select ot_content from p_ordertrance where ot_sort='zzyssign' and ot_chitty='" + c1 + "'"));
+                // with scanning off, the sign button opens the ID-card sign-off for the current row
+                Get<CheckBox>(f, "cbsm").Checked = false;
+                Get<RadioButton>(f, "rbno").Checked = true;
+                int row = Enumerable.Range(0, grid.Rows.Count).First(i => Convert.ToString(grid.Rows[i].Cells["chitty_code"].Value) == c2);
+                grid.CurrentCell = grid.Rows[row].Cells["chitty_code"];
+                dialogs["zzyssignfrm"] = d =>
+                {
+                    Get<Button>(d, "btn_save").PerformClick();   // no ID number: refused
+                    Set(d, "txtsignman", "王五");
+                    Set(d, "txtsigncard", "110101199001011234");
+                    Get<Button>(d, "btn_save").PerformClick();
+                };
+                Call(f, "ok");
+                Assert.Contains("证件号不能为空!", messages);
+            }
+            DataRow w = Row("select * from p_chitty where chitty_code='" + c2 + "'");
+            Assert.Equal("2", Convert.ToString(w["chitty_signstate"]));
+            Assert.Equal("王五", Convert.ToString(w["chitty_signman"]));
+            Assert.Equal("110101199001011234", Convert.ToString(w["chitty_signcard"]));
+            Assert.Equal("王五已签收", Value("select ot_content from p_ordertrance where ot_sort='sign' and ot_chitty='" + c2 + "'"));
+        }
+
+        [Fact]
+        public void SignOffAndDepartureTemplatesAreSaved()
+        {
+            var f = new zzyssignawokesetfrm();
+            using (Host(f))
+            {
+                Set(f, "txtcontent", "");
+                Get<Button>(f, "btn_save").PerformClick();   // empty: refused
+                Get<Button>(f, "btn_corp").PerformClick();
+                Get<Button>(f, "btn_code").PerformClick();
+                Get<Button>(f, "btn_save").PerformClick();
+            }
+            Assert.Contains("短信内容不能为空!", messages);
+            Assert.Equal("$寄件人$$托运单号$", Value("select smsmb_content from p_smsmb where smsmb_id=5"));
+            var g = new fcawokesetFrm();
+            using (Host(g))
+            {
+                Set(g, "txtcontent", "");
+                Get<Button>(g, "btn_code").PerformClick();
+                Get<Button>(g, "btn_time").PerformClick();
+                Get<Button>(g, "btn_save").PerformClick();
+            }
+            Assert.Equal("$托运单号$$发车时间$", Value("select smsmb_content from p_smsmb where smsmb_id=1"));
+        }
+
+        [Fact]
+        public void ReceiptIsCollectedAndTheCollectionUndone()
+        {
+            string c1 = Waybill(signed: true);
+            var f = new Receipt_listFrm();
+            using (Host(f))
+            {
+                dialogs["Receiptsetitem"] = d =>
+                {
+                    Set(d, "txtman", "");
+                    Get<Button>(d, "btn_save").PerformClick();   // no collector: refused
+                    Set(d, "txtman", "收集员");
+                    Get<Button>(d, "btn_save").PerformClick();
+                };
+                Tick(f, c1);
+                Get<Button>(f, "btn_sj").PerformClick();
+                Assert.Contains("请填写收集人员!", messages);
+                DataRow w = Row("select * from p_chitty where chitty_code='" + c1 + "'");
+                Assert.Equal("2", Convert.ToString(w["chitty_receiptstate"]));
+                Assert.Equal("收集员", Convert.ToString(w["chitty_receiptman"]));
+
+                Get<RadioButton>(f, "rbyes").Checked = true;
+                Tick(f, c1);
+                Get<Button>(f, "btn_sj").PerformClick();
+            }
+            DataRow u = Row("select * from p_chitty where chitty_code='" + c1 + "'");
+            Assert.Equal("1", Convert.ToString(u["chitty_receiptstate"]));
+            Assert.Equal("", Convert.ToString(u["chitty_receiptman"]));
+        }
+
+        [Fact]
+        public void ReceiptIsSentBackAndTheSendingUndone()
+        {
+            string c1 = Waybill(signed: true, receipt: 2);
+            var f = new Receiptreturn_listFrm();
+            using (Host(f))
+            {
+                dialogs["ReceiptreturnsetFrm"] = d =>
+                {
+                    Get<Button>(d, "btn_save").PerformClick();   // no network: refused
+                    Get<ComboBox>(d, "ddlnetwork").SelectedValue = Convert.ToString(Login.Mainnetwork);
+                    Set(d, "txtdcom", "顺丰");
+                    Set(d, "txtdcode", "SF001");
+                    Set(d, "txtmoney", "10");
+                    Get<Button>(d, "btn_save").PerformClick();
+                };
+                Tick(f, c1);
+                Get<Button>(f, "btn_jc").PerformClick();
+                Assert.Contains("请选择要寄回的网点", messages);
+                DataRow w = Row("select * from p_chitty where chitty_code='" + c1 + "'");
+                Assert.Equal("3", Convert.ToString(w["chitty_receiptstate"]));
+                Assert.Equal("SF001", Convert.ToString(w["chitty_receiptreturndcode"]));
+                Assert.Equal(Login.Mainnetwork, Convert.ToString(w["chitty_receiptreturnnetwork"]));
+                Assert.Equal(10m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + c1 + "' and finance_sort='receiptreturn'")));
+
+                Get<RadioButton>(f, "rbyes").Checked = true;
+                Tick(f, c1);
+                Get<Button>(f, "btn_jc").PerformClick();
+            }
+            Assert.Equal("2", Value("select chitty_receiptstate from p_chitty where chitty_code='" + c1 + "'"));
+            Assert.Equal("0", Value("select count(*) from p_finance where finance_code='" + c1 + "' and finance_sort='receiptreturn'"));
+        }
+
+        [Fact]
+        public void ReturnedReceiptIsReceivedAndTheReceiptUndone()
+        {
+            string c1 = Waybill(signed: true, receipt: 3);
+            var f = new Receiptys_listFrm();
+            using (Host(f))
+            {
+                Tick(f, c1);
+                Get<Button>(f, "btn_jc").PerformClick();
+                DataRow w = Row("select * from p_chitty where chitty_code='" + c1 + "'");
+                Assert.Equal("4", Convert.ToString(w["chitty_receiptstate"]));
+                Assert.Equal("admin", Convert.ToString(w["chitty_receiptysman"]));
+
+                Get<RadioButton>(f, "rbyes").Checked = true;
+                Tick(f, c1);
+                Get<Button>(f, "btn_jc").PerformClick();
+            }
+            Assert.Equal("3", Value("select chitty_receiptstate from p_chitty where chitty_code='" + c1 + "'"));
+        }
+
+        [Fact]
+        public void ReceiptIsReturnedToTheShipperAndTheReturnUndone()
+        {
+            string c1 = Waybill(signed: true, receipt: 4);
+            con.getExec("insert into p_finance(finance_anction,finance_sort,finance_code,finance_money,finance_state) values('1','orderreceipt','" + c1 + "','15','1')");
+            var f = new Receiptfc_listFrm();
+            using (Host(f))
+            {
+                Tick(f, c1);
+                Get<Button>(f, "btn_jc").PerformClick();
+                Assert.Equal("5", Value("select chitty_receiptstate from p_chitty where chitty_code='" + c1 + "'"));
+                Assert.Equal("-1", Value("select finance_state from p_finance where finance_code='" + c1 + "' and finance_sort='orderreceipt'"));
+                Assert.Equal(15m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + c1 + "' and finance_sort='fcreceipt' and finance_anction=1")));
+                Assert.Equal(200m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + c1 + "' and finance_sort='fcds' and finance_anction=2")));
+
+                Get<RadioButton>(f, "rbyes").Checked = true;
+                Tick(f, c1);
+                Get<Button>(f, "btn_jc").PerformClick();
+            }
+            Assert.Equal("4", Value("select chitty_receiptstate from p_chitty where chitty_code='" + c1 + "'"));
+            Assert.Equal("1", Value("select finance_state from p_finance where finance_code='" + c1 + "' and finance_sort='orderreceipt'"));
+            Assert.Equal("0", Value("select count(*) from p_finance where finance_code='" + c1 + "' and (finance_sort='fcreceipt' or finance_sort='fcds')"));
+        }
+
+        [Fact]
+        public void ReceiptImageIsUploadedAndReadBack()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "telrania-ftp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            int port = FreePort();
+            Process ftp = Process.Start(new ProcessStartInfo(File.Exists("/usr/bin/python3") ? "/usr/bin/python3" : "python3",
+                "\"" + FtpServerScript() + "\" " + port + " \"" + root + "\" clientftp \"<ftp-password>\"") { UseShellExecute = false, RedirectStandardError = true });
+            ftp.ErrorDataReceived += (s, e) => { };
+            ftp.BeginErrorReadLine();
+            string cwd = Environment.CurrentDirectory;
+            try
+            {
+                WaitForPort(port);
+                Login.serviceip = "127.0.0.1:" + port;   // p_company.c_ip, read at login
+                Login.serviceuser = "telrania";
+                string c1 = Waybill(signed: true);
+                string image = Path.Combine(root, "..", "receipt" + (++serial) + ".bmp");
+                using (var bmp = new Bitmap(8, 8)) { bmp.SetPixel(1, 1, Color.Red); bmp.Save(image, System.Drawing.Imaging.ImageFormat.Bmp); }
+
+                var d = new Receiptsetitem(c1);
+                using (Host(d))
+                {
+                    // what 上传照片 leaves after the file is picked
+                    Set(d, "txtpath", image);
+                    Get<TextBox>(d, "txtpath").Visible = true;
+                    Get<Button>(d, "btn_save").PerformClick();
+                }
+                Assert.Contains("保存数据成功!", messages);
+                string name = Path.GetFileName(image);
+                Assert.Equal(name, Value("select chitty_path from p_chitty where chitty_code='" + c1 + "'"));
+                Assert.Equal(File.ReadAllBytes(image), File.ReadAllBytes(Path.Combine(root, "v3s", "telrania", "admin", name)));
+
+                // opening the collected receipt again fetches the picture into the program folder
+                Environment.CurrentDirectory = Application.StartupPath;
+                File.Delete(Path.Combine(Application.StartupPath, name));
+                var v = new Receiptsetitem(c1);
+                using (Host(v))
+                {
+                    Image pic = Get<PictureBox>(v, "pic1").Image;
+                    Assert.NotNull(pic);
+                    Assert.Equal(8, pic.Width);
+                    pic.Dispose();
+                }
+                Assert.Equal(File.ReadAllBytes(image), File.ReadAllBytes(Path.Combine(Application.StartupPath, name)));
+                File.Delete(image);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                if (!ftp.HasExited) ftp.Kill();
+                ftp.WaitForExit();
+                try { Directory.Delete(root, true); } catch (IOException) { }
+            }
+        }
+
+        // ---- helpers -----------------------------------------------------------------------
+
+        string SaveShipment(params string[] codes)
+        {
+            Carrier();
+            var f = new ZzysFrm("");
+            using (Host(f))
+            {
+                foreach (string c in codes) Scan(f, c);
+                Call(f, "txtzcorpname_Enter", null, EventArgs.Empty);
+                Pick(f, "dv_zcorp");
+                Set(f, "txtmoney", "100.00"); Set(f, "txtxfmoney", "100.00");
+                string code = Get<TextBox>(f, "txtcode").Text;
+                Call(f, "save");
+                return code;
+            }
+        }
+
+        static void Scan(ZzysFrm f, string code)
+        {
+            Get<TextBox>(f, "txtitemcode").Text = code;
+            Call(f, "txtitemcode_KeyPress", null, new KeyPressEventArgs('\r'));
+        }
+
+        static void Pick(Form f, string grid)
+        {
+            var g = Get<DataGridView>(f, grid);
+            g.CurrentCell = g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Call(f, grid + "_CellClick", g, new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, 0));
+        }
+
+        static void Set(Form f, string box, string text)
+        {
+            Get<TextBox>(f, box).Text = text;
+        }
+
+        // Ticks the row of `code` in a receipt list, as a click on its check box does.
+        static void Tick(Form f, string code)
+        {
+            var g = Get<DataGridView>(f, "dv_grid");
+            int row = Enumerable.Range(0, g.RowCount).First(i => Convert.ToString(g.Rows[i].Cells["chitty_code"].Value) == code);
+            g.CurrentCell = g.Rows[row].Cells["chitty_code"];
+            Call(f, "dv_grid_CellClick", g, new DataGridViewCellEventArgs(0, row));
+        }
+
+        string Carrier()
+        {
+            string name = "承运商" + (++serial);
+            con.getExec("insert into p_zcorp(zcorp_name,zcorp_tel,zcorp_add) values('" + name + "','020-1234567','广州')");
+            return Value("select zcorp_id from p_zcorp where zcorp_name='" + name + "'");
+        }
+
+        string Car()
+        {
+            string driver = "司机" + (++serial), car = "粤A" + serial;
+            con.getExec("insert into p_driver(driver_name,driver_mobile,driver_state) values('" + driver + "','13900000000','2')");
+            con.getExec("insert into p_car(car_code,car_mobile,car_driver,car_state) values('" + car + "','13800000000',(select max(driver_id) from p_driver),'2')");
+            return car;
+        }
+
+        // A waybill as chittyfrm inserts it, at the user's network (current state 2), with a shipper
+        // and an empty receiver mobile (so no sign-off SMS is attempted).
+        string Waybill(bool zzys = false, bool signed = false, int receipt = 1)
+        {
+            string code = "YD" + DateTime.Now.ToString("HHmmssfff") + (++serial);
+            con.getExec("insert into p_corp(corp_name,corp_mobile) values('寄件人" + serial + "','')");
+            con.getExec("insert into p_chitty(chitty_code,chitty_time,chitty_fromnetwork,chitty_currentnetwork,chitty_currentstate,chitty_tonetwork,chitty_corp,chitty_corp2,chitty_mobile,chitty_mobile2,chitty_add2,chitty_tranmoney,chitty_money,chitty_jj,chitty_billsort,chitty_repaymoney,chitty_pickmoney,chitty_receiptmoney,chitty_monthmoney,chitty_dsmoney,chitty_opername,chitty_qhd,chitty_kp,chitty_zzysstate,chitty_signstate,chitty_receiptstate,chitty_receiptreturnnetwork) values('"
+                + code + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','" + Login.Mainnetwork + "','" + Login.Mainnetwork + "','2','" + Login.Mainnetwork + "',(select max(corp_id) from p_corp),(select max(corp_id) from p_corp),'13700000000','','收货地址','50','50','1','3','0','50','15','0','200','admin','2','1','"
+                + (zzys ? 2 : 1) + "','" + (signed ? 2 : 1) + "','" + receipt + "','" + Login.Mainnetwork + "')");
+            con.getExec("insert into p_chittyitem(item_chitty,item_name,item_pack,item_amount,item_weight,item_buck,item_money) values('" + code + "','配件','纸箱','2','10','1','50')");
+            return code;
+        }
+
+        DataRow Row(string sql)
+        {
+            return con.getDT(sql).Rows[0];
+        }
+
+        string Value(string sql)
+        {
+            DataTable dt = con.getDT(sql);
+            return dt.Rows.Count == 0 ? null : Convert.ToString(dt.Rows[0][0]);
+        }
+
+        static string FtpServerScript()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (dir != null && !File.Exists(Path.Combine(dir, "002_TELRANIA", "stubs", "ftpserver.py")))
+                dir = Path.GetDirectoryName(dir);
+            return Path.Combine(dir, "002_TELRANIA", "stubs", "ftpserver.py");
+        }
+
+        static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        static void WaitForPort(int port)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", port)) return; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            throw new TimeoutException("FTP server did not start");
+        }
+
+        // Hosts a screen the way MainFrm does (Panelm inside a window with txtformname/button1), and
+        // answers message boxes and the dialogs named in `dialogs` while it is open.
+        IDisposable Host(Form f)
+        {
+            var main = new Form();
+            main.Controls.Add(new TextBox { Name = "txtformname" });
+            main.Controls.Add(new TextBox { Name = "txtformid" });
+            main.Controls.Add(new Button { Name = "button1" });
+            var panelm = new Panel { Name = "Panelm", Dock = DockStyle.Fill };
+            main.Controls.Add(panelm);
+            f.TopLevel = false;
+            f.FormBorderStyle = FormBorderStyle.None;
+            f.Dock = DockStyle.Fill;
+            panelm.Controls.Add(f);
+            main.Show();
+            f.Show();
+            Application.DoEvents();
+            return new Closer(main);
+        }
+
+        sealed class Closer : IDisposable
+        {
+            readonly Form main;
+            public Closer(Form main) { this.main = main; }
+            public void Dispose() { main.Close(); main.Dispose(); }
+        }
+
+        System.Windows.Forms.Timer answering;
+        readonly HashSet<Form> answered = new HashSet<Form>();
+
+        void Answer()
+        {
+            if (answering != null) return;
+            answering = new System.Windows.Forms.Timer { Interval = 50 };
+            answering.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (d.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add(Convert.ToString(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)));
+                        d.DialogResult = DialogResult.OK;
+                    }
+                    else if (d.Modal && dialogs.ContainsKey(d.GetType().Name) && answered.Add(d))
+                    {
+                        dialogs[d.GetType().Name](d);
+                    }
+                }
+            };
+            answering.Start();
+        }
+
+        static T Get<T>(object form, string name) where T : class
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Call(object form, string method, params object[] args)
+        {
+            var m = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            try { m.Invoke(form, args.Length == 0 ? null : args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+    }
+}
