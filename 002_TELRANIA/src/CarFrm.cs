@@ -82,17 +82,18 @@ namespace TELRANIA
                 txtcode.Focus();
                 return;
             }
-            object[] values = { code, Value(ddlsx), Value(ddlsort), txtbrand.Text.Trim(), txtzz.Text.Trim(), txtcd.Text.Trim(), txtkd.Text.Trim(), txtgd.Text.Trim(), txtbuck.Text.Trim(),
-                txtsptime.Value.ToString("yyyy-MM-dd"), txtyeartime.Value.ToString("yyyy-MM-dd"), Value(ddldriver), txtmobile.Text.Trim(), txtremark.Text.Trim(), id };
-            string sql = id == 0
-                ? "insert into p_car(car_code,car_sx,car_sort,car_brand,car_zz,car_cd,car_kd,car_gd,car_buck,car_sptime,car_yeartime,car_driver,car_mobile,car_remark) values(?,?,?,?,?,?,?,?,?,?,?,?,?,?)"
-                : "update p_car set car_code=?,car_sx=?,car_sort=?,car_brand=?,car_zz=?,car_cd=?,car_kd=?,car_gd=?,car_buck=?,car_sptime=?,car_yeartime=?,car_driver=?,car_mobile=?,car_remark=? where car_id=?";
             objConn = new OleDbConnection(con.GetConnectionString());
-            OleDbCommand cmd = new OleDbCommand(sql, objConn);
-            //新增时不传末尾的id
-            for (int i = 0; i < (id == 0 ? values.Length - 1 : values.Length); i++)
+            OleDbCommand cmd = new OleDbCommand(id == 0
+                ? "insert into p_car(car_code,car_sx,car_sort,car_brand,car_zz,car_cd,car_kd,car_gd,car_buck,car_sptime,car_yeartime,car_driver,car_mobile,car_remark) values(?,?,?,?,?,?,?,?,?,?,?,?,?,?)"
+                : "update p_car set car_code=?,car_sx=?,car_sort=?,car_brand=?,car_zz=?,car_cd=?,car_kd=?,car_gd=?,car_buck=?,car_sptime=?,car_yeartime=?,car_driver=?,car_mobile=?,car_remark=? where car_id=?", objConn);
+            foreach (object v in new object[] { code, Value(ddlsx), Value(ddlsort), txtbrand.Text.Trim(), txtzz.Text.Trim(), txtcd.Text.Trim(), txtkd.Text.Trim(), txtgd.Text.Trim(), txtbuck.Text.Trim(),
+                txtsptime.Value.ToString("yyyy-MM-dd"), txtyeartime.Value.ToString("yyyy-MM-dd"), Value(ddldriver), txtmobile.Text.Trim(), txtremark.Text.Trim() })
             {
-                cmd.Parameters.AddWithValue("?", values[i]);
+                cmd.Parameters.AddWithValue("?", v);
+            }
+            if (id != 0)
+            {
+                cmd.Parameters.AddWithValue("?", id);
             }
             try
             {

@@ -76,6 +76,8 @@ namespace TELRANIA
         {
             if (this.dv_grid.CurrentCell == null)
                 return;
+            if (Convert.ToString(this.dv_grid.CurrentRow.Cells[0].Value) == "")
+                return;
             // Column 0 is the hidden car_id column.
             int id = int.Parse(Convert.ToString(this.dv_grid.CurrentRow.Cells[0].Value));
             TELRANIA.CarFrm pf = new CarFrm(id, 0, "");

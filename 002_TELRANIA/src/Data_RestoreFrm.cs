@@ -1,5 +1,6 @@
 using System;
-using System.Data.Common;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.SqlServer.Management.Smo;
 using TELRANIA.API;
@@ -25,11 +26,11 @@ namespace TELRANIA
             }
             btn_ok.Enabled = false;
             lbinfo.Text = "数据恢复中,请稍等!";
-            DbConnectionStringBuilder con1 = new DbConnectionStringBuilder();
-            con1.ConnectionString = con.GetConnectionString();
-            string database = con1["Initial Catalog"].ToString();
+            string[] par = con.GetConnectionString().Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+            Dictionary<string, string> con1 = par.ToDictionary(x => x.Split('=')[0], x => x.Split('=')[1]);
+            string database = con1["Initial Catalog"];
 
-            Microsoft.SqlServer.Management.Common.ServerConnection srvconn = new Microsoft.SqlServer.Management.Common.ServerConnection(con1["Data Source"].ToString(), con1["User ID"].ToString(), con1["Password"].ToString());
+            Microsoft.SqlServer.Management.Common.ServerConnection srvconn = new Microsoft.SqlServer.Management.Common.ServerConnection(con1["Data Source"], con1["User ID"], con1["Password"]);
             Server dbserver = new Server(srvconn);
 
             Restore res = new Restore();

@@ -146,6 +146,7 @@ namespace TELRANIA
         }
         private void lb_export_LinkClicked(object sender, EventArgs e)
         {
+            ExportExcel.GridExcel("加油登记表", this.dv_grid);
         }
 
         private void lb_print_LinkClicked(object sender, EventArgs e)
@@ -261,6 +262,7 @@ namespace TELRANIA
                 }
             }
             if (ids != "") ids = ids.Substring(0, ids.Length - 1);
+            if (ids == "") return;
             if (lb_bill.Text == "确认结账(B)")
             {
                 BillsetFrm frm = new BillsetFrm(ids, ""); DialogResult res = frm.ShowDialog();

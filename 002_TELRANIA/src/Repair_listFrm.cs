@@ -327,6 +327,7 @@ namespace TELRANIA
                 // Drops the trailing comma, e.g. "12,15," becomes "12,15" for the IN list.
                 nums = nums.Substring(0, nums.Length - 1);
             }
+            if (nums == "") return;
             // The branch follows the label text, which CellClick sets from the current row only,
             // while nums collects every selected row.
             if (lb_bill.Text == "确认结账(B)")

@@ -18,6 +18,8 @@ namespace TELRANIA
         private KryptonButton btn_send;
         private KryptonCheckBox rbview;
         private System.Windows.Forms.Button btnselect;
+        private KryptonButton btn_selectstaff;
+        private KryptonButton btn_selectcorp;
         
 		/// <summary>
 		/// 清理所有正在使用的资源。
@@ -48,6 +50,8 @@ namespace TELRANIA
             this.btn_send = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.rbview = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             this.btnselect = new System.Windows.Forms.Button();
+            this.btn_selectstaff = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.btn_selectcorp = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             ((System.ComponentModel.ISupportInitialize)(this.kryptonGroupBox4)).BeginInit();
             this.kryptonGroupBox4.Panel.SuspendLayout();
             this.kryptonGroupBox4.SuspendLayout();
@@ -149,6 +153,24 @@ namespace TELRANIA
             this.btnselect.UseVisualStyleBackColor = true;
             this.btnselect.Click += new System.EventHandler(this.btnselect_Click);
             // 
+            // btn_selectstaff
+            // 
+            this.btn_selectstaff.Location = new System.Drawing.Point(267, 283);
+            this.btn_selectstaff.Name = "btn_selectstaff";
+            this.btn_selectstaff.Size = new System.Drawing.Size(90, 25);
+            this.btn_selectstaff.TabIndex = 704;
+            this.btn_selectstaff.Values.Text = "选择职员";
+            this.btn_selectstaff.Click += new System.EventHandler(this.btn_selectstaff_Click);
+            // 
+            // btn_selectcorp
+            // 
+            this.btn_selectcorp.Location = new System.Drawing.Point(363, 283);
+            this.btn_selectcorp.Name = "btn_selectcorp";
+            this.btn_selectcorp.Size = new System.Drawing.Size(90, 25);
+            this.btn_selectcorp.TabIndex = 705;
+            this.btn_selectcorp.Values.Text = "添加职员";
+            this.btn_selectcorp.Click += new System.EventHandler(this.btn_selectcorp_Click);
+            // 
             // SmsdiyFrm
             // 
             this.AcceptButton = this.btn_send;
@@ -157,6 +179,8 @@ namespace TELRANIA
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(662, 317);
             this.Controls.Add(this.rbview);
+            this.Controls.Add(this.btn_selectstaff);
+            this.Controls.Add(this.btn_selectcorp);
             this.Controls.Add(this.btn_exit);
             this.Controls.Add(this.btn_send);
             this.Controls.Add(this.kryptonGroupBox4);

@@ -1,5 +1,5 @@
 // Stand-in for FastReport (the .frx report engine and its designer), which no package registry
-// serves. Only what the print code and Reporting/FrsetFrm.cs call. A template file is kept as its
+// serves. Only what the print code and Reporting/FrsetFrm.cs, RepviewFrm.cs call. A template file is kept as its
 // text: Load reads it, Save writes it back. Preview and print don't lay out the template; they put
 // the rows of the registered tables on pages, one line per row, under the template's name.
 using System;
@@ -13,6 +13,7 @@ using System.Linq;
 using System.Windows.Forms;
 using FastReport.Data;
 using FastReport.Design;
+using FastReport.Preview;
 using FastReport.Utils;
 
 namespace FastReport
@@ -31,6 +32,7 @@ namespace FastReport
 
         public string FileName { get; set; }
         public PrintSettings PrintSettings { get; private set; }
+        public PreviewControl Preview { get; set; }
 
         public void Load(string fileName)
         {
@@ -74,9 +76,15 @@ namespace FastReport
             return true;
         }
 
+        // Into the Preview control when one is set, else in a preview window of its own.
         public void Show()
         {
             Prepare();
+            if (Preview != null)
+            {
+                Preview.Show(this, CreateDocument());
+                return;
+            }
             using (PrintDocument doc = CreateDocument())
             using (PrintPreviewDialog dlg = new PrintPreviewDialog())
             {
@@ -263,6 +271,7 @@ namespace FastReport.Design.StandardDesigner
         {
             ToolStrip bar = new ToolStrip();
             bar.Items.Add("保存", null, delegate { Save(); });
+            bar.Items.Add("另存为", null, delegate { string f = Report.FileName; Report.FileName = null; if (!Save()) Report.FileName = f; });
             tree.Dock = DockStyle.Left;
             tree.Width = 200;
             text.Multiline = true;
@@ -342,6 +351,30 @@ namespace FastReport.Table
 
 namespace FastReport.Preview
 {
+    // The prepared pages in a print preview, with page buttons and 打印 (the report's Print).
+    public class PreviewControl : UserControl
+    {
+        private readonly PrintPreviewControl pages = new PrintPreviewControl();
+        private Report report;
+
+        public PreviewControl()
+        {
+            ToolStrip bar = new ToolStrip();
+            bar.Items.Add("打印", null, delegate { if (report != null) report.Print(); });
+            bar.Items.Add("上一页", null, delegate { if (pages.StartPage > 0) pages.StartPage--; });
+            bar.Items.Add("下一页", null, delegate { pages.StartPage++; });
+            pages.Dock = DockStyle.Fill;
+            pages.Zoom = 1;
+            Controls.Add(pages);
+            Controls.Add(bar);
+        }
+
+        internal void Show(Report report, PrintDocument doc)
+        {
+            this.report = report;
+            pages.Document = doc;
+        }
+    }
 }
 
 namespace FastReport.Export.Html

@@ -247,9 +247,42 @@ namespace ComponentFactory.Krypton.Toolkit
         {
             StateCommon.Background.SetColor1 = c => { if (c.A == 255) BackgroundColor = c; };
         }
+
+        // Windows Forms shows and toggles a check cell through its TrueValue/FalseValue ("1"/"0"); Mono's cell knows only bool
+        // values: it draws any other value unchecked and a click always turns it to true.
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            DataGridViewCheckBoxColumn c = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? Columns[e.ColumnIndex] as DataGridViewCheckBoxColumn : null;
+            if (e.Handled || c == null || c.TrueValue == null || e.Value == null || e.Value is bool) return;
+            e.PaintBackground(e.ClipBounds, (e.State & DataGridViewElementStates.Selected) != 0);
+            CheckBoxRenderer.DrawCheckBox(e.Graphics, new Point(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2),
+                Equals(e.Value, c.TrueValue) ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
+            e.Handled = true;
+        }
+
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCheckBoxCell cell = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? this[e.ColumnIndex, e.RowIndex] as DataGridViewCheckBoxCell : null;
+            object v = cell != null && cell.TrueValue != null && !cell.ReadOnly ? cell.Value : null;
+            base.OnCellContentClick(e);
+            if (v != null && !(v is bool)) { EndEdit(); cell.Value = Equals(v, cell.TrueValue) ? cell.FalseValue : cell.TrueValue; }
+        }
     }
 
     public class KryptonDataGridViewCheckBoxColumn : DataGridViewCheckBoxColumn
     {
+        public KryptonDataGridViewCheckBoxColumn() { CellTemplate = new Cell(); }
+
+        // Windows Forms formats a check cell's value as a bool ("true" from CellValueNeeded reads as True); Mono hands the value back as it is
+        class Cell : DataGridViewCheckBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                object v = base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+                bool b;
+                return v is string && bool.TryParse((string)v, out b) ? b : v;
+            }
+        }
     }
 }

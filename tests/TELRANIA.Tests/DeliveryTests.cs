@@ -18,8 +18,9 @@ namespace TELRANIA.Tests
     public class DeliveryTests : IClassFixture<TestDb>
     {
         readonly DataBaseConn con = new DataBaseConn();
-        readonly List<string> messages = new List<string>();
-        readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
+        // one answering timer for the class: message boxes and dialogs go to the running test
+        static readonly List<string> messages = new List<string>();
+        static readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
         static int serial;
 
         public DeliveryTests(TestDb db)
@@ -31,6 +32,8 @@ namespace TELRANIA.Tests
             Login.s_deliverview = Login.s_deliveradd = Login.s_deliverupdate = Login.s_deliverdel = Login.s_deliverexportprint = "1";
             Login.s_sign = Login.s_base = Login.s_otview = Login.s_zdset = "1";
             Login.s_sms = "0";   // no SMS from the tests: the gateway is not reached here
+            messages.Clear();
+            dialogs.Clear();
             Answer();
         }
 
@@ -358,10 +361,10 @@ namespace TELRANIA.Tests
             public void Dispose() { main.Close(); main.Dispose(); }
         }
 
-        Timer answering;
-        readonly HashSet<Form> answered = new HashSet<Form>();
+        static Timer answering;
+        static readonly HashSet<Form> answered = new HashSet<Form>();
 
-        void Answer()
+        static void Answer()
         {
             if (answering != null) return;
             answering = new Timer { Interval = 50 };
@@ -376,7 +379,9 @@ namespace TELRANIA.Tests
                     }
                     else if (d.Modal && dialogs.ContainsKey(d.GetType().Name) && answered.Add(d))
                     {
-                        dialogs[d.GetType().Name](d);
+                        // run after this tick, so that the timer can answer the boxes the dialog shows
+                        Action<Form> fill = dialogs[d.GetType().Name];
+                        d.BeginInvoke(new Action(() => fill(d)));
                     }
                 }
             };

@@ -24,8 +24,9 @@ namespace TELRANIA.Tests
     public class OutsourcingTests : IClassFixture<TestDb>
     {
         readonly DataBaseConn con = new DataBaseConn();
-        readonly List<string> messages = new List<string>();
-        readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
+        // One answering timer for the whole class (xunit makes an instance per test).
+        static readonly List<string> messages = new List<string>();
+        static readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
         static int serial;
 
         public OutsourcingTests(TestDb db)
@@ -39,6 +40,8 @@ namespace TELRANIA.Tests
             Login.s_sms = "0";   // no SMS from the tests: the gateway is not reached here
             // ZzysFrm lists the templates of Reporting\chitty when it opens.
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Reporting", "chitty"));
+            messages.Clear();
+            dialogs.Clear();
             Answer();
         }
 
@@ -100,6 +103,8 @@ namespace TELRANIA.Tests
                 grid.CurrentCell = grid.Rows[row].Cells["item_del"];
                 Call(g, "dv_grid_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["item_del"].Index, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(100m, decimal.Parse(Get<TextBox>(g, "txtxfmoney").Text));
+                Set(g, "txtmoney", "100.00");   // the total shows the waybills' sum on opening
                 Set(g, "txtjsymoney", "40.00"); Set(g, "txtjsyxfmoney", "30.00"); Set(g, "txtjsyhfmoney", "10.00");
                 Call(g, "save");
             }
@@ -149,12 +154,9 @@ namespace TELRANIA.Tests
 
                 dialogs["ZzysbillsetFrm"] = d =>
                 {
+                    Get<RadioButton>(d, "rbyes").Checked = true;   // 结清: copies the listed fees
                     Set(d, "txtbillrepaymoney", "100.00");
-                    Set(d, "txtbillpickmoney", "0.00");
-                    Set(d, "txtbillreceiptmoney", "0.00");
-                    Set(d, "txtbillmoney", "100.00");
-                    Get<RadioButton>(d, "rbyes").Checked = true;
-                    Set(d, "txtbillmoney", "100.00");
+                    Call(d, "txtbillrepaymoney_Leave", null, EventArgs.Empty);
                     Get<Button>(d, "btn_ok").PerformClick();
                 };
                 Get<MenuStrip>(f, "menuStrip1").Items["tm_bill"].PerformClick();
@@ -197,6 +199,7 @@ namespace TELRANIA.Tests
                 dialogs["zzyssignfrm"] = d =>
                 {
                     Get<Button>(d, "btn_save").PerformClick();   // no ID number: refused
+                    Until(() => messages.Contains("证件号不能为空!"));
                     Set(d, "txtsignman", "王五");
                     Set(d, "txtsigncard", "110101199001011234");
                     Get<Button>(d, "btn_save").PerformClick();
@@ -276,7 +279,8 @@ namespace TELRANIA.Tests
                 dialogs["ReceiptreturnsetFrm"] = d =>
                 {
                     Get<Button>(d, "btn_save").PerformClick();   // no network: refused
-                    Get<ComboBox>(d, "ddlnetwork").SelectedValue = Convert.ToString(Login.Mainnetwork);
+                    Get<ComboBox>(d, "ddlnetwork").SelectedValue = int.Parse(Login.Mainnetwork);
+                    Set(d, "txtman", "寄件员");
                     Set(d, "txtdcom", "顺丰");
                     Set(d, "txtdcode", "SF001");
                     Set(d, "txtmoney", "10");
@@ -347,7 +351,7 @@ namespace TELRANIA.Tests
         public void ReceiptImageIsUploadedAndReadBack()
         {
             string root = Path.Combine(Path.GetTempPath(), "telrania-ftp-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(root);
+            Directory.CreateDirectory(Path.Combine(root, "v3s"));   // the server's folder for client files
             int port = FreePort();
             Process ftp = Process.Start(new ProcessStartInfo(File.Exists("/usr/bin/python3") ? "/usr/bin/python3" : "python3",
                 "\"" + FtpServerScript() + "\" " + port + " \"" + root + "\" clientftp \"<ftp-password>\"") { UseShellExecute = false, RedirectStandardError = true });
@@ -366,6 +370,7 @@ namespace TELRANIA.Tests
                 var d = new Receiptsetitem(c1);
                 using (Host(d))
                 {
+                    Set(d, "txtman", "收集员");
                     // what 上传照片 leaves after the file is picked
                     Set(d, "txtpath", image);
                     Get<TextBox>(d, "txtpath").Visible = true;
@@ -430,6 +435,13 @@ namespace TELRANIA.Tests
             Call(f, grid + "_CellClick", g, new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, 0));
         }
 
+        // Lets the form's worker thread and its Invoke run (saves start on a thread).
+        static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++) { Application.DoEvents(); Thread.Sleep(50); }
+            Assert.True(done());
+        }
+
         static void Set(Form f, string box, string text)
         {
             Get<TextBox>(f, box).Text = text;
@@ -467,7 +479,7 @@ namespace TELRANIA.Tests
             con.getExec("insert into p_corp(corp_name,corp_mobile) values('寄件人" + serial + "','')");
             con.getExec("insert into p_chitty(chitty_code,chitty_time,chitty_fromnetwork,chitty_currentnetwork,chitty_currentstate,chitty_tonetwork,chitty_corp,chitty_corp2,chitty_mobile,chitty_mobile2,chitty_add2,chitty_tranmoney,chitty_money,chitty_jj,chitty_billsort,chitty_repaymoney,chitty_pickmoney,chitty_receiptmoney,chitty_monthmoney,chitty_dsmoney,chitty_opername,chitty_qhd,chitty_kp,chitty_zzysstate,chitty_signstate,chitty_receiptstate,chitty_receiptreturnnetwork) values('"
                 + code + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','" + Login.Mainnetwork + "','" + Login.Mainnetwork + "','2','" + Login.Mainnetwork + "',(select max(corp_id) from p_corp),(select max(corp_id) from p_corp),'13700000000','','收货地址','50','50','1','3','0','50','15','0','200','admin','2','1','"
-                + (zzys ? 2 : 1) + "','" + (signed ? 2 : 1) + "','" + receipt + "','" + Login.Mainnetwork + "')");
+                + (zzys ? 2 : 1) + "','" + (signed ? 2 : 1) + "','" + receipt + "','" + (receipt >= 3 ? Login.Mainnetwork : "0") + "')");
             con.getExec("insert into p_chittyitem(item_chitty,item_name,item_pack,item_amount,item_weight,item_buck,item_money) values('" + code + "','配件','纸箱','2','10','1','50')");
             return code;
         }
@@ -537,10 +549,10 @@ namespace TELRANIA.Tests
             public void Dispose() { main.Close(); main.Dispose(); }
         }
 
-        System.Windows.Forms.Timer answering;
-        readonly HashSet<Form> answered = new HashSet<Form>();
+        static System.Windows.Forms.Timer answering;
+        static readonly HashSet<Form> answered = new HashSet<Form>();
 
-        void Answer()
+        static void Answer()
         {
             if (answering != null) return;
             answering = new System.Windows.Forms.Timer { Interval = 50 };
@@ -555,7 +567,13 @@ namespace TELRANIA.Tests
                     }
                     else if (d.Modal && dialogs.ContainsKey(d.GetType().Name) && answered.Add(d))
                     {
-                        dialogs[d.GetType().Name](d);
+                        // run outside this tick, so that message boxes the dialog shows get answered too
+                        Action<Form> act = dialogs[d.GetType().Name];
+                        d.BeginInvoke((MethodInvoker)delegate
+                        {
+                            try { act(d); }
+                            catch (Exception e) { messages.Add(e.ToString()); d.Close(); }
+                        });
                     }
                 }
             };

@@ -14,7 +14,7 @@ namespace TELRANIA.Tests
     /// self-pickup (Pickup_listFrm), branch stock (netstockfrm) and the pickers, driven through the
     /// program's own forms on a fresh catalog. Waybills are put in by the same insert chittyfrm runs.
     /// </summary>
-    public class StowageTests : IClassFixture<TestDb>
+    public class StowageTests : IClassFixture<TestDb>, IDisposable
     {
         readonly DataBaseConn con = new DataBaseConn();
         readonly List<string> messages = new List<string>();
@@ -30,6 +30,11 @@ namespace TELRANIA.Tests
             Login.s_ar = Login.s_sign = Login.s_zdset = "1";
             Login.s_sms = "0";   // no SMS from the tests: the gateway is not reached here
             Answer();
+        }
+
+        public void Dispose()
+        {
+            answering.Dispose();
         }
 
         [Fact]
@@ -67,6 +72,7 @@ namespace TELRANIA.Tests
             using (Host(f))
             {
                 Scan(f, c1);
+                Get<ComboBox>(f, "ddltonetwork").SelectedValue = 0;   // 请选择到站网点
                 Call(f, "save");
             }
             Assert.Contains("请选择到站网点!", messages);

@@ -1,0 +1,637 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using ComponentFactory.Krypton.Toolkit;
+using TELRANIA.API;
+using Xunit;
+
+namespace TELRANIA.Tests
+{
+    /// <summary>
+    /// Issue #11: vehicles, drivers, fuel, repairs, base data (stations, fuel types, branches, goods
+    /// types), SMS through the gateway stand-in and the business-centre screens, driven through the
+    /// program's own forms on a fresh catalog.
+    /// </summary>
+    public class VehicleTests : IClassFixture<TestDb>
+    {
+        readonly DataBaseConn con = new DataBaseConn();
+        // Shared by the instances xunit makes per test, so that one timer answers for the running test.
+        static readonly List<string> messages = new List<string>();
+        static readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
+        static int serial;
+
+        public VehicleTests(TestDb db)
+        {
+            Login.MainUname = "admin";
+            Login.Mainallnetwork = "2";
+            Login.Mainnetwork = Value("select min(network_id) from p_network");
+            Login.s_base = Login.s_car = Login.s_driver = Login.s_oil = Login.s_repair = Login.s_sms = "1";
+            Login.serviceuser = "telrania";
+            messages.Clear();
+            dialogs.Clear();
+            Answer();
+        }
+
+        [Fact]
+        public void DriverIsSavedWithItsMnemonic()
+        {
+            string name = "李四" + (++serial);
+            var f = new DriverFrm(0, 0, "");
+            using (Host(f))
+            {
+                Set(f, "txtname", name);
+                Set(f, "txtmobile", "13500135000");
+                Set(f, "txtsort", "B2");
+                Get<ComboBox>(f, "ddlsex").SelectedIndex = 1;
+                Call(f, "btn_save_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains("保存数据成功!", messages);
+            DataRow r = Row("select * from p_driver where driver_name='" + name + "'");
+            Assert.Equal("LS" + serial, Convert.ToString(r["driver_zjm"]));
+            Assert.Equal("2", Convert.ToString(r["driver_sex"]));
+            Assert.Equal("13500135000", Convert.ToString(r["driver_mobile"]));
+            Assert.Equal("2", Convert.ToString(r["driver_state"]));
+        }
+
+        [Fact]
+        public void CarIsAddedFromTheListAndEditedThere()
+        {
+            string driver = Driver("王五");
+            string plate = "京A" + (10000 + ++serial);
+            var list = new Car_listFrm();
+            using (Host(list))
+            {
+                dialogs["CarFrm"] = f =>
+                {
+                    Set(f, "txtcode", plate);
+                    Get<ComboBox>(f, "ddlsx").SelectedIndex = 2;
+                    Get<ComboBox>(f, "ddlsort").SelectedIndex = 2;
+                    Set(f, "txtbrand", "东风");
+                    Set(f, "txtzz", "10"); Set(f, "txtbuck", "40");
+                    Set(f, "txtcd", "7.2"); Set(f, "txtkd", "2.3"); Set(f, "txtgd", "2.5");
+                    Get<KryptonComboBox>(f, "ddldriver").SelectedValue = driver;
+                    Set(f, "txtmobile", "13800138000");
+                    Call(f, "btn_save_Click", null, EventArgs.Empty);
+                };
+                Call(list, "tm_add_Click", null, EventArgs.Empty);
+                var grid = Get<DataGridView>(list, "dv_grid");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["car_code"].Value) == plate);
+                Assert.Equal("外协车辆", row.Cells["sx_name"].Value);
+                Assert.Equal("平板货车", row.Cells["sort_name"].Value);
+                Assert.Equal("7.2*2.3*2.5", row.Cells["car_ckg"].Value);
+                Assert.StartsWith("王五", Convert.ToString(row.Cells["driver_name"].Value));
+
+                dialogs["CarFrm"] = f =>
+                {
+                    Assert.Equal(plate, Get<TextBox>(f, "txtcode").Text);
+                    Assert.Equal(driver, Convert.ToString(Get<KryptonComboBox>(f, "ddldriver").SelectedValue));
+                    Set(f, "txtremark", "年检已办");
+                    Call(f, "btn_save_Click", null, EventArgs.Empty);
+                };
+                grid.CurrentCell = row.Cells["car_code"];
+                Call(list, "tm_update_Click", null, EventArgs.Empty);
+            }
+            DataRow r = Row("select * from p_car where car_code='" + plate + "'");
+            Assert.Equal("年检已办", Convert.ToString(r["car_remark"]));
+            Assert.Equal(driver, Convert.ToString(r["car_driver"]));
+            Assert.Equal("2", Convert.ToString(r["car_state"]));
+            Assert.Equal("1", Value("select count(*) from p_car where car_code='" + plate + "'"));
+        }
+
+        [Fact]
+        public void EditOnTheCarListsPaddingRowOpensNothing()
+        {
+            Car("沪B" + (10000 + ++serial));
+            var list = new Car_listFrm();
+            using (Host(list))
+            {
+                int opened = 0;
+                dialogs["CarFrm"] = f => { opened++; f.Close(); };
+                var grid = Get<DataGridView>(list, "dv_grid");
+                Get<BindingSource>(list, "bindingSource1").AddNew();   // the blank row the scroll handler adds
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["car_code"];
+                Call(list, "tm_update_Click", null, EventArgs.Empty);
+                Assert.Equal(0, opened);
+            }
+        }
+
+        [Fact]
+        public void DriverDeleteIsRefusedWhileFinanceRowsUseIt()
+        {
+            string driver = Driver("赵六");
+            con.getExec("insert into p_finance(finance_driver,finance_sort,finance_money,finance_state) values(" + driver + ",'stowagexf','100','1')");
+            var list = new Driver_listFrm();
+            using (Host(list))
+            {
+                Select(list, "driver_id", driver);
+                Call(list, "tm_del_Click", null, EventArgs.Empty);
+                Assert.Contains("已发生业务，不能删除！", messages);
+                Assert.Equal("1", Value("select count(*) from p_driver where driver_id=" + driver));
+
+                con.getExec("delete from p_finance where finance_driver=" + driver);
+                Select(list, "driver_id", driver);
+                Call(list, "tm_del_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains("操作成功!", messages);
+            Assert.Equal("0", Value("select count(*) from p_driver where driver_id=" + driver));
+        }
+
+        [Fact]
+        public void RefuellingWithANewStationAndFuelTypeIsSavedWithItsFinanceRow()
+        {
+            string driver = Driver("孙七");
+            string plate = Car("粤C" + (10000 + ++serial));
+            string ticket = "YP" + serial, station = "中石化" + serial, sort = "0号柴油" + serial;
+            var f = new OilFrm(0);
+            using (Host(f))
+            {
+                Set(f, "txtcode", ticket);
+                PickCar(f, plate);
+                dialogs["OilstationFrm"] = d => { Set(d, "txtname", station); Call(d, "Btn_saveClick", null, EventArgs.Empty); };
+                ChooseNew(f, "ddloilstation", "ddloilstation_DropDownClosed");
+                dialogs["OilsortFrm"] = d => { Set(d, "txtname", sort); Call(d, "btn_save_Click", null, EventArgs.Empty); };
+                ChooseNew(f, "ddloilsort", "ddloilsort_DropDownClosed");
+                Assert.Equal(station, Get<ComboBox>(f, "ddloilstation").Text);
+                Assert.Equal(sort, Get<ComboBox>(f, "ddloilsort").Text);
+                Set(f, "txtprice", "7.5"); Set(f, "txtamount", "100"); Set(f, "txtmoney", "750");
+                Call(f, "save");
+            }
+            Assert.Contains("保存数据成功!", messages);
+            DataRow o = Row("select * from p_oil where o_code='" + ticket + "'");
+            Assert.Equal(plate, Convert.ToString(o["o_carcode"]));
+            Assert.Equal(driver, Convert.ToString(o["o_driver"]));
+            Assert.Equal(Value("select oilstation_id from p_oilstation where oilstation_name='" + station + "'"), Convert.ToString(o["o_oilstation"]));
+            Assert.Equal(Value("select oilsort_id from p_oilsort where oilsort_name='" + sort + "'"), Convert.ToString(o["o_oilsort"]));
+            DataRow fin = Row("select * from p_finance where finance_sort='oil' and finance_oil=" + o["o_id"]);
+            Assert.Equal(750m, Convert.ToDecimal(fin["finance_money"]));
+            Assert.Equal("2", Convert.ToString(fin["finance_anction"]));
+            Assert.Equal(ticket, Convert.ToString(fin["finance_code"]));
+
+            var list = new Oil_listFrm();
+            using (Host(list))
+            {
+                ShowAll(list);
+                var row = Get<DataGridView>(list, "dv_grid").Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["o_code"].Value) == ticket);
+                Assert.Equal(station, row.Cells["oilstation_name"].Value);
+            }
+        }
+
+        [Fact]
+        public void RepairWithANewStationIsSavedWithItsFinanceRow()
+        {
+            Driver("周八");
+            string plate = Car("浙D" + (10000 + ++serial));
+            string code = "WX" + serial, station = "汽修厂" + serial;
+            var f = new RepairFrm(0);
+            using (Host(f))
+            {
+                Set(f, "txtcode", code);
+                PickCar(f, plate);
+                dialogs["RepairstationFrm"] = d => { Set(d, "txtname", station); Call(d, "Btn_saveClick", null, EventArgs.Empty); };
+                ChooseNew(f, "ddlrepairstation", "ddlrepairstation_DropDownClosed");
+                Assert.Equal(station, Get<ComboBox>(f, "ddlrepairstation").Text);
+                Set(f, "txtmoney", "320");
+                Call(f, "save");
+            }
+            DataRow r = Row("select * from p_repair where r_code='" + code + "'");
+            Assert.Equal(plate, Convert.ToString(r["r_carcode"]));
+            Assert.Equal(Value("select repairstation_id from p_repairstation where repairstation_name='" + station + "'"), Convert.ToString(r["r_repairstation"]));
+            DataRow fin = Row("select * from p_finance where finance_sort='repair' and finance_repair=" + r["r_id"]);
+            Assert.Equal(320m, Convert.ToDecimal(fin["finance_money"]));
+
+            // the station is in use now: its list refuses to delete it
+            var list = new Repairstation_listFrm();
+            using (Host(list))
+            {
+                Select(list, "repairstation_name", station);
+                Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);
+            }
+            Assert.Contains("已发生业务，不能删除！", messages);
+        }
+
+        [Fact]
+        public void BranchIsRefusedPastTheLicensedCount()
+        {
+            int count = int.Parse(Value("select count(*) from p_network"));
+            Login.sum = count;
+            var list = new Network_listFrm();
+            int opened = 0;
+            dialogs["NetworkFrm"] = f => { opened++; f.Close(); };
+            using (Host(list))
+                Call(list, "lb_add_Clicked", null, EventArgs.Empty);
+            Assert.Contains("超过最大网点数，如需增加，请联系软件提供商！", messages);
+            Assert.Equal(0, opened);
+
+            string name = "分部" + (++serial);
+            var f1 = new NetworkFrm(0);
+            using (Host(f1))
+            {
+                Set(f1, "txtname", name);
+                Call(f1, "btn_save_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains("超过最大网点数，如需增加，请联系软件供应商！", messages);
+            Assert.Equal("0", Value("select count(*) from p_network where network_name='" + name + "'"));
+
+            Login.sum = count + 1;
+            var f2 = new NetworkFrm(0);
+            using (Host(f2))
+            {
+                Set(f2, "txtname", name);
+                Set(f2, "txttel", "021-66668888");
+                Get<KryptonComboBox>(f2, "ddlprovince").SelectedValue = "2";   // 上海市: its cities and areas follow
+                Get<CheckBox>(f2, "cbfb").Checked = true;
+                Call(f2, "btn_save_Click", null, EventArgs.Empty);
+            }
+            DataRow r = Row("select a.*,(select provincename from p_province where provinceid=a.network_province)+(select cityname from p_city where cityid=a.network_city)+(select areaname from p_area where areaid=a.network_area) as place from p_network a where network_name='" + name + "'");
+            Assert.Equal("上海市上海市黄浦区", Convert.ToString(r["place"]));
+            Assert.Equal("2", Convert.ToString(r["network_fb"]));
+            Assert.Equal("1", Convert.ToString(r["network_wx"]));
+            Login.sum = 1;
+        }
+
+        [Fact]
+        public void SmsIsSentThroughTheGatewayLoggedAndResent()
+        {
+            using (var gw = new Gateway())
+            {
+                gw.Account(con);
+                string content = "您好，车辆已发车" + (++serial);
+                var f = new SmsdiyFrm("13800138000,13900139000");
+                using (Host(f))
+                {
+                    Set(f, "txtcontent", content);
+                    Call(f, "btn_send_Click", null, EventArgs.Empty);
+                }
+                Assert.Contains("多个手机号请求发送成功!", messages);
+                DataTable sent = con.getDT("select * from p_sms where sms_content='" + content + "' order by sms_mobile");
+                Assert.Equal(new[] { "13800138000", "13900139000" }, sent.Rows.Cast<DataRow>().Select(x => Convert.ToString(x["sms_mobile"])));
+                Assert.All(sent.Rows.Cast<DataRow>(), x => Assert.Equal("多个手机号请求发送成功", x["sms_state"]));
+                Assert.All(sent.Rows.Cast<DataRow>(), x => Assert.Equal(Login.Mainnetwork, Convert.ToString(x["sms_network"])));
+                Assert.Equal(2, gw.Logged(content).Length);
+
+                var view = new SMSviewFrm(0);
+                using (Host(view))
+                {
+                    var grid = Get<DataGridView>(view, "dv_grid");
+                    for (int i = 0; i < 100 && grid.Rows.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["sms_content"].Value) == content);
+                    grid.ClearSelection();
+                    row.Selected = true;
+                    Call(view, "lb_send_LinkClicked", null, EventArgs.Empty);
+                }
+                Assert.Equal("3", Value("select count(*) from p_sms where sms_content='" + content + "'"));
+                Assert.Equal("1", Value("select count(*) from p_sms where sms_content='" + content + "' and sms_state='发送成功'"));
+                Assert.Equal(3, gw.Logged(content).Length);
+            }
+        }
+
+        [Fact]
+        public void GatewayRefusesAWrongAccountAndABadNumber()
+        {
+            using (var gw = new Gateway())
+            {
+                gw.Account(con);
+                string content = "提货通知" + (++serial);
+                Send("12345", content);
+                Assert.Contains("手机号码有误!", messages);
+                Assert.Equal("手机号码有误", Value("select sms_state from p_sms where sms_content='" + content + "'"));
+
+                con.getExec("update p_sysset set sys_smspwd='wrong' where sys_id=1");
+                Send("13800138000", content + "x");
+                Assert.Contains("用户名错误!", messages);
+                Assert.Equal("用户名错误", Value("select sms_state from p_sms where sms_content='" + content + "x'"));
+                Assert.Empty(gw.Logged(content));
+            }
+        }
+
+        [Fact]
+        public void SettlingFuelWithNoRowSelectedDoesNothing()
+        {
+            var list = new Oil_listFrm();
+            using (Host(list))
+            {
+                int opened = 0;
+                dialogs["BillsetFrm"] = f => { opened++; f.Close(); };
+                ShowAll(list);
+                Get<DataGridView>(list, "dv_grid").ClearSelection();
+                Get<Control>(list, "lb_bill").Text = "取消结账(B)";   // as after clicking a settled row
+                Call(list, "lb_bill_LinkClicked", null, EventArgs.Empty);
+                Get<Control>(list, "lb_bill").Text = "确认结账(B)";
+                Call(list, "lb_bill_LinkClicked", null, EventArgs.Empty);
+                Assert.Equal(0, opened);
+            }
+            Assert.DoesNotContain("操作成功 !", messages);
+        }
+
+        [Fact]
+        public void OilStationInUseIsKeptAndAnUnusedOneDeleted()
+        {
+            string used = "加油站" + (++serial), unused = "加油站" + (++serial);
+            con.getExec("insert into p_oilstation(oilstation_name) values('" + used + "')");
+            con.getExec("insert into p_oilstation(oilstation_name) values('" + unused + "')");
+            con.getExec("insert into p_oil(o_code,o_oilstation) values('YPX" + serial + "',(select oilstation_id from p_oilstation where oilstation_name='" + used + "'))");
+            var list = new Oilstation_listFrm();
+            using (Host(list))
+            {
+                Select(list, "oilstation_name", used);
+                Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);
+                Assert.Contains("已发生业务，不能删除！", messages);
+                Select(list, "oilstation_name", unused);
+                Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);
+                Assert.Contains("删除成功!", messages);
+            }
+            Assert.Equal("1", Value("select count(*) from p_oilstation where oilstation_name='" + used + "'"));
+            Assert.Equal("0", Value("select count(*) from p_oilstation where oilstation_name='" + unused + "'"));
+        }
+
+        [Fact]
+        public void GoodsTypesAreAddedRenamedAndNeverDuplicated()
+        {
+            string name = "电器" + (++serial);
+            var list = new prosort_listfrm();
+            using (Host(list))
+            {
+                Set(list, "txtname", name);
+                Call(list, "lb_add_LinkClicked", null, EventArgs.Empty);
+                Set(list, "txtname", name);
+                Call(list, "lb_add_LinkClicked", null, EventArgs.Empty);
+                Assert.Contains("此货物类型已经存在!", messages);
+                Select(list, "prosort_name", name);
+                Call(list, "dv_grid_CellClick", null, new DataGridViewCellEventArgs(1, 0));
+                Set(list, "txtname", name + "配件");
+                Call(list, "lb_update_LinkClicked", null, EventArgs.Empty);
+            }
+            Assert.Equal("0", Value("select count(*) from p_prosort where prosort_name='" + name + "'"));
+            Assert.Equal("1", Value("select count(*) from p_prosort where prosort_name='" + name + "配件'"));
+        }
+
+        [Fact]
+        public void ProgramConfigSendsTheGatewayAddressToTheStandInOnThisMachine()
+        {
+            XElement proxy = XDocument.Load(Path.Combine(Root(), "002_TELRANIA", "App.config")).Descendants("proxy").Single();
+            string port = XDocument.Load(Path.Combine(Root(), "002_TELRANIA", "stubs", "SmsGateway", "App.config")).Descendants("add").Single(a => (string)a.Attribute("key") == "Port").Attribute("value").Value;
+            Assert.Equal("http://127.0.0.1:" + port, (string)proxy.Attribute("proxyaddress"));
+            var p = new WebProxy((string)proxy.Attribute("proxyaddress"), (string)proxy.Attribute("bypassonlocal") == "true");
+            Assert.Equal(new Uri("http://127.0.0.1:" + port + "/"), p.GetProxy(new Uri("http://203.0.113.10:8082/SendMT/SendMessage")));
+            Assert.True(p.IsBypassed(new Uri("ftp://127.0.0.1/logo.jpg")));
+            Assert.True(p.IsBypassed(new Uri("http://127.0.0.1:8086/update2.xml")));
+        }
+
+        [Fact]
+        public void PublishedCargoAndMessagesShowOnTheBusinessCentreScreens()
+        {
+            string goods = "钢材" + (++serial);
+            var f = new ingoFrm();
+            using (Host(f))
+            {
+                Set(f, "txtfrom", "北京"); Set(f, "txtto", "上海"); Set(f, "txtname", goods);
+                Call(f, "btn_save_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains("发布成功!", messages);
+            var list = new goodsfrm();
+            using (Host(list))
+            {
+                Set(list, "txtkey", goods);
+                Call(list, "btn_search_Click", null, EventArgs.Empty);
+                var grid = Get<DataGridView>(list, "dv_grid");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("上海", grid.Rows[0].Cells["goods_to"].Value);
+            }
+
+            var shop = new DataBaseConn2();
+            shop.getExec("insert into x_msg(msg_time,msg_from,msg_to,msg_content) values('2026-01-01 10:00','othercorp','telrania','有车去杭州吗" + serial + "')");
+            shop.getExec("insert into x_msg(msg_time,msg_from,msg_to,msg_content) values('2026-01-01 11:00','telrania','othercorp','明天有" + serial + "')");
+            foreach (int sort in new[] { 1, 0 })
+            {
+                var m = new Insms_listFrm(sort);
+                using (Host(m))
+                {
+                    var rows = Get<DataGridView>(m, "dv_grid").Rows.Cast<DataGridViewRow>().Select(x => Convert.ToString(x.Cells["msg_content"].Value)).ToList();
+                    Assert.Contains(sort == 1 ? "有车去杭州吗" + serial : "明天有" + serial, rows);
+                    Assert.DoesNotContain(sort == 1 ? "明天有" + serial : "有车去杭州吗" + serial, rows);
+                    Assert.Equal(sort == 1 ? "我的消息" : "我发送的消息", m.Text);
+                }
+            }
+        }
+
+        // ---- helpers ------------------------------------------------------------------------
+
+        void Send(string mobiles, string content)
+        {
+            var f = new SmsdiyFrm(mobiles);
+            using (Host(f))
+            {
+                Set(f, "txtcontent", content);
+                Call(f, "btn_send_Click", null, EventArgs.Empty);
+            }
+        }
+
+        // Picks the car through the editor's own picker (car_selectfrm), which also fills its driver.
+        void PickCar(Form f, string plate)
+        {
+            dialogs["car_selectfrm"] = d =>
+            {
+                Set(d, "txtkey", plate);
+                Call(d, "btn_search_Click", null, EventArgs.Empty);
+                Call(d, "btn_ok_Click", null, EventArgs.Empty);
+            };
+            Call(f, "btn_viewcar_Click", null, EventArgs.Empty);
+            Assert.Equal(plate, Get<TextBox>(f, "txtcarcode").Text);
+        }
+
+        // Chooses the "新增..." row of an editor's list, as closing the drop-down on it does.
+        static void ChooseNew(Form f, string combo, string handler)
+        {
+            Get<KryptonComboBox>(f, combo).SelectedValue = "0";
+            Call(f, handler, null, EventArgs.Empty);
+        }
+
+        static void ShowAll(Form list)
+        {
+            Get<DateTimePicker>(list, "txtbegintime").Value = new DateTime(2000, 1, 1);
+            Get<DateTimePicker>(list, "txtendtime").Value = DateTime.Now.AddDays(1);
+            Call(list, "btn_search_Click", null, EventArgs.Empty);
+        }
+
+        static void Select(Form list, string column, string value)
+        {
+            var grid = Get<DataGridView>(list, "dv_grid");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells[column].Value) == value);
+            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        string Driver(string name)
+        {
+            name += ++serial;
+            var f = new DriverFrm(0, 0, "");
+            using (Host(f))
+            {
+                Set(f, "txtname", name);
+                Set(f, "txtmobile", "13700137000");
+                Call(f, "btn_save_Click", null, EventArgs.Empty);
+            }
+            return Value("select driver_id from p_driver where driver_name='" + name + "'");
+        }
+
+        // A car through CarFrm, with the newest driver as its default driver.
+        string Car(string plate)
+        {
+            var f = new CarFrm(0, 0, "");
+            using (Host(f))
+            {
+                Set(f, "txtcode", plate);
+                Get<KryptonComboBox>(f, "ddldriver").SelectedValue = Value("select max(driver_id) from p_driver");
+                Call(f, "btn_save_Click", null, EventArgs.Empty);
+            }
+            return plate;
+        }
+
+        static string Root()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (dir != null && !Directory.Exists(Path.Combine(dir, "002_TELRANIA", "stubs", "SmsGateway")))
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            return dir;
+        }
+
+        // The SMS gateway stand-in (stubs/SmsGateway) as its own process on a free port of 127.0.0.1,
+        // with its log in a temp file. The program reaches it as it does through TELRANIA.exe.config:
+        // the gateway's fixed address goes through the proxy, here set for this test process.
+        sealed class Gateway : IDisposable
+        {
+            readonly Process process;
+            readonly IWebProxy kept = WebRequest.DefaultWebProxy;
+            readonly string log = Path.GetTempFileName();
+            readonly string dir = Path.Combine(Root(), "002_TELRANIA", "stubs", "SmsGateway");
+
+            public Gateway()
+            {
+                string exe = Directory.Exists(Path.Combine(dir, "bin")) ? Directory.GetFiles(Path.Combine(dir, "bin"), "SmsGateway.exe", SearchOption.AllDirectories).FirstOrDefault() : null;
+                if (exe == null)
+                {
+                    using (var build = Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(dir, "SmsGateway.csproj") + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+                    {
+                        build.StandardOutput.ReadToEnd();
+                        build.WaitForExit();
+                    }
+                    exe = Directory.GetFiles(Path.Combine(dir, "bin"), "SmsGateway.exe", SearchOption.AllDirectories).First();
+                }
+                var l = new TcpListener(IPAddress.Loopback, 0);
+                l.Start();
+                int port = ((IPEndPoint)l.LocalEndpoint).Port;
+                l.Stop();
+                process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + log + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                process.StandardOutput.ReadLine();   // "SMS gateway on 127.0.0.1:…" once it listens
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port, true);
+            }
+
+            // Stores the gateway's own account as 系统设置 does (p_sysset sys_smsuid / sys_smspwd).
+            public void Account(DataBaseConn con)
+            {
+                var settings = XDocument.Load(Path.Combine(dir, "App.config")).Descendants("add").ToDictionary(a => (string)a.Attribute("key"), a => (string)a.Attribute("value"));
+                con.getExec("update p_sysset set sys_smsuid='" + settings["CorpID"] + "',sys_smspwd='" + settings["Pwd"] + "' where sys_id=1");
+            }
+
+            public string[] Logged(string content)
+            {
+                return File.ReadAllLines(log).Where(l => l.EndsWith("\t" + content)).ToArray();
+            }
+
+            public void Dispose()
+            {
+                WebRequest.DefaultWebProxy = kept;
+                try { process.Kill(); } catch (InvalidOperationException) { }
+                process.Dispose();
+                File.Delete(log);
+            }
+        }
+
+        DataRow Row(string sql)
+        {
+            return con.getDT(sql).Rows[0];
+        }
+
+        string Value(string sql)
+        {
+            DataTable dt = con.getDT(sql);
+            return dt.Rows.Count == 0 ? null : Convert.ToString(dt.Rows[0][0]);
+        }
+
+        // Hosts a screen the way MainFrm does (Panelm inside a window with txtformname/button1), and
+        // answers message boxes and the dialogs named in `dialogs` while it is open.
+        IDisposable Host(Form f)
+        {
+            var main = new Form();
+            main.Controls.Add(new TextBox { Name = "txtformname" });
+            main.Controls.Add(new TextBox { Name = "txtformid" });
+            main.Controls.Add(new Button { Name = "button1" });
+            var panelm = new Panel { Name = "Panelm", Dock = DockStyle.Fill };
+            main.Controls.Add(panelm);
+            f.TopLevel = false;
+            f.FormBorderStyle = FormBorderStyle.None;
+            f.Dock = DockStyle.Fill;
+            panelm.Controls.Add(f);
+            main.Show();
+            f.Show();
+            Application.DoEvents();
+            return new Closer(main);
+        }
+
+        sealed class Closer : IDisposable
+        {
+            readonly Form main;
+            public Closer(Form main) { this.main = main; }
+            public void Dispose() { main.Close(); main.Dispose(); }
+        }
+
+        static Timer answering;
+        static readonly HashSet<Form> answered = new HashSet<Form>();
+
+        static void Answer()
+        {
+            if (answering != null) return;
+            answering = new Timer { Interval = 50 };
+            answering.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (d.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add(Convert.ToString(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)));
+                        d.DialogResult = DialogResult.OK;
+                    }
+                    else if (d.Modal && dialogs.ContainsKey(d.GetType().Name) && answered.Add(d))
+                    {
+                        dialogs[d.GetType().Name](d);
+                    }
+                }
+            };
+            answering.Start();
+        }
+
+        static void Set(Form f, string box, string text)
+        {
+            Get<Control>(f, box).Text = text;
+        }
+
+        static T Get<T>(object form, string name) where T : class
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Call(object form, string method, params object[] args)
+        {
+            var m = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            try { m.Invoke(form, args.Length == 0 ? null : args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+    }
+}
