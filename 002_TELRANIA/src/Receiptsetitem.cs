@@ -311,7 +311,7 @@ namespace TELRANIA
                     lbfile.Enabled = true ;
                     // The download lands in the startup folder under the same file name, so the
                     // image is read from there.
-                    string path = Application.StartupPath + "\\" + strFile;
+                    string path = Path.Combine(Application.StartupPath, strFile);
                     pic1.Image = Image.FromFile(path);
                 }
             }

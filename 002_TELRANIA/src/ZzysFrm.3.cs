@@ -737,7 +737,7 @@ namespace TELRANIA
 										"',z_zcorp='",
 										SqlText(this.zcorp),
 										"',z_ztel='",
-										SqlText(this.txtmobile.Text),
+										SqlText(this.txttel.Text),
 										"',z_zadd='",
 										SqlText(this.txtadd.Text),
 										"',z_money='",

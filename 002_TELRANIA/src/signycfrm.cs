@@ -418,7 +418,7 @@ namespace TELRANIA
                 }
                 if (rbdriver.Checked)
                 {
-                    sql3 = "insert into p_finance(finance_anction,finance_zcorp,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  values('1','0','" + txtdriverid.Text + "','yc_yf','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + EscapeSql(txtcode.Text) + "','" + ysmoney + "','" + Login.MainUname + "','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','2','" + yscorp + "');";
+                    sql3 = "insert into p_finance(finance_anction,finance_zcorp,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  values('1','0','" + txtdriverid.Text + "','yc_ys','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + EscapeSql(txtcode.Text) + "','" + ysmoney + "','" + Login.MainUname + "','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','2','" + yscorp + "');";
                 }
                 else
                 {
@@ -456,7 +456,7 @@ namespace TELRANIA
                 }
                 if (rbdriver.Checked)
                 {
-                    sql4 = "insert into p_finance(finance_anction,finance_zcorp,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  values('1','0','" + txtdriverid.Text + "','yc_yf','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + EscapeSql(txtcode.Text) + "','" + ysmoney + "','" + Login.MainUname + "','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','2','" + yscorp + "');";
+                    sql4 = "insert into p_finance(finance_anction,finance_zcorp,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  values('1','0','" + txtdriverid.Text + "','yc_ys','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + EscapeSql(txtcode.Text) + "','" + ysmoney + "','" + Login.MainUname + "','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','2','" + yscorp + "');";
                 }
                 else
                 {

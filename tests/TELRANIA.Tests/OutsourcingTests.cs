@@ -111,6 +111,7 @@ namespace TELRANIA.Tests
             Assert.Contains("操作成功!", messages);
             z = Row("select * from p_zzys where z_code='" + code + "'");
             Assert.Equal(40m, Convert.ToDecimal(z["z_jsymoney"]));
+            Assert.Equal("020-1234567", Convert.ToString(z["z_ztel"]));
             Assert.Equal(20m, Convert.ToDecimal(z["z_zxmoney"]));
             Assert.Equal(c1, Value("select item_chitty from p_zzysitem where item_code='" + code + "'"));
             Assert.Equal("1", Value("select count(*) from p_zzysitem where item_code='" + code + "'"));
@@ -546,7 +547,14 @@ namespace TELRANIA.Tests
         {
             readonly Form main;
             public Closer(Form main) { this.main = main; }
-            public void Dispose() { main.Close(); main.Dispose(); }
+            public void Dispose()
+            {
+                main.Close();
+                main.Dispose();
+                // dialogs the forms opened and left undisposed: dispose them here, not in a finalizer
+                foreach (Form d in answered) d.Dispose();
+                answered.Clear();
+            }
         }
 
         static System.Windows.Forms.Timer answering;

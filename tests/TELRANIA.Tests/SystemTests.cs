@@ -124,7 +124,7 @@ namespace TELRANIA.Tests
             {
                 Login.serviceip = "127.0.0.1:" + ftp.Port;   // p_company.c_ip, read at login
                 Login.serviceuser = "telrania";
-                string logo = Path.Combine(ftp.Root, "..", "logo" + (++serial) + ".bmp");
+                string logo = Path.Combine(db.Folder, "logo" + (++serial) + ".bmp");
                 using (var bmp = new Bitmap(8, 8)) { bmp.SetPixel(2, 2, Color.Blue); bmp.Save(logo, System.Drawing.Imaging.ImageFormat.Bmp); }
                 try
                 {
@@ -492,7 +492,8 @@ namespace TELRANIA.Tests
             string cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Application.StartupPath;   // btnLogin writes Sys.XML in the current folder
             answers["确定要关闭此系统吗？"] = DialogResult.Cancel;
-            dialogs["MainFrm"] = d => d.Close();
+            Form main = null;
+            dialogs["MainFrm"] = d => { main = d; d.Close(); };
             try
             {
                 var f = new Login();
@@ -501,6 +502,7 @@ namespace TELRANIA.Tests
                 Set(f, "txtUserName", user);
                 Set(f, "txtPwd", pwd);
                 Click(f, "btnLogin");
+                main.Dispose();   // a closed dialog is not disposed, and Mono's finalizer would touch the disposed login form
                 f.Dispose();
             }
             finally
