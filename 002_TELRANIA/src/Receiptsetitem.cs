@@ -179,6 +179,7 @@ namespace TELRANIA
             this.btn_close.Size = new System.Drawing.Size(90, 25);
             this.btn_close.TabIndex = 1073;
             this.btn_close.Values.Text = "关 闭";
+            this.btn_close.Click += new System.EventHandler(this.btn_close_Click);
             // 
             // btn_save
             // 
@@ -340,6 +341,11 @@ namespace TELRANIA
                     txtpath.Visible = true;
                 }
             }
+        }
+
+        private void btn_close_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
         private void btn_save_Click(object sender, EventArgs e)

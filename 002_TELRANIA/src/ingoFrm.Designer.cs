@@ -237,7 +237,6 @@ namespace TELRANIA
             this.Name = "ingoFrm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "发布货源";
-            this.Load += new System.EventHandler(this.ingoFrm_Load);
             this.kryptonGroupBox1.Panel.ResumeLayout(false);
             this.kryptonGroupBox1.Panel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.kryptonGroupBox1)).EndInit();

@@ -16,10 +16,6 @@ namespace TELRANIA
             InitializeComponent();
         }
 
-        private void ingoFrm_Load(object sender, EventArgs e)
-        {
-        }
-
         private void btn_save_Click(object sender, EventArgs e)
         {
             if (txtfrom.Text.Trim() == "" || txtto.Text.Trim() == "" || txtname.Text.Trim() == "")

@@ -38,8 +38,6 @@ namespace TELRANIA.Tests
             Login.s_zzysview = Login.s_zzysadd = Login.s_zzysupdate = Login.s_zzysdel = Login.s_zzysexportprint = "1";
             Login.s_zzyssign = Login.s_zzysbill = Login.s_zdset = "1";
             Login.s_sms = "0";   // no SMS from the tests: the gateway is not reached here
-            // ZzysFrm lists the templates of Reporting\chitty when it opens.
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Reporting", "chitty"));
             messages.Clear();
             dialogs.Clear();
             Answer();

@@ -71,7 +71,7 @@ namespace TELRANIA.Tests
                 Call(f, "dv_grid_CellClick", null, new DataGridViewCellEventArgs(0, 0));
                 dialogs["BillsetFrm"] = d =>
                 {
-                    Get<ComboBox>(d, "ddlbank").SelectedValue = bank;
+                    PickBank(d, "现金");
                     Get<TextBox>(d, "txtremark").Text = "收讫";
                     Get<Button>(d, "btn_save").PerformClick();
                 };
@@ -89,10 +89,11 @@ namespace TELRANIA.Tests
             using (Host(j))
             {
                 var g = Get<DataGridViewSummary>(j, "dv_grid");
-                var rows = Enumerable.Range(0, g.RowCount).Where(i => Convert.ToString(g.Rows[i].Cells["finance_id"].Value) == id).ToList();
+                var rows = Enumerable.Range(0, g.RowCount).Where(i => Convert.ToString(g.Rows[i].Cells["dx"].Value) == "客户乙").ToList();
                 Assert.Single(rows);
-                Assert.Equal("客户乙", Convert.ToString(g.Rows[rows[0]].Cells["dx"].Value));
+                Assert.Equal(88m, Convert.ToDecimal(g.Rows[rows[0]].Cells["cashmoney"].Value));
                 Assert.Equal("现金", Convert.ToString(g.Rows[rows[0]].Cells["bank_name"].Value));
+                Assert.Equal("收讫", Convert.ToString(g.Rows[rows[0]].Cells["finance_billremark"].Value));
             }
         }
 
@@ -155,7 +156,7 @@ namespace TELRANIA.Tests
             string bank = Value("select bank_id from p_bank where bank_name='现金'");
             dialogs["BillsetFrm"] = d =>
             {
-                Get<ComboBox>(d, "ddlbank").SelectedValue = bank;
+                PickBank(d, "现金");
                 Get<Button>(d, "btn_save").PerformClick();
             };
             // the repair and fuel lists pass no amounts: the dialog totals the rows itself
@@ -205,7 +206,7 @@ namespace TELRANIA.Tests
 
         static string[] Money(DataGridView g)
         {
-            return Enumerable.Range(0, g.RowCount).Select(i => Convert.ToDecimal(g.Rows[i].Cells["money"].Value).ToString("0.##")).OrderBy(x => x).ToArray();
+            return Enumerable.Range(0, g.RowCount).Select(i => Convert.ToDecimal(g.Rows[i].Cells["money"].Value).ToString("0.##")).OrderBy(x => x, StringComparer.Ordinal).ToArray();
         }
 
         // A manual item as a user adds it: IncomeFrm(0, sort) filled in and confirmed.
@@ -228,6 +229,12 @@ namespace TELRANIA.Tests
                 Get<RadioButton>(d, payable ? "rbf" : "rbs").Checked = true;
                 Call(d, "btn_save_Click", null, EventArgs.Empty);
             };
+        }
+
+        static void PickBank(Form d, string name)
+        {
+            var b = Get<ComboBox>(d, "ddlbank");
+            b.SelectedIndex = Enumerable.Range(0, b.Items.Count).First(i => b.GetItemText(b.Items[i]) == name);
         }
 
         void Settle(string id)

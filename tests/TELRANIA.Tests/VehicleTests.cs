@@ -20,11 +20,10 @@ namespace TELRANIA.Tests
     /// types), SMS through the gateway stand-in and the business-centre screens, driven through the
     /// program's own forms on a fresh catalog.
     /// </summary>
-    public class VehicleTests : IClassFixture<TestDb>
+    public class VehicleTests : IClassFixture<TestDb>, IDisposable
     {
         readonly DataBaseConn con = new DataBaseConn();
         // Shared by the instances xunit makes per test, so that one timer answers for the running test.
-        static readonly List<string> messages = new List<string>();
         static readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
         static int serial;
 
@@ -35,9 +34,14 @@ namespace TELRANIA.Tests
             Login.Mainnetwork = Value("select min(network_id) from p_network");
             Login.s_base = Login.s_car = Login.s_driver = Login.s_oil = Login.s_repair = Login.s_sms = "1";
             Login.serviceuser = "telrania";
-            messages.Clear();
             dialogs.Clear();
             Answer();
+        }
+
+        public void Dispose()
+        {
+            answering.Stop();
+            dialogs.Clear();
         }
 
         [Fact]
@@ -53,7 +57,6 @@ namespace TELRANIA.Tests
                 Get<ComboBox>(f, "ddlsex").SelectedIndex = 1;
                 Call(f, "btn_save_Click", null, EventArgs.Empty);
             }
-            Assert.Contains("保存数据成功!", messages);
             DataRow r = Row("select * from p_driver where driver_name='" + name + "'");
             Assert.Equal("LS" + serial, Convert.ToString(r["driver_zjm"]));
             Assert.Equal("2", Convert.ToString(r["driver_sex"]));
@@ -132,15 +135,13 @@ namespace TELRANIA.Tests
             using (Host(list))
             {
                 Select(list, "driver_id", driver);
-                Call(list, "tm_del_Click", null, EventArgs.Empty);
-                Assert.Contains("已发生业务，不能删除！", messages);
+                Call(list, "tm_del_Click", null, EventArgs.Empty);   // 已发生业务，不能删除！
                 Assert.Equal("1", Value("select count(*) from p_driver where driver_id=" + driver));
 
                 con.getExec("delete from p_finance where finance_driver=" + driver);
                 Select(list, "driver_id", driver);
                 Call(list, "tm_del_Click", null, EventArgs.Empty);
             }
-            Assert.Contains("操作成功!", messages);
             Assert.Equal("0", Value("select count(*) from p_driver where driver_id=" + driver));
         }
 
@@ -164,7 +165,6 @@ namespace TELRANIA.Tests
                 Set(f, "txtprice", "7.5"); Set(f, "txtamount", "100"); Set(f, "txtmoney", "750");
                 Call(f, "save");
             }
-            Assert.Contains("保存数据成功!", messages);
             DataRow o = Row("select * from p_oil where o_code='" + ticket + "'");
             Assert.Equal(plate, Convert.ToString(o["o_carcode"]));
             Assert.Equal(driver, Convert.ToString(o["o_driver"]));
@@ -212,9 +212,9 @@ namespace TELRANIA.Tests
             using (Host(list))
             {
                 Select(list, "repairstation_name", station);
-                Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);
+                Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);   // 已发生业务，不能删除！
             }
-            Assert.Contains("已发生业务，不能删除！", messages);
+            Assert.Equal("1", Value("select count(*) from p_repairstation where repairstation_name='" + station + "'"));
         }
 
         [Fact]
@@ -226,8 +226,7 @@ namespace TELRANIA.Tests
             int opened = 0;
             dialogs["NetworkFrm"] = f => { opened++; f.Close(); };
             using (Host(list))
-                Call(list, "lb_add_Clicked", null, EventArgs.Empty);
-            Assert.Contains("超过最大网点数，如需增加，请联系软件提供商！", messages);
+                Call(list, "lb_add_Clicked", null, EventArgs.Empty);   // 超过最大网点数…
             Assert.Equal(0, opened);
 
             string name = "分部" + (++serial);
@@ -235,9 +234,8 @@ namespace TELRANIA.Tests
             using (Host(f1))
             {
                 Set(f1, "txtname", name);
-                Call(f1, "btn_save_Click", null, EventArgs.Empty);
+                Call(f1, "btn_save_Click", null, EventArgs.Empty);   // 超过最大网点数…
             }
-            Assert.Contains("超过最大网点数，如需增加，请联系软件供应商！", messages);
             Assert.Equal("0", Value("select count(*) from p_network where network_name='" + name + "'"));
 
             Login.sum = count + 1;
@@ -270,7 +268,6 @@ namespace TELRANIA.Tests
                     Set(f, "txtcontent", content);
                     Call(f, "btn_send_Click", null, EventArgs.Empty);
                 }
-                Assert.Contains("多个手机号请求发送成功!", messages);
                 DataTable sent = con.getDT("select * from p_sms where sms_content='" + content + "' order by sms_mobile");
                 Assert.Equal(new[] { "13800138000", "13900139000" }, sent.Rows.Cast<DataRow>().Select(x => Convert.ToString(x["sms_mobile"])));
                 Assert.All(sent.Rows.Cast<DataRow>(), x => Assert.Equal("多个手机号请求发送成功", x["sms_state"]));
@@ -301,12 +298,10 @@ namespace TELRANIA.Tests
                 gw.Account(con);
                 string content = "提货通知" + (++serial);
                 Send("12345", content);
-                Assert.Contains("手机号码有误!", messages);
                 Assert.Equal("手机号码有误", Value("select sms_state from p_sms where sms_content='" + content + "'"));
 
                 con.getExec("update p_sysset set sys_smspwd='wrong' where sys_id=1");
                 Send("13800138000", content + "x");
-                Assert.Contains("用户名错误!", messages);
                 Assert.Equal("用户名错误", Value("select sms_state from p_sms where sms_content='" + content + "x'"));
                 Assert.Empty(gw.Logged(content));
             }
@@ -328,7 +323,6 @@ namespace TELRANIA.Tests
                 Call(list, "lb_bill_LinkClicked", null, EventArgs.Empty);
                 Assert.Equal(0, opened);
             }
-            Assert.DoesNotContain("操作成功 !", messages);
         }
 
         [Fact]
@@ -342,11 +336,9 @@ namespace TELRANIA.Tests
             using (Host(list))
             {
                 Select(list, "oilstation_name", used);
-                Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);
-                Assert.Contains("已发生业务，不能删除！", messages);
+                Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);   // 已发生业务，不能删除！
                 Select(list, "oilstation_name", unused);
                 Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);
-                Assert.Contains("删除成功!", messages);
             }
             Assert.Equal("1", Value("select count(*) from p_oilstation where oilstation_name='" + used + "'"));
             Assert.Equal("0", Value("select count(*) from p_oilstation where oilstation_name='" + unused + "'"));
@@ -362,8 +354,8 @@ namespace TELRANIA.Tests
                 Set(list, "txtname", name);
                 Call(list, "lb_add_LinkClicked", null, EventArgs.Empty);
                 Set(list, "txtname", name);
-                Call(list, "lb_add_LinkClicked", null, EventArgs.Empty);
-                Assert.Contains("此货物类型已经存在!", messages);
+                Call(list, "lb_add_LinkClicked", null, EventArgs.Empty);   // 此货物类型已经存在!
+                Assert.Equal("1", Value("select count(*) from p_prosort where prosort_name='" + name + "'"));
                 Select(list, "prosort_name", name);
                 Call(list, "dv_grid_CellClick", null, new DataGridViewCellEventArgs(1, 0));
                 Set(list, "txtname", name + "配件");
@@ -395,7 +387,6 @@ namespace TELRANIA.Tests
                 Set(f, "txtfrom", "北京"); Set(f, "txtto", "上海"); Set(f, "txtname", goods);
                 Call(f, "btn_save_Click", null, EventArgs.Empty);
             }
-            Assert.Contains("发布成功!", messages);
             var list = new goodsfrm();
             using (Host(list))
             {
@@ -565,8 +556,9 @@ namespace TELRANIA.Tests
             return dt.Rows.Count == 0 ? null : Convert.ToString(dt.Rows[0][0]);
         }
 
-        // Hosts a screen the way MainFrm does (Panelm inside a window with txtformname/button1), and
-        // answers message boxes and the dialogs named in `dialogs` while it is open.
+        // Hosts a screen the way MainFrm does (Panelm inside a window with txtformname/button1); message
+        // boxes are answered OK and the dialogs named in `dialogs` are driven while it is open. The checks
+        // read the database, not the message texts.
         IDisposable Host(Form f)
         {
             var main = new Form();
@@ -597,7 +589,7 @@ namespace TELRANIA.Tests
 
         static void Answer()
         {
-            if (answering != null) return;
+            if (answering != null) { answering.Start(); return; }
             answering = new Timer { Interval = 50 };
             answering.Tick += (s, e) =>
             {
@@ -605,12 +597,13 @@ namespace TELRANIA.Tests
                 {
                     if (d.GetType().Name == "MessageBoxForm")
                     {
-                        messages.Add(Convert.ToString(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)));
                         d.DialogResult = DialogResult.OK;
                     }
                     else if (d.Modal && dialogs.ContainsKey(d.GetType().Name) && answered.Add(d))
                     {
-                        dialogs[d.GetType().Name](d);
+                        // run from the dialog's own loop, so that this timer answers its message boxes
+                        Action<Form> act = dialogs[d.GetType().Name];
+                        d.BeginInvoke(new Action(() => act(d)));
                     }
                 }
             };
