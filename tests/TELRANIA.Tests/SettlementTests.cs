@@ -14,7 +14,7 @@ namespace TELRANIA.Tests
     /// journal, the freight price list and the settlement accounts, driven through the program's
     /// own forms on a fresh catalog.
     /// </summary>
-    public class SettlementTests : IClassFixture<TestDb>
+    public class SettlementTests : IClassFixture<TestDb>, IDisposable
     {
         readonly DataBaseConn con = new DataBaseConn();
         readonly List<string> messages = new List<string>();
@@ -202,6 +202,12 @@ namespace TELRANIA.Tests
                 Get<ComboBox>(f, "ddlstate").SelectedValue = "2";
                 Assert.Equal(new[] { "-30" }, Money(g));
             }
+        }
+
+        public void Dispose()
+        {
+            answering.Stop();
+            answering.Dispose();
         }
 
         static string[] Money(DataGridView g)
