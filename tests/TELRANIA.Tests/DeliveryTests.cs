@@ -15,11 +15,12 @@ namespace TELRANIA.Tests
     /// door pickup (smqhfrm), districts (areacy_listfrm, area_selectfrm) and BankFrm, driven
     /// through the program's own forms on a fresh catalog.
     /// </summary>
-    public class DeliveryTests : IClassFixture<TestDb>
+    public class DeliveryTests : IClassFixture<TestDb>, IDisposable
     {
         readonly DataBaseConn con = new DataBaseConn();
-        // one answering timer for the class: message boxes and dialogs go to the running test
-        static readonly List<string> messages = new List<string>();
+        // one answering timer for the class, running only during its tests: it closes message boxes
+        // (other classes' timers may close them first, so the tests read the database, not the boxes)
+        // and fills the dialogs named here
         static readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
         static int serial;
 
@@ -32,9 +33,13 @@ namespace TELRANIA.Tests
             Login.s_deliverview = Login.s_deliveradd = Login.s_deliverupdate = Login.s_deliverdel = Login.s_deliverexportprint = "1";
             Login.s_sign = Login.s_base = Login.s_otview = Login.s_zdset = "1";
             Login.s_sms = "0";   // no SMS from the tests: the gateway is not reached here
-            messages.Clear();
             dialogs.Clear();
             Answer();
+        }
+
+        public void Dispose()
+        {
+            answering.Stop();
         }
 
         [Fact]
@@ -43,7 +48,6 @@ namespace TELRANIA.Tests
             string c1 = Waybill(), c2 = Waybill();
             string code = SaveRun(c1, c2);
 
-            Assert.Contains("操作成功!", messages);
             DataRow d = Row("select * from p_deliver where d_code='" + code + "'");
             Assert.Equal(100m, Convert.ToDecimal(d["d_money"]));
             Assert.Equal(30m, Convert.ToDecimal(d["d_zxmoney"]));
@@ -69,7 +73,7 @@ namespace TELRANIA.Tests
         }
 
         [Fact]
-        public void RunWithoutDriverIsRefused()
+        public void RunWithoutCarIsRefused()
         {
             string c1 = Waybill();
             var f = new DeliverFrm("");
@@ -78,8 +82,8 @@ namespace TELRANIA.Tests
                 Scan(f, c1);
                 Call(f, "save");
             }
-            Assert.Contains("车牌号不能为空！", messages);
             Assert.Equal("0", Value("select count(*) from p_deliveritem where item_chitty='" + c1 + "'"));
+            Assert.Equal("1", Value("select chitty_deliverstate from p_chitty where chitty_code='" + c1 + "'"));
         }
 
         [Fact]
@@ -87,7 +91,6 @@ namespace TELRANIA.Tests
         {
             string c1 = Waybill();
             string code = SaveRun(c1);
-            messages.Clear();
 
             var f = new Deliver_listFrm();
             using (Host(f))
@@ -97,7 +100,6 @@ namespace TELRANIA.Tests
                 grid.CurrentCell = grid.Rows[row].Cells["d_code"];
                 Get<ToolStripMenuItem>(f, "tm_del").PerformClick();
             }
-            Assert.Contains("操作成功!", messages);
             Assert.Equal("0", Value("select count(*) from p_deliver where d_code='" + code + "'"));
             Assert.Equal("0", Value("select count(*) from p_finance where finance_code='" + code + "'"));
             Assert.Equal("1", Value("select chitty_deliverstate from p_chitty where chitty_code='" + c1 + "'"));
@@ -366,7 +368,7 @@ namespace TELRANIA.Tests
 
         static void Answer()
         {
-            if (answering != null) return;
+            if (answering != null) { answering.Start(); return; }
             answering = new Timer { Interval = 50 };
             answering.Tick += (s, e) =>
             {
@@ -374,7 +376,6 @@ namespace TELRANIA.Tests
                 {
                     if (d.GetType().Name == "MessageBoxForm")
                     {
-                        messages.Add(Convert.ToString(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)));
                         d.DialogResult = DialogResult.OK;
                     }
                     else if (d.Modal && dialogs.ContainsKey(d.GetType().Name) && answered.Add(d))
