@@ -176,7 +176,5 @@ namespace TELRANIA
         private System.Windows.Forms.DataGridViewTextBoxColumn item_insure;
         private System.Windows.Forms.DataGridViewTextBoxColumn item_insuremoney;
         private System.Windows.Forms.DataGridViewTextBoxColumn item_remark;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
     }
 }

@@ -283,6 +283,13 @@ namespace ComponentFactory.Krypton.Toolkit
                 bool b;
                 return v is string && bool.TryParse((string)v, out b) ? b : v;
             }
+            // Mono paints a check cell from its Value, which virtual mode fills with the text "true"
+            protected override object GetValue(int rowIndex)
+            {
+                object v = base.GetValue(rowIndex);
+                bool b;
+                return v is string && bool.TryParse((string)v, out b) ? b : v;
+            }
         }
     }
 }

@@ -45,5 +45,35 @@ namespace TELRANIA.Tests
             Assert.Contains("登录信息有误!", Ui.Messages);
             login.Close();
         }
+
+        // Login_Load's licence checks on p_company: the end date, and the branch count that asks for a dongle
+        [Theory]
+        [InlineData("c_endtime", "2020-01-01", "软件已经到期，双击在线续费!")]
+        [InlineData("c_yfs", "3", "请插入加密狗！")]
+        public void ALicenceCheckDisablesTheLoginButton(string column, string value, string info)
+        {
+            new DataBaseConn().getExec("update p_company set " + column + "='" + DESDecrypt.Encrypt(value, "12345678") + "' where c_id=1");
+            Ui.Reset();
+            var login = new Login();
+            login.Show();
+            Assert.False(Ui.Get<Control>(login, "btnLogin").Enabled);
+            Assert.Equal(info, Ui.Get<Control>(login, "lb_info").Text);
+            login.Close();
+        }
+
+        [Fact]
+        public void ANavigationNodeOpensItsScreenInTheMainWindow()
+        {
+            Ui.Login("admin", "admin");
+            var main = new MainFrm("admin");
+            main.Show();
+            Application.DoEvents();
+            var menu = (OrdermenuFrm)Ui.Get<VUI.NavigationPane.NavigateBarButton>(main, "nvorder").RelatedControl;
+            var tree = Ui.Get<TreeView>(menu, "tree");
+            TreeNode node = tree.Nodes["tn_ordertrance"];
+            Ui.Call(menu, "tree_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2));
+            Assert.IsType<Ordertrance_listFrm>(Ui.Get<Control>(main, "Panelm").Controls.OfType<Form>().Single());
+            main.Close();
+        }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
@@ -7,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TELRANIA.API;
@@ -21,26 +19,23 @@ namespace TELRANIA.Tests
     /// Receiptsetitem, Receiptreturn_listFrm, ReceiptreturnsetFrm, Receiptys_listFrm,
     /// Receiptfc_listFrm), driven through the program's own forms on a fresh catalog.
     /// </summary>
-    public class OutsourcingTests : IClassFixture<TestDb>
+    public class OutsourcingTests : IClassFixture<TestDb>, IDisposable
     {
         readonly DataBaseConn con = new DataBaseConn();
-        // One answering timer for the whole class (xunit makes an instance per test).
-        static readonly List<string> messages = new List<string>();
-        static readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
+        readonly MainFrm main;
         static int serial;
 
         public OutsourcingTests(TestDb db)
         {
-            Login.MainUname = "admin";
-            Login.Mainloginname = Login.MainLoginname = "admin";
-            Login.Mainallnetwork = "2";
-            Login.Mainnetwork = Convert.ToString(con.getDT("select min(network_id) from p_network").Rows[0][0]);
-            Login.s_zzysview = Login.s_zzysadd = Login.s_zzysupdate = Login.s_zzysdel = Login.s_zzysexportprint = "1";
-            Login.s_zzyssign = Login.s_zzysbill = Login.s_zdset = "1";
+            Ui.Login("admin", "admin");
             Login.s_sms = "0";   // no SMS from the tests: the gateway is not reached here
-            messages.Clear();
-            dialogs.Clear();
-            Answer();
+            main = new MainFrm(Login.Rolename);
+            main.Show();
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
         }
 
         [Fact]
@@ -50,30 +45,27 @@ namespace TELRANIA.Tests
             string car = Car();
             string c1 = Waybill(), c2 = Waybill();
             string code;
-            var f = new ZzysFrm("");
-            using (Host(f))
-            {
-                Get<CheckBox>(f, "cbsm").Checked = false;
-                Get<CheckBox>(f, "cbsm").Checked = true;
-                Assert.True(Get<TextBox>(f, "txtitemcode").Visible);
-                Scan(f, c1);
-                Scan(f, c2);
-                Scan(f, c1);   // the same waybill is not added twice
-                Assert.Equal(2, Get<DataGridView>(f, "dv_grid").Rows.Count);
-                // carrier and car from the type-ahead lists (the car fills its driver)
-                Call(f, "txtzcorpname_Enter", null, EventArgs.Empty);
-                Pick(f, "dv_zcorp");
-                Call(f, "txtcarcode_Enter", null, EventArgs.Empty);
-                Pick(f, "dv_car");
-                Assert.Equal(zcorp, Get<TextBox>(f, "txtzcorpid").Text);
-                Assert.Equal(car, Get<TextBox>(f, "txtcarcode").Text);
-                Set(f, "txtmoney", "100.00"); Set(f, "txtxfmoney", "100.00");
-                Set(f, "txtjsymoney", "30.00"); Set(f, "txtjsyxfmoney", "30.00");
-                Set(f, "txtzxname", "装卸队"); Set(f, "txtzxmoney", "20.00"); Set(f, "txtzxhfmoney", "20.00");
-                code = Get<TextBox>(f, "txtcode").Text;
-                Call(f, "save");
-            }
-            Assert.Contains("操作成功!", messages);
+            var f = (ZzysFrm)Ui.Open(main, "zzys");
+            Ui.Get<CheckBox>(f, "cbsm").Checked = false;
+            Ui.Get<CheckBox>(f, "cbsm").Checked = true;
+            Assert.True(Ui.Get<TextBox>(f, "txtitemcode").Visible);
+            Scan(f, c1);
+            Scan(f, c2);
+            Scan(f, c1);   // the same waybill is not added twice
+            Assert.Equal(2, Ui.Get<DataGridView>(f, "dv_grid").Rows.Count);
+            // carrier and car from the type-ahead lists (the car fills its driver)
+            Ui.Call(f, "txtzcorpname_Enter", null, EventArgs.Empty);
+            Pick(f, "dv_zcorp");
+            Ui.Call(f, "txtcarcode_Enter", null, EventArgs.Empty);
+            Pick(f, "dv_car");
+            Assert.Equal(zcorp, Ui.Get<TextBox>(f, "txtzcorpid").Text);
+            Assert.Equal(car, Ui.Get<TextBox>(f, "txtcarcode").Text);
+            Ui.Set(f, "txtmoney", "100.00"); Ui.Set(f, "txtxfmoney", "100.00");
+            Ui.Set(f, "txtjsymoney", "30.00"); Ui.Set(f, "txtjsyxfmoney", "30.00");
+            Ui.Set(f, "txtzxname", "装卸队"); Ui.Set(f, "txtzxmoney", "20.00"); Ui.Set(f, "txtzxhfmoney", "20.00");
+            code = Ui.Get<TextBox>(f, "txtcode").Text;
+            Ui.Call(f, "save");
+            Assert.Contains("操作成功!", Ui.Messages);
             DataRow z = Row("select * from p_zzys where z_code='" + code + "'");
             Assert.Equal(zcorp, Convert.ToString(z["z_zcorp"]));
             Assert.Equal(car, Convert.ToString(z["z_carcode"]));
@@ -89,24 +81,21 @@ namespace TELRANIA.Tests
             Assert.Equal("1", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='zzyszxhf'"));
 
             // edit: the fee boxes show their own columns; drop the second waybill, split the driver fee
-            messages.Clear();
-            var g = new ZzysFrm(code);
-            using (Host(g))
-            {
-                Assert.Equal(30m, decimal.Parse(Get<TextBox>(g, "txtjsymoney").Text));
-                Assert.Equal(20m, decimal.Parse(Get<TextBox>(g, "txtzxhfmoney").Text));
-                Assert.Equal(0m, decimal.Parse(Get<TextBox>(g, "txtothermoney").Text));
-                var grid = Get<DataGridView>(g, "dv_grid");
-                int row = Enumerable.Range(0, grid.Rows.Count).First(i => Convert.ToString(grid.Rows[i].Cells["chitty_code"].Value) == c2);
-                grid.CurrentCell = grid.Rows[row].Cells["item_del"];
-                Call(g, "dv_grid_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["item_del"].Index, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
-                Assert.Equal(1, grid.Rows.Count);
-                Assert.Equal(100m, decimal.Parse(Get<TextBox>(g, "txtxfmoney").Text));
-                Set(g, "txtmoney", "100.00");   // the total shows the waybills' sum on opening
-                Set(g, "txtjsymoney", "40.00"); Set(g, "txtjsyxfmoney", "30.00"); Set(g, "txtjsyhfmoney", "10.00");
-                Call(g, "save");
-            }
-            Assert.Contains("操作成功!", messages);
+            Ui.Messages.Clear();
+            var g = (ZzysFrm)Ui.Open(main, "zzys", code);
+            Assert.Equal(30m, decimal.Parse(Ui.Get<TextBox>(g, "txtjsymoney").Text));
+            Assert.Equal(20m, decimal.Parse(Ui.Get<TextBox>(g, "txtzxhfmoney").Text));
+            Assert.Equal(0m, decimal.Parse(Ui.Get<TextBox>(g, "txtothermoney").Text));
+            var grid = Ui.Get<DataGridView>(g, "dv_grid");
+            int row = Enumerable.Range(0, grid.Rows.Count).First(i => Convert.ToString(grid.Rows[i].Cells["chitty_code"].Value) == c2);
+            grid.CurrentCell = grid.Rows[row].Cells["item_del"];
+            Ui.Call(g, "dv_grid_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["item_del"].Index, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal(100m, decimal.Parse(Ui.Get<TextBox>(g, "txtxfmoney").Text));
+            Ui.Set(g, "txtmoney", "100.00");   // the total shows the waybills' sum on opening
+            Ui.Set(g, "txtjsymoney", "40.00"); Ui.Set(g, "txtjsyxfmoney", "30.00"); Ui.Set(g, "txtjsyhfmoney", "10.00");
+            Ui.Call(g, "save");
+            Assert.Contains("操作成功!", Ui.Messages);
             z = Row("select * from p_zzys where z_code='" + code + "'");
             Assert.Equal(40m, Convert.ToDecimal(z["z_jsymoney"]));
             Assert.Equal("020-1234567", Convert.ToString(z["z_ztel"]));
@@ -125,13 +114,10 @@ namespace TELRANIA.Tests
         public void ShipmentWithoutCarrierIsRefused()
         {
             string c1 = Waybill();
-            var f = new ZzysFrm("");
-            using (Host(f))
-            {
-                Scan(f, c1);
-                Call(f, "save");
-            }
-            Assert.Contains("请选择承运商！", messages);
+            var f = (ZzysFrm)Ui.Open(main, "zzys");
+            Scan(f, c1);
+            Ui.Call(f, "save");
+            Assert.Contains("请选择承运商！", Ui.Messages);
             Assert.Equal("0", Value("select count(*) from p_zzysitem where item_chitty='" + c1 + "'"));
         }
 
@@ -140,34 +126,31 @@ namespace TELRANIA.Tests
         {
             string c1 = Waybill();
             string code = SaveShipment(c1);
-            var f = new Zzys_listFrm();
-            using (Host(f))
+            var f = (Zzys_listFrm)Ui.Open(main, "zzyslist");
+            Ui.Get<TextBox>(f, "txtkey").Text = code;
+            Ui.Call(f, "btn_search_Clicked", null, EventArgs.Empty);
+            var grid = Ui.Get<DataGridView>(f, "dv_grid");
+            Assert.Equal(1, grid.RowCount);
+            grid.CurrentCell = grid.Rows[0].Cells["z_code"];
+            Ui.Call(f, "dv_grid_CellClick", grid, new DataGridViewCellEventArgs(1, 0));
+            Assert.Equal(1, Ui.Get<DataGridView>(f, "dv_grid2").Rows.Count);
+
+            Ui.On("ZzysbillsetFrm", d =>
             {
-                Get<TextBox>(f, "txtkey").Text = code;
-                Call(f, "btn_search_Clicked", null, EventArgs.Empty);
-                var grid = Get<DataGridView>(f, "dv_grid");
-                Assert.Equal(1, grid.RowCount);
-                grid.CurrentCell = grid.Rows[0].Cells["z_code"];
-                Call(f, "dv_grid_CellClick", grid, new DataGridViewCellEventArgs(1, 0));
-                Assert.Equal(1, Get<DataGridView>(f, "dv_grid2").Rows.Count);
+                Ui.Get<RadioButton>(d, "rbyes").Checked = true;   // 结清: copies the listed fees
+                Ui.Set(d, "txtbillrepaymoney", "100.00");
+                Ui.Call(d, "txtbillrepaymoney_Leave", null, EventArgs.Empty);
+                Ui.Get<Button>(d, "btn_ok").PerformClick();
+            });
+            Ui.Get<MenuStrip>(f, "menuStrip1").Items["tm_bill"].PerformClick();
+            Assert.Contains("保存数据成功!", Ui.Messages);
+            DataRow z = Row("select * from p_zzys where z_code='" + code + "'");
+            Assert.Equal("2", Convert.ToString(z["z_isbill"]));
+            Assert.Equal(100m, Convert.ToDecimal(z["z_billmoney"]));
+            Assert.Equal("2", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='zzysxf'"));
 
-                dialogs["ZzysbillsetFrm"] = d =>
-                {
-                    Get<RadioButton>(d, "rbyes").Checked = true;   // 结清: copies the listed fees
-                    Set(d, "txtbillrepaymoney", "100.00");
-                    Call(d, "txtbillrepaymoney_Leave", null, EventArgs.Empty);
-                    Get<Button>(d, "btn_ok").PerformClick();
-                };
-                Get<MenuStrip>(f, "menuStrip1").Items["tm_bill"].PerformClick();
-                Assert.Contains("保存数据成功!", messages);
-                DataRow z = Row("select * from p_zzys where z_code='" + code + "'");
-                Assert.Equal("2", Convert.ToString(z["z_isbill"]));
-                Assert.Equal(100m, Convert.ToDecimal(z["z_billmoney"]));
-                Assert.Equal("2", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='zzysxf'"));
-
-                grid.CurrentCell = grid.Rows[0].Cells["z_code"];
-                Call(f, "lb_del_Clicked", null, EventArgs.Empty);
-            }
+            grid.CurrentCell = grid.Rows[0].Cells["z_code"];
+            Ui.Call(f, "lb_del_Clicked", null, EventArgs.Empty);
             Assert.Equal("0", Value("select count(*) from p_zzys where z_code='" + code + "'"));
             Assert.Equal("0", Value("select count(*) from p_zzysitem where item_code='" + code + "'"));
             Assert.Equal("0", Value("select count(*) from p_finance where finance_code='" + code + "'"));
@@ -178,34 +161,31 @@ namespace TELRANIA.Tests
         public void CarrierSignOffQuickUndoAndWithIdCard()
         {
             string c1 = Waybill(zzys: true), c2 = Waybill(zzys: true);
-            var f = new zzyssign_listfm();
-            using (Host(f))
+            var f = (zzyssign_listfm)Ui.Open(main, "zzyssign");
+            var grid = Ui.Get<DataGridView>(f, "dv_grid");
+            // quick sign by scan, then its undo
+            Ui.Get<TextBox>(f, "txtsm").Text = c1;
+            Ui.Call(f, "ok");
+            Assert.Equal("2", Value("select chitty_signstate from p_chitty where chitty_code='" + c1 + "'"));
+            Assert.Equal("已签收", Value("select ot_content from p_ordertrance where ot_sort='sign' and ot_chitty='" + c1 + "'"));
+            Ui.Call(f, "ok");
+            Assert.Equal("1", Value("select chitty_signstate from p_chitty where chitty_code='" + c1 + "'"));
+            Assert.Equal("签收取消", Value("select ot_content from p_ordertrance where ot_sort='zzyssign' and ot_chitty='" + c1 + "'"));
+            // with scanning off, the sign button opens the ID-card sign-off for the current row
+            Ui.Get<CheckBox>(f, "cbsm").Checked = false;
+            Ui.Get<RadioButton>(f, "rbno").Checked = true;
+            int row = Enumerable.Range(0, grid.Rows.Count).First(i => Convert.ToString(grid.Rows[i].Cells["chitty_code"].Value) == c2);
+            grid.CurrentCell = grid.Rows[row].Cells["chitty_code"];
+            Ui.On("zzyssignfrm", d =>
             {
-                var grid = Get<DataGridView>(f, "dv_grid");
-                // quick sign by scan, then its undo
-                Get<TextBox>(f, "txtsm").Text = c1;
-                Call(f, "ok");
-                Assert.Equal("2", Value("select chitty_signstate from p_chitty where chitty_code='" + c1 + "'"));
-                Assert.Equal("已签收", Value("select ot_content from p_ordertrance where ot_sort='sign' and ot_chitty='" + c1 + "'"));
-                Call(f, "ok");
-                Assert.Equal("1", Value("select chitty_signstate from p_chitty where chitty_code='" + c1 + "'"));
-                Assert.Equal("签收取消", Value("select ot_content from p_ordertrance where ot_sort='zzyssign' and ot_chitty='" + c1 + "'"));
-                // with scanning off, the sign button opens the ID-card sign-off for the current row
-                Get<CheckBox>(f, "cbsm").Checked = false;
-                Get<RadioButton>(f, "rbno").Checked = true;
-                int row = Enumerable.Range(0, grid.Rows.Count).First(i => Convert.ToString(grid.Rows[i].Cells["chitty_code"].Value) == c2);
-                grid.CurrentCell = grid.Rows[row].Cells["chitty_code"];
-                dialogs["zzyssignfrm"] = d =>
-                {
-                    Get<Button>(d, "btn_save").PerformClick();   // no ID number: refused
-                    Until(() => messages.Contains("证件号不能为空!"));
-                    Set(d, "txtsignman", "王五");
-                    Set(d, "txtsigncard", "110101199001011234");
-                    Get<Button>(d, "btn_save").PerformClick();
-                };
-                Call(f, "ok");
-                Assert.Contains("证件号不能为空!", messages);
-            }
+                Ui.Get<Button>(d, "btn_save").PerformClick();   // no ID number: refused
+                Until(() => Ui.Messages.Contains("证件号不能为空!"));
+                Ui.Set(d, "txtsignman", "王五");
+                Ui.Set(d, "txtsigncard", "110101199001011234");
+                Ui.Get<Button>(d, "btn_save").PerformClick();
+            });
+            Ui.Call(f, "ok");
+            Assert.Contains("证件号不能为空!", Ui.Messages);
             DataRow w = Row("select * from p_chitty where chitty_code='" + c2 + "'");
             Assert.Equal("2", Convert.ToString(w["chitty_signstate"]));
             Assert.Equal("王五", Convert.ToString(w["chitty_signman"]));
@@ -217,23 +197,23 @@ namespace TELRANIA.Tests
         public void SignOffAndDepartureTemplatesAreSaved()
         {
             var f = new zzyssignawokesetfrm();
-            using (Host(f))
+            using (Ui.Show(f))
             {
-                Set(f, "txtcontent", "");
-                Get<Button>(f, "btn_save").PerformClick();   // empty: refused
-                Get<Button>(f, "btn_corp").PerformClick();
-                Get<Button>(f, "btn_code").PerformClick();
-                Get<Button>(f, "btn_save").PerformClick();
+                Ui.Set(f, "txtcontent", "");
+                Ui.Get<Button>(f, "btn_save").PerformClick();   // empty: refused
+                Ui.Get<Button>(f, "btn_corp").PerformClick();
+                Ui.Get<Button>(f, "btn_code").PerformClick();
+                Ui.Get<Button>(f, "btn_save").PerformClick();
             }
-            Assert.Contains("短信内容不能为空!", messages);
+            Assert.Contains("短信内容不能为空!", Ui.Messages);
             Assert.Equal("$寄件人$$托运单号$", Value("select smsmb_content from p_smsmb where smsmb_id=5"));
             var g = new fcawokesetFrm();
-            using (Host(g))
+            using (Ui.Show(g))
             {
-                Set(g, "txtcontent", "");
-                Get<Button>(g, "btn_code").PerformClick();
-                Get<Button>(g, "btn_time").PerformClick();
-                Get<Button>(g, "btn_save").PerformClick();
+                Ui.Set(g, "txtcontent", "");
+                Ui.Get<Button>(g, "btn_code").PerformClick();
+                Ui.Get<Button>(g, "btn_time").PerformClick();
+                Ui.Get<Button>(g, "btn_save").PerformClick();
             }
             Assert.Equal("$托运单号$$发车时间$", Value("select smsmb_content from p_smsmb where smsmb_id=1"));
         }
@@ -242,27 +222,24 @@ namespace TELRANIA.Tests
         public void ReceiptIsCollectedAndTheCollectionUndone()
         {
             string c1 = Waybill(signed: true);
-            var f = new Receipt_listFrm();
-            using (Host(f))
+            var f = (Receipt_listFrm)Ui.Open(main, "receiptsj");
+            Ui.On("Receiptsetitem", d =>
             {
-                dialogs["Receiptsetitem"] = d =>
-                {
-                    Set(d, "txtman", "");
-                    Get<Button>(d, "btn_save").PerformClick();   // no collector: refused
-                    Set(d, "txtman", "收集员");
-                    Get<Button>(d, "btn_save").PerformClick();
-                };
-                Tick(f, c1);
-                Get<Button>(f, "btn_sj").PerformClick();
-                Assert.Contains("请填写收集人员!", messages);
-                DataRow w = Row("select * from p_chitty where chitty_code='" + c1 + "'");
-                Assert.Equal("2", Convert.ToString(w["chitty_receiptstate"]));
-                Assert.Equal("收集员", Convert.ToString(w["chitty_receiptman"]));
+                Ui.Set(d, "txtman", "");
+                Ui.Get<Button>(d, "btn_save").PerformClick();   // no collector: refused
+                Ui.Set(d, "txtman", "收集员");
+                Ui.Get<Button>(d, "btn_save").PerformClick();
+            });
+            Tick(f, c1);
+            Ui.Get<Button>(f, "btn_sj").PerformClick();
+            Assert.Contains("请填写收集人员!", Ui.Messages);
+            DataRow w = Row("select * from p_chitty where chitty_code='" + c1 + "'");
+            Assert.Equal("2", Convert.ToString(w["chitty_receiptstate"]));
+            Assert.Equal("收集员", Convert.ToString(w["chitty_receiptman"]));
 
-                Get<RadioButton>(f, "rbyes").Checked = true;
-                Tick(f, c1);
-                Get<Button>(f, "btn_sj").PerformClick();
-            }
+            Ui.Get<RadioButton>(f, "rbyes").Checked = true;
+            Tick(f, c1);
+            Ui.Get<Button>(f, "btn_sj").PerformClick();
             DataRow u = Row("select * from p_chitty where chitty_code='" + c1 + "'");
             Assert.Equal("1", Convert.ToString(u["chitty_receiptstate"]));
             Assert.Equal("", Convert.ToString(u["chitty_receiptman"]));
@@ -272,32 +249,29 @@ namespace TELRANIA.Tests
         public void ReceiptIsSentBackAndTheSendingUndone()
         {
             string c1 = Waybill(signed: true, receipt: 2);
-            var f = new Receiptreturn_listFrm();
-            using (Host(f))
+            var f = (Receiptreturn_listFrm)Ui.Open(main, "receiptreturn");
+            Ui.On("ReceiptreturnsetFrm", d =>
             {
-                dialogs["ReceiptreturnsetFrm"] = d =>
-                {
-                    Get<Button>(d, "btn_save").PerformClick();   // no network: refused
-                    Get<ComboBox>(d, "ddlnetwork").SelectedValue = int.Parse(Login.Mainnetwork);
-                    Set(d, "txtman", "寄件员");
-                    Set(d, "txtdcom", "顺丰");
-                    Set(d, "txtdcode", "SF001");
-                    Set(d, "txtmoney", "10");
-                    Get<Button>(d, "btn_save").PerformClick();
-                };
-                Tick(f, c1);
-                Get<Button>(f, "btn_jc").PerformClick();
-                Assert.Contains("请选择要寄回的网点", messages);
-                DataRow w = Row("select * from p_chitty where chitty_code='" + c1 + "'");
-                Assert.Equal("3", Convert.ToString(w["chitty_receiptstate"]));
-                Assert.Equal("SF001", Convert.ToString(w["chitty_receiptreturndcode"]));
-                Assert.Equal(Login.Mainnetwork, Convert.ToString(w["chitty_receiptreturnnetwork"]));
-                Assert.Equal(10m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + c1 + "' and finance_sort='receiptreturn'")));
+                Ui.Get<Button>(d, "btn_save").PerformClick();   // no network: refused
+                Ui.Get<ComboBox>(d, "ddlnetwork").SelectedValue = int.Parse(Login.Mainnetwork);
+                Ui.Set(d, "txtman", "寄件员");
+                Ui.Set(d, "txtdcom", "顺丰");
+                Ui.Set(d, "txtdcode", "SF001");
+                Ui.Set(d, "txtmoney", "10");
+                Ui.Get<Button>(d, "btn_save").PerformClick();
+            });
+            Tick(f, c1);
+            Ui.Get<Button>(f, "btn_jc").PerformClick();
+            Assert.Contains("请选择要寄回的网点", Ui.Messages);
+            DataRow w = Row("select * from p_chitty where chitty_code='" + c1 + "'");
+            Assert.Equal("3", Convert.ToString(w["chitty_receiptstate"]));
+            Assert.Equal("SF001", Convert.ToString(w["chitty_receiptreturndcode"]));
+            Assert.Equal(Login.Mainnetwork, Convert.ToString(w["chitty_receiptreturnnetwork"]));
+            Assert.Equal(10m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + c1 + "' and finance_sort='receiptreturn'")));
 
-                Get<RadioButton>(f, "rbyes").Checked = true;
-                Tick(f, c1);
-                Get<Button>(f, "btn_jc").PerformClick();
-            }
+            Ui.Get<RadioButton>(f, "rbyes").Checked = true;
+            Tick(f, c1);
+            Ui.Get<Button>(f, "btn_jc").PerformClick();
             Assert.Equal("2", Value("select chitty_receiptstate from p_chitty where chitty_code='" + c1 + "'"));
             Assert.Equal("0", Value("select count(*) from p_finance where finance_code='" + c1 + "' and finance_sort='receiptreturn'"));
         }
@@ -306,19 +280,16 @@ namespace TELRANIA.Tests
         public void ReturnedReceiptIsReceivedAndTheReceiptUndone()
         {
             string c1 = Waybill(signed: true, receipt: 3);
-            var f = new Receiptys_listFrm();
-            using (Host(f))
-            {
-                Tick(f, c1);
-                Get<Button>(f, "btn_jc").PerformClick();
-                DataRow w = Row("select * from p_chitty where chitty_code='" + c1 + "'");
-                Assert.Equal("4", Convert.ToString(w["chitty_receiptstate"]));
-                Assert.Equal("admin", Convert.ToString(w["chitty_receiptysman"]));
+            var f = (Receiptys_listFrm)Ui.Open(main, "receiptys");
+            Tick(f, c1);
+            Ui.Get<Button>(f, "btn_jc").PerformClick();
+            DataRow w = Row("select * from p_chitty where chitty_code='" + c1 + "'");
+            Assert.Equal("4", Convert.ToString(w["chitty_receiptstate"]));
+            Assert.Equal(Login.MainUname, Convert.ToString(w["chitty_receiptysman"]));
 
-                Get<RadioButton>(f, "rbyes").Checked = true;
-                Tick(f, c1);
-                Get<Button>(f, "btn_jc").PerformClick();
-            }
+            Ui.Get<RadioButton>(f, "rbyes").Checked = true;
+            Tick(f, c1);
+            Ui.Get<Button>(f, "btn_jc").PerformClick();
             Assert.Equal("3", Value("select chitty_receiptstate from p_chitty where chitty_code='" + c1 + "'"));
         }
 
@@ -327,20 +298,17 @@ namespace TELRANIA.Tests
         {
             string c1 = Waybill(signed: true, receipt: 4);
             con.getExec("insert into p_finance(finance_anction,finance_sort,finance_code,finance_money,finance_state) values('1','orderreceipt','" + c1 + "','15','1')");
-            var f = new Receiptfc_listFrm();
-            using (Host(f))
-            {
-                Tick(f, c1);
-                Get<Button>(f, "btn_jc").PerformClick();
-                Assert.Equal("5", Value("select chitty_receiptstate from p_chitty where chitty_code='" + c1 + "'"));
-                Assert.Equal("-1", Value("select finance_state from p_finance where finance_code='" + c1 + "' and finance_sort='orderreceipt'"));
-                Assert.Equal(15m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + c1 + "' and finance_sort='fcreceipt' and finance_anction=1")));
-                Assert.Equal(200m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + c1 + "' and finance_sort='fcds' and finance_anction=2")));
+            var f = (Receiptfc_listFrm)Ui.Open(main, "receiptfc");
+            Tick(f, c1);
+            Ui.Get<Button>(f, "btn_jc").PerformClick();
+            Assert.Equal("5", Value("select chitty_receiptstate from p_chitty where chitty_code='" + c1 + "'"));
+            Assert.Equal("-1", Value("select finance_state from p_finance where finance_code='" + c1 + "' and finance_sort='orderreceipt'"));
+            Assert.Equal(15m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + c1 + "' and finance_sort='fcreceipt' and finance_anction=1")));
+            Assert.Equal(200m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + c1 + "' and finance_sort='fcds' and finance_anction=2")));
 
-                Get<RadioButton>(f, "rbyes").Checked = true;
-                Tick(f, c1);
-                Get<Button>(f, "btn_jc").PerformClick();
-            }
+            Ui.Get<RadioButton>(f, "rbyes").Checked = true;
+            Tick(f, c1);
+            Ui.Get<Button>(f, "btn_jc").PerformClick();
             Assert.Equal("4", Value("select chitty_receiptstate from p_chitty where chitty_code='" + c1 + "'"));
             Assert.Equal("1", Value("select finance_state from p_finance where finance_code='" + c1 + "' and finance_sort='orderreceipt'"));
             Assert.Equal("0", Value("select count(*) from p_finance where finance_code='" + c1 + "' and (finance_sort='fcreceipt' or finance_sort='fcds')"));
@@ -367,15 +335,15 @@ namespace TELRANIA.Tests
                 using (var bmp = new Bitmap(8, 8)) { bmp.SetPixel(1, 1, Color.Red); bmp.Save(image, System.Drawing.Imaging.ImageFormat.Bmp); }
 
                 var d = new Receiptsetitem(c1);
-                using (Host(d))
+                using (Ui.Show(d))
                 {
-                    Set(d, "txtman", "收集员");
+                    Ui.Set(d, "txtman", "收集员");
                     // what 上传照片 leaves after the file is picked
-                    Set(d, "txtpath", image);
-                    Get<TextBox>(d, "txtpath").Visible = true;
-                    Get<Button>(d, "btn_save").PerformClick();
+                    Ui.Set(d, "txtpath", image);
+                    Ui.Get<TextBox>(d, "txtpath").Visible = true;
+                    Ui.Get<Button>(d, "btn_save").PerformClick();
                 }
-                Assert.Contains("保存数据成功!", messages);
+                Assert.Contains("保存数据成功!", Ui.Messages);
                 string name = Path.GetFileName(image);
                 Assert.Equal(name, Value("select chitty_path from p_chitty where chitty_code='" + c1 + "'"));
                 Assert.Equal(File.ReadAllBytes(image), File.ReadAllBytes(Path.Combine(root, "v3s", "telrania", "admin", name)));
@@ -384,9 +352,9 @@ namespace TELRANIA.Tests
                 Environment.CurrentDirectory = Application.StartupPath;
                 File.Delete(Path.Combine(Application.StartupPath, name));
                 var v = new Receiptsetitem(c1);
-                using (Host(v))
+                using (Ui.Show(v))
                 {
-                    Image pic = Get<PictureBox>(v, "pic1").Image;
+                    Image pic = Ui.Get<PictureBox>(v, "pic1").Image;
                     Assert.NotNull(pic);
                     Assert.Equal(8, pic.Width);
                     pic.Dispose();
@@ -408,30 +376,27 @@ namespace TELRANIA.Tests
         string SaveShipment(params string[] codes)
         {
             Carrier();
-            var f = new ZzysFrm("");
-            using (Host(f))
-            {
-                foreach (string c in codes) Scan(f, c);
-                Call(f, "txtzcorpname_Enter", null, EventArgs.Empty);
-                Pick(f, "dv_zcorp");
-                Set(f, "txtmoney", "100.00"); Set(f, "txtxfmoney", "100.00");
-                string code = Get<TextBox>(f, "txtcode").Text;
-                Call(f, "save");
-                return code;
-            }
+            var f = (ZzysFrm)Ui.Open(main, "zzys");
+            foreach (string c in codes) Scan(f, c);
+            Ui.Call(f, "txtzcorpname_Enter", null, EventArgs.Empty);
+            Pick(f, "dv_zcorp");
+            Ui.Set(f, "txtmoney", "100.00"); Ui.Set(f, "txtxfmoney", "100.00");
+            string code = Ui.Get<TextBox>(f, "txtcode").Text;
+            Ui.Call(f, "save");
+            return code;
         }
 
         static void Scan(ZzysFrm f, string code)
         {
-            Get<TextBox>(f, "txtitemcode").Text = code;
-            Call(f, "txtitemcode_KeyPress", null, new KeyPressEventArgs('\r'));
+            Ui.Get<TextBox>(f, "txtitemcode").Text = code;
+            Ui.Call(f, "txtitemcode_KeyPress", null, new KeyPressEventArgs('\r'));
         }
 
         static void Pick(Form f, string grid)
         {
-            var g = Get<DataGridView>(f, grid);
+            var g = Ui.Get<DataGridView>(f, grid);
             g.CurrentCell = g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-            Call(f, grid + "_CellClick", g, new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, 0));
+            Ui.Call(f, grid + "_CellClick", g, new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, 0));
         }
 
         // Lets the form's worker thread and its Invoke run (saves start on a thread).
@@ -441,18 +406,13 @@ namespace TELRANIA.Tests
             Assert.True(done());
         }
 
-        static void Set(Form f, string box, string text)
-        {
-            Get<TextBox>(f, box).Text = text;
-        }
-
         // Ticks the row of `code` in a receipt list, as a click on its check box does.
         static void Tick(Form f, string code)
         {
-            var g = Get<DataGridView>(f, "dv_grid");
+            var g = Ui.Get<DataGridView>(f, "dv_grid");
             int row = Enumerable.Range(0, g.RowCount).First(i => Convert.ToString(g.Rows[i].Cells["chitty_code"].Value) == code);
             g.CurrentCell = g.Rows[row].Cells["chitty_code"];
-            Call(f, "dv_grid_CellClick", g, new DataGridViewCellEventArgs(0, row));
+            Ui.Call(f, "dv_grid_CellClick", g, new DataGridViewCellEventArgs(0, row));
         }
 
         string Carrier()
@@ -519,83 +479,6 @@ namespace TELRANIA.Tests
                 catch (SocketException) { Thread.Sleep(100); }
             }
             throw new TimeoutException("FTP server did not start");
-        }
-
-        // Hosts a screen the way MainFrm does (Panelm inside a window with txtformname/button1), and
-        // answers message boxes and the dialogs named in `dialogs` while it is open.
-        IDisposable Host(Form f)
-        {
-            var main = new Form();
-            main.Controls.Add(new TextBox { Name = "txtformname" });
-            main.Controls.Add(new TextBox { Name = "txtformid" });
-            main.Controls.Add(new Button { Name = "button1" });
-            var panelm = new Panel { Name = "Panelm", Dock = DockStyle.Fill };
-            main.Controls.Add(panelm);
-            f.TopLevel = false;
-            f.FormBorderStyle = FormBorderStyle.None;
-            f.Dock = DockStyle.Fill;
-            panelm.Controls.Add(f);
-            main.Show();
-            f.Show();
-            Application.DoEvents();
-            return new Closer(main);
-        }
-
-        sealed class Closer : IDisposable
-        {
-            readonly Form main;
-            public Closer(Form main) { this.main = main; }
-            public void Dispose()
-            {
-                main.Close();
-                main.Dispose();
-                // dialogs the forms opened and left undisposed: dispose them here, not in a finalizer
-                foreach (Form d in answered) d.Dispose();
-                answered.Clear();
-            }
-        }
-
-        static System.Windows.Forms.Timer answering;
-        static readonly HashSet<Form> answered = new HashSet<Form>();
-
-        static void Answer()
-        {
-            if (answering != null) return;
-            answering = new System.Windows.Forms.Timer { Interval = 50 };
-            answering.Tick += (s, e) =>
-            {
-                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (d.GetType().Name == "MessageBoxForm")
-                    {
-                        messages.Add(Convert.ToString(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)));
-                        d.DialogResult = DialogResult.OK;
-                    }
-                    else if (d.Modal && dialogs.ContainsKey(d.GetType().Name) && answered.Add(d))
-                    {
-                        // run outside this tick, so that message boxes the dialog shows get answered too
-                        Action<Form> act = dialogs[d.GetType().Name];
-                        d.BeginInvoke((MethodInvoker)delegate
-                        {
-                            try { act(d); }
-                            catch (Exception e) { messages.Add(e.ToString()); d.Close(); }
-                        });
-                    }
-                }
-            };
-            answering.Start();
-        }
-
-        static T Get<T>(object form, string name) where T : class
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
-        static void Call(object form, string method, params object[] args)
-        {
-            var m = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            try { m.Invoke(form, args.Length == 0 ? null : args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
         }
     }
 }

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using TELRANIA.API;
@@ -18,14 +16,9 @@ namespace TELRANIA.Tests
     /// Excel (ExportExcel through Network_listFrm), a template designed and saved under a new name
     /// (FrsetFrm → SaveDialogForm) and listed by chittyfrm. Needs a printer (.ci/printer).
     /// </summary>
-    public class PrintingTests : IClassFixture<TestDb>, IDisposable
+    public class PrintingTests : IClassFixture<TestDb>
     {
         readonly DataBaseConn con = new DataBaseConn();
-        readonly List<string> messages = new List<string>();
-        readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
-        readonly Timer answering = new Timer { Interval = 50 };
-        readonly HashSet<Form> answered = new HashSet<Form>();
-        string answer = "OK";
 
         public PrintingTests(TestDb db)
         {
@@ -33,68 +26,50 @@ namespace TELRANIA.Tests
             Login.Mainallnetwork = "2";
             Login.Mainnetwork = Convert.ToString(con.getDT("select min(network_id) from p_network").Rows[0][0]);
             Login.s_base = Login.s_mb = "1";
-            // message boxes are read and answered; the dialogs named in `dialogs` are handed over
-            answering.Tick += (s, e) =>
-            {
-                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (d.GetType().Name == "MessageBoxForm" && answered.Add(d))
-                    {
-                        messages.Add(Convert.ToString(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)));
-                        d.DialogResult = (DialogResult)Enum.Parse(typeof(DialogResult), answer);
-                    }
-                    else if (d.Modal && dialogs.ContainsKey(d.GetType().Name) && answered.Add(d))
-                    {
-                        dialogs[d.GetType().Name](d);
-                    }
-                }
-            };
-            answering.Start();
-        }
-
-        public void Dispose()
-        {
-            answering.Dispose();
+            Ui.Reset();
         }
 
         [Fact]
         public void WaybillIsPreviewedInItsTemplate()
         {
             string code = Waybill();
-            bool shown = false;
-            dialogs["RepviewFrm"] = d =>
+            FastReport.Report report = null;
+            string document = null;
+            int pageCount = 0;
+            Ui.On("RepviewFrm", d =>
             {
-                var report = Get<FastReport.Report>(d, "report");
-                foreach (string n in new[] { "main", "item", "comp", "network" })
-                    Assert.NotNull(report.GetDataSource(n));
-                var lines = Get<List<string>>(report, "lines");
-                Assert.Contains(lines, l => l.StartsWith("运单编号: " + code + " "));
-                Assert.Contains(lines, l => l.StartsWith("货物名称: 配件    包装: 纸箱"));
+                report = Ui.Get<FastReport.Report>(d, "report");
                 // the preview's pages: the template's name on top, the data below
-                var pages = Get<PrintPreviewControl>(Get<Control>(d, "previewControl1"), "pages");
-                Assert.Equal("标准样式", pages.Document.DocumentName);
+                var pages = Ui.Get<PrintPreviewControl>(Ui.Get<Control>(d, "previewControl1"), "pages");
+                document = pages.Document.DocumentName;
                 var preview = new PreviewPrintController();
                 pages.Document.PrintController = preview;
                 pages.Document.Print();
-                Assert.Single(preview.GetPreviewPageInfo());
-                shown = true;
+                pageCount = preview.GetPreviewPageInfo().Length;
                 d.Close();
-            };
+            });
             var f = new chittyfrm(0);
-            Get<TextBox>(f, "txtcode").Text = code;
-            Call(f, "print", 2);
-            Assert.True(shown);
+            Ui.Get<TextBox>(f, "txtcode").Text = code;
+            Ui.Call(f, "print", 2);
+
+            foreach (string n in new[] { "main", "item", "comp", "network" })
+                Assert.NotNull(report.GetDataSource(n));
+            var lines = Ui.Get<List<string>>(report, "lines");
+            Assert.Contains(lines, l => l.StartsWith("运单编号: " + code + " "));
+            Assert.Contains(lines, l => l.StartsWith("货物名称: 配件    包装: 纸箱"));
+            Assert.Equal("标准样式", document);
+            Assert.Equal(1, pageCount);
         }
 
         [Fact]
         public void WaybillIsPrintedOnThePrinter()
         {
             // .ci/printer's PDF printer writes each job to ~/PDF
-            string pdf = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            string pdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             int before = Directory.Exists(pdf) ? Directory.GetFiles(pdf).Length : 0;
             var f = new chittyfrm(0);
-            Get<TextBox>(f, "txtcode").Text = Waybill();
-            Call(f, "print", 1);
+            Ui.Get<TextBox>(f, "txtcode").Text = Waybill();
+            Ui.Call(f, "print", 1);
             for (int i = 0; i < 100 && (!Directory.Exists(pdf) || Directory.GetFiles(pdf).Length == before); i++)
                 System.Threading.Thread.Sleep(200);
             Assert.True(Directory.GetFiles(pdf).Length > before);
@@ -105,20 +80,23 @@ namespace TELRANIA.Tests
         {
             con.getExec("insert into p_network(network_name,network_tel,network_fb,network_wx) values('导出网点','0571-1','1','1')");
             string file = Path.Combine(Path.GetTempPath(), "telrania-export-" + Guid.NewGuid().ToString("N") + ".xls");
-            dialogs["DialogForm"] = d =>
+            Ui.On("DialogForm", d =>
             {
                 // Mono's save dialog: type the name, press 保存
-                var save = Get<SaveFileDialog>(d, "owner");
-                Get<ComboBox>(save, "fileNameComboBox").Text = file;
-                Get<Button>(save, "openSaveButton").PerformClick();
-            };
-            answer = "Cancel";   // 导出成功，要打开吗？
+                var save = Ui.Get<SaveFileDialog>(d, "owner");
+                Ui.Get<ComboBox>(save, "fileNameComboBox").Text = file;
+                Ui.Get<Button>(save, "openSaveButton").PerformClick();
+            });
+            Ui.Reply = DialogResult.Cancel;   // 导出成功，要打开吗？
             var f = new Network_listFrm();
             f.Show();
-            var grid = Get<DataGridView>(f, "dv_grid");
-            Call(f, "lb_export_Clicked", null, EventArgs.Empty);
+            var grid = Ui.Get<DataGridView>(f, "dv_grid");
+            // Mono's file dialog leaves the current folder at the file's
+            string cwd = Environment.CurrentDirectory;
+            Ui.Call(f, "lb_export_Clicked", null, EventArgs.Empty);
+            Environment.CurrentDirectory = cwd;
 
-            Assert.Contains("导出成功，要打开吗？", messages);
+            Assert.Contains("导出成功，要打开吗？", Ui.Messages);
             using (var s = File.OpenRead(file))
             {
                 var sheet = new HSSFWorkbook(s).GetSheet("网点资料表");
@@ -138,25 +116,26 @@ namespace TELRANIA.Tests
         {
             string name = "样式" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string file = Path.Combine(Application.StartupPath, "Reporting", "chitty", name + ".frx");
-            dialogs["SaveDialogForm"] = d =>
+            Ui.On("SaveDialogForm", d =>
             {
-                Get<TextBox>(d, "txtname").Text = name;
-                Get<Button>(d, "btn_ok").PerformClick();
-            };
+                Ui.Get<Button>(d, "btn_ok").PerformClick();   // no name yet: refused
+                Ui.Get<TextBox>(d, "txtname").Text = name;
+                Ui.Get<Button>(d, "btn_ok").PerformClick();
+            });
             var sets = new[] { "main", "item", "comp", "network" }.Select(n => con.getDS2("select 1 as x", n)).ToArray();
             var frm = new FrsetFrm("chitty", "", "", sets[0], sets[1], sets[2], sets[3]);
             frm.Show();
-            var designer = Get<Control>(frm, "designerControl1");
+            var designer = Ui.Get<Control>(frm, "designerControl1");
             designer.Controls.OfType<TextBox>().Single().Text = "<Report/>";
             designer.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "保存").PerformClick();
             frm.Close();
             try
             {
-                Assert.Equal(new[] { "保存成功!" }, messages);
+                Assert.Equal(new[] { "模板名称不能为空!", "保存成功!" }, Ui.Messages);
                 Assert.Equal("<Report/>", File.ReadAllText(file));
                 var f = new chittyfrm(0);
-                Call(f, "Bandmb");
-                Assert.Contains(name, Get<ComboBox>(f, "ddlmb").Items.Cast<object>().Select(Convert.ToString));
+                Ui.Call(f, "Bandmb");
+                Assert.Contains(name, Ui.Get<ComboBox>(f, "ddlmb").Items.Cast<object>().Select(Convert.ToString));
             }
             finally
             {
@@ -172,22 +151,6 @@ namespace TELRANIA.Tests
                 + code + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','" + Login.Mainnetwork + "','" + Login.Mainnetwork + "','2','" + Login.Mainnetwork + "','13700000000','13600000000','收货地址','50','50','2','2','50','admin')");
             con.getExec("insert into p_chittyitem(item_chitty,item_name,item_pack,item_amount,item_weight,item_buck,item_money) values('" + code + "','配件','纸箱','2','10','1','50')");
             return code;
-        }
-
-        static T Get<T>(object o, string name) where T : class
-        {
-            for (Type t = o.GetType(); ; t = t.BaseType)
-            {
-                var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(o);
-            }
-        }
-
-        static void Call(object form, string method, params object[] args)
-        {
-            var m = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            try { m.Invoke(form, args.Length == 0 ? null : args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
         }
     }
 }

@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TELRANIA.API;
 using Xunit;
@@ -11,52 +9,59 @@ namespace TELRANIA.Tests
 {
     /// <summary>
     /// Issue #10: settlement lists with manual items (IncomeFrm) and settling (BillsetFrm), the cash
-    /// journal, the freight price list and the settlement accounts, driven through the program's
-    /// own forms on a fresh catalog.
+    /// journal, the freight price list and the settlement accounts, opened from the main window's
+    /// menus and driven through the program's own forms on a fresh catalog.
     /// </summary>
     public class SettlementTests : IClassFixture<TestDb>, IDisposable
     {
         readonly DataBaseConn con = new DataBaseConn();
-        readonly List<string> messages = new List<string>();
-        readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
-        static int serial;
+        readonly MainFrm main;
 
         public SettlementTests(TestDb db)
         {
-            Login.MainUname = "admin";
-            Login.Mainallnetwork = "2";
-            Login.Mainnetwork = Value("select min(network_id) from p_network");
-            Login.s_base = "1";
-            Answer();
+            Ui.Login("admin", "admin");
+            main = new MainFrm("admin");
+            main.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            Ui.Reply = DialogResult.No;   // "确定要关闭此系统吗？" answered No: the window closes without Application.Exit
+            main.Close();
+            main.Dispose();
         }
 
         [Fact]
-        public void ManualReceivableAddedThroughIncomeFrmShowsInTheCustomerListAndItsTotal()
+        public void AManualReceivableAddedThroughIncomeFrmShowsInTheCustomerListAndItsTotal()
         {
             string corp = Corp("客户甲");
-            var f = new CorpbillFrm();
-            using (Host(f))
-            {
-                AnswerIncome(corp, "客户甲", "仓储费", "150.50", false);
-                Call(f, "tm_add_Click", null, EventArgs.Empty);
-                var g = Get<DataGridViewSummary>(f, "dv_grid");
-                Assert.Equal(1, g.RowCount);
-                Assert.Equal("客户甲", Convert.ToString(g.Rows[0].Cells["corp_name"].Value));
-                Assert.Contains("money|150.50", g.SummaryColumns);
-            }
-            Assert.Contains("保存数据成功!", messages);
+            var f = Bill("tn_corpbill");
+            AnswerIncome(corp, "客户甲", "仓储费", "150.50", false);
+            Ui.Call(f, "tm_add_Click", null, EventArgs.Empty);
+
+            Assert.Contains("保存数据成功!", Ui.Messages);
+            var g = Ui.Get<DataGridViewSummary>(f, "dv_grid");
+            Assert.Contains("客户甲", Enumerable.Range(0, g.RowCount).Select(i => Convert.ToString(g.Rows[i].Cells["corp_name"].Value)));
+            Ui.Set(f, "txtkey", "客户甲");
+            Ui.Call(f, "btn_search_Click", null, EventArgs.Empty);
+            Assert.Equal(1, g.RowCount);
+            Assert.Equal("客户甲", Convert.ToString(g.Rows[0].Cells["corp_name"].Value));
+            Assert.Contains("money|150.50", g.SummaryColumns);
             DataRow r = Row("select * from p_finance where finance_corp=" + corp);
             Assert.Equal("other", Convert.ToString(r["finance_other"]));
             Assert.Equal("仓储费", Convert.ToString(r["finance_remark"]));
             Assert.Equal("2", Convert.ToString(r["finance_state"]));
             Assert.Equal("1", Convert.ToString(r["finance_anction"]));
 
-            // reopened, the item text reads back from where it was saved
-            var edit = new IncomeFrm(Convert.ToInt32(r["finance_id"]), "corp");
-            edit.Show();
-            Application.DoEvents();
-            Assert.Equal("仓储费", Get<TextBox>(edit, "txtxm").Text);
-            edit.Dispose();
+            // reopened, the item text reads back from the column it was saved to
+            using (var edit = new IncomeFrm(Convert.ToInt32(r["finance_id"]), "corp"))
+            {
+                edit.Show();
+                Application.DoEvents();
+                Assert.Equal("仓储费", Ui.Get<Control>(edit, "txtxm").Text);
+                Assert.Equal("客户(*): ", Ui.Get<Control>(edit, "lbbilldx").Text);
+            }
         }
 
         [Fact]
@@ -64,37 +69,33 @@ namespace TELRANIA.Tests
         {
             string corp = Corp("客户乙");
             string id = Income("corp", corp, "客户乙", "运费", "88.00", false);
-            string bank = Value("select bank_id from p_bank where bank_name='现金'");
-            var f = new CorpbillFrm();
-            using (Host(f))
+            var f = Bill("tn_corpbill");
+            Ui.Call(f, "dv_grid_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+            Ui.On("BillsetFrm", d =>
             {
-                Call(f, "dv_grid_CellClick", null, new DataGridViewCellEventArgs(0, 0));
-                dialogs["BillsetFrm"] = d =>
-                {
-                    PickBank(d, "现金");
-                    Get<TextBox>(d, "txtremark").Text = "收讫";
-                    Get<Button>(d, "btn_save").PerformClick();
-                };
-                Call(f, "btn_ok_Click", null, EventArgs.Empty);
-            }
-            Assert.Contains("结账成功!", messages);
+                Assert.Equal("88.00", Ui.Get<Control>(d, "txtmoney").Text);
+                PickBank(d, "现金");
+                Ui.Set(d, "txtremark", "收讫");
+                Ui.Get<Button>(d, "btn_save").PerformClick();
+            });
+            Ui.Call(f, "btn_ok_Click", null, EventArgs.Empty);
+
+            Assert.Contains("结账成功!", Ui.Messages);
             DataRow r = Row("select * from p_finance where finance_id=" + id);
             Assert.Equal("3", Convert.ToString(r["finance_state"]));
             Assert.Equal(88m, Convert.ToDecimal(r["finance_cashmoney"]));
-            Assert.Equal("admin", Convert.ToString(r["finance_billman"]));
-            Assert.Equal(bank, Convert.ToString(r["finance_billbank"]));
+            Assert.Equal(Login.MainUname, Convert.ToString(r["finance_billman"]));
+            Assert.Equal(Value("select bank_id from p_bank where bank_name='现金'"), Convert.ToString(r["finance_billbank"]));
             Assert.Equal("收讫", Convert.ToString(r["finance_billremark"]));
+            Assert.Equal("已结清", Convert.ToString(Ui.Get<DataGridViewSummary>(f, "dv_grid").Rows[0].Cells["state_name"].Value));
 
-            var j = new DaybookcashFrm();
-            using (Host(j))
-            {
-                var g = Get<DataGridViewSummary>(j, "dv_grid");
-                var rows = Enumerable.Range(0, g.RowCount).Where(i => Convert.ToString(g.Rows[i].Cells["dx"].Value) == "客户乙").ToList();
-                Assert.Single(rows);
-                Assert.Equal(88m, Convert.ToDecimal(g.Rows[rows[0]].Cells["cashmoney"].Value));
-                Assert.Equal("现金", Convert.ToString(g.Rows[rows[0]].Cells["bank_name"].Value));
-                Assert.Equal("收讫", Convert.ToString(g.Rows[rows[0]].Cells["finance_billremark"].Value));
-            }
+            var j = Bill("tn_daybook");
+            Assert.IsType<DaybookcashFrm>(j);
+            var g = Ui.Get<DataGridViewSummary>(j, "dv_grid");
+            int row = Enumerable.Range(0, g.RowCount).Single(i => Convert.ToString(g.Rows[i].Cells["dx"].Value) == "客户乙");
+            Assert.Equal(88m, Convert.ToDecimal(g.Rows[row].Cells["cashmoney"].Value));
+            Assert.Equal("现金", Convert.ToString(g.Rows[row].Cells["bank_name"].Value));
+            Assert.Equal("收讫", Convert.ToString(g.Rows[row].Cells["finance_billremark"].Value));
         }
 
         [Fact]
@@ -103,76 +104,69 @@ namespace TELRANIA.Tests
             string from = Value("select min(areaid) from p_area");
             string to1 = Value("select min(areaid) from p_area where areaid>" + from);
             string to2 = Value("select min(areaid) from p_area where areaid>" + to1);
-            var f = new bzprice_listfrm();
-            using (Host(f))
+            var f = Ui.Open(main, "bzpricelist");
+            Ui.On("bzpricefrm", d =>
             {
-                dialogs["bzpricefrm"] = d =>
-                {
-                    Get<TextBox>(d, "txtbeginnetworkid").Text = from;
-                    Get<TextBox>(d, "txtbeginnetworkname").Text = "始发";
-                    Get<TextBox>(d, "txtendnetworkid").Text = to1 + "," + to2;
-                    Get<TextBox>(d, "txtendnetworkname").Text = "到达1,到达2";
-                    Get<TextBox>(d, "txtsz").Text = "5";
-                    Get<TextBox>(d, "txtszmoney").Text = "10";
-                    Get<TextBox>(d, "txtxzmoney").Text = "2";
-                    Call(d, "btn_save_Click", null, EventArgs.Empty);
-                };
-                Call(f, "toolStripMenuItem1_Click", null, EventArgs.Empty);
-                var g = Get<DataGridViewSummary>(f, "dv_grid");
-                Assert.Equal(2, g.RowCount);
-                Assert.Equal("10元/5KG以内", Convert.ToString(g.Rows[0].Cells["szmoney"].Value));
-            }
-            Assert.Contains("操作成功!", messages);
-            Assert.Equal("2", Value("select count(*) from p_bzprice where bzprice_area1='" + from + "' and bzprice_area2 in ('" + to1 + "','" + to2 + "') and bzprice_szmoney='10'"));
+                Ui.Call(d, "save");   // nothing chosen yet
+                Ui.Set(d, "txtbeginnetworkid", from);
+                Ui.Set(d, "txtbeginnetworkname", "始发");
+                Ui.Set(d, "txtendnetworkid", to1 + "," + to2);
+                Ui.Set(d, "txtendnetworkname", "到达1,到达2");
+                Ui.Set(d, "txtsz", "5");
+                Ui.Set(d, "txtszmoney", "10");
+                Ui.Set(d, "txtxzmoney", "2");
+                Ui.Call(d, "btn_save_Click", null, EventArgs.Empty);
+            });
+            Ui.Call(f, "toolStripMenuItem1_Click", null, EventArgs.Empty);
+
+            Assert.Equal(new[] { "请选择始发地", "操作成功!" }, Ui.Messages.Where(m => m != "确定要关闭此系统吗？"));
+            Assert.Equal("2", Value("select count(*) from p_bzprice where bzprice_area1='" + from + "' and bzprice_area2 in ('" + to1 + "','" + to2 + "') and bzprice_szmoney='10' and bzprice_xzmoney='2'"));
+            var g = Ui.Get<DataGridViewSummary>(f, "dv_grid");
+            Assert.Equal(2, g.RowCount);
+            Assert.Equal("10元/5KG以内", Convert.ToString(g.Rows[0].Cells["szmoney"].Value));
         }
 
         [Fact]
         public void ABankIsAddedFromTheAccountList()
         {
-            var f = new Bank_listFrm();
-            f.Show();
-            Application.DoEvents();
-            dialogs["BankFrm"] = d =>
+            string[] shown = null;
+            Ui.On("Bank_listFrm", l =>
             {
-                Get<TextBox>(d, "txtname").Text = "工商银行";
-                Get<Button>(d, "btn_save").PerformClick();
-            };
-            Call(f, "lb_add_LinkClicked", null, EventArgs.Empty);
-            var g = Get<DataGridViewSummary>(f, "dv_grid");
-            Assert.Contains("工商银行", Enumerable.Range(0, g.RowCount).Select(i => Convert.ToString(g.Rows[i].Cells["bank_name"].Value)));
-            f.Close();
-            f.Dispose();
+                Ui.Call(l, "lb_add_LinkClicked", null, EventArgs.Empty);
+                var g = Ui.Get<DataGridView>(l, "dv_grid");
+                shown = Enumerable.Range(0, g.RowCount).Select(i => Convert.ToString(g.Rows[i].Cells["bank_name"].Value)).ToArray();
+                l.Close();
+            });
+            Ui.On("BankFrm", d =>
+            {
+                Ui.Set(d, "txtname", "工商银行");
+                Ui.Get<Button>(d, "btn_save").PerformClick();
+            });
+            Ui.Call(main, "sm_banklist_Click", null, EventArgs.Empty);
+
+            Assert.Equal(new[] { "现金", "工商银行" }, shown);
             Assert.Equal("1", Value("select count(*) from p_bank where bank_name='工商银行'"));
         }
 
         [Fact]
-        public void SettleAndCancelRoundTrip()
+        public void SettlingAndCancellingRoundTrip()
         {
-            // a repair expense as RepairFrm writes it, then put back to unsettled the way the
-            // repair list cancels a settlement
-            string code = "WX" + (++serial);
-            con.getExec("insert into p_finance(finance_repair,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_anction,finance_network,finance_state,finance_cashmoney) values(0,'repair','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','" + code + "','60','admin','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','1','" + Login.Mainnetwork + "','1','0')");
-            string id = Value("select finance_id from p_finance where finance_code='" + code + "'");
-            string bank = Value("select bank_id from p_bank where bank_name='现金'");
-            dialogs["BillsetFrm"] = d =>
+            // a repair expense as RepairFrm writes it, put back to unsettled the way the repair
+            // list cancels a settlement; the repair and fuel lists pass no amounts to BillsetFrm
+            con.getExec("insert into p_finance(finance_repair,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_anction,finance_network,finance_state,finance_cashmoney) values(0,'repair','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','WX-RT','60','admin','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','2','" + Login.Mainnetwork + "','1','0')");
+            string id = Value("select finance_id from p_finance where finance_code='WX-RT'");
+            Ui.On("BillsetFrm", d =>
             {
-                PickBank(d, "现金");
-                Get<Button>(d, "btn_save").PerformClick();
-            };
-            // the repair and fuel lists pass no amounts: the dialog totals the rows itself
-            var s = new BillsetFrm(id, "");
-            Assert.Equal(DialogResult.OK, s.ShowDialog());
-            Assert.Equal("60.00", Get<TextBox>(s, "txtmoney").Text);
-            Assert.Equal("3", Value("select finance_state from p_finance where finance_id=" + id));
-            Assert.Equal("1", Value("select count(*) from p_finance where finance_state=3 and finance_billman='admin' and finance_cashmoney='60' and finance_id=" + id));
+                Assert.Equal("60.00", Ui.Get<Control>(d, "txtmoney").Text);
+                Ui.Get<Button>(d, "btn_save").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, new BillsetFrm(id, "").ShowDialog());
+            Assert.Equal("1", Value("select count(*) from p_finance where finance_state=3 and finance_cashmoney='60' and finance_billbank>0 and finance_billman='" + Login.MainUname + "' and finance_id=" + id));
 
             con.getExec("update p_finance set finance_state='1',finance_cashmoney='0',finance_billman='',finance_billtime='',finance_billbank='' where finance_id in (" + id + ")");
-            var again = new BillsetFrm(id, "");
-            Assert.Equal(DialogResult.OK, again.ShowDialog());
-            DataRow r = Row("select * from p_finance where finance_id=" + id);
-            Assert.Equal("3", Convert.ToString(r["finance_state"]));
-            Assert.Equal(60m, Convert.ToDecimal(r["finance_cashmoney"]));
-            Assert.Equal(bank, Convert.ToString(r["finance_billbank"]));
+            Assert.Equal("0", Value("select count(*) from p_finance where finance_state=3 and finance_id=" + id));
+            Assert.Equal(DialogResult.OK, new BillsetFrm(id, "").ShowDialog());
+            Assert.Equal("1", Value("select count(*) from p_finance where finance_state=3 and finance_cashmoney='60' and finance_id=" + id));
         }
 
         [Fact]
@@ -181,33 +175,40 @@ namespace TELRANIA.Tests
             string corp = Corp("客户丙");
             Income("corp", corp, "客户丙", "代收", "100", false);
             string pay = Income("corp", corp, "客户丙", "赔偿", "30", true);
-            Settle(pay);
-            var f = new CorpbillFrm();
-            using (Host(f))
-            {
-                var g = Get<DataGridViewSummary>(f, "dv_grid");
-                Get<TextBox>(f, "txtkey").Text = "客户丙";
-                Call(f, "btn_search_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "-30", "100" }, Money(g));
-                Assert.Contains("money|70.00", g.SummaryColumns);
+            Ui.On("BillsetFrm", d => Ui.Get<Button>(d, "btn_save").PerformClick());
+            Assert.Equal(DialogResult.OK, new BillsetFrm(pay, "").ShowDialog());
 
-                Get<ComboBox>(f, "ddlanction").SelectedValue = "1";
-                Assert.Equal(new[] { "100" }, Money(g));
-                Get<ComboBox>(f, "ddlanction").SelectedValue = "2";
-                Assert.Equal(new[] { "30" }, Money(g));
+            var f = Bill("tn_corpbill");
+            var g = Ui.Get<DataGridViewSummary>(f, "dv_grid");
+            Ui.Set(f, "txtkey", "客户丙");
+            Ui.Call(f, "btn_search_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "-30", "100" }, Money(g));
+            Assert.Contains("money|70.00", g.SummaryColumns);
 
-                Get<ComboBox>(f, "ddlanction").SelectedValue = "0";
-                Get<ComboBox>(f, "ddlstate").SelectedValue = "1";
-                Assert.Equal(new[] { "100" }, Money(g));
-                Get<ComboBox>(f, "ddlstate").SelectedValue = "2";
-                Assert.Equal(new[] { "-30" }, Money(g));
-            }
+            Ui.Get<ComboBox>(f, "ddlanction").SelectedValue = "1";
+            Assert.Equal(new[] { "100" }, Money(g));
+            Ui.Get<ComboBox>(f, "ddlanction").SelectedValue = "2";
+            Assert.Equal(new[] { "30" }, Money(g));
+
+            Ui.Get<ComboBox>(f, "ddlanction").SelectedValue = "0";
+            Ui.Get<ComboBox>(f, "ddlstate").SelectedValue = "1";
+            Assert.Equal(new[] { "100" }, Money(g));
+            Ui.Get<ComboBox>(f, "ddlstate").SelectedValue = "2";
+            Assert.Equal(new[] { "-30" }, Money(g));
         }
 
-        public void Dispose()
+        // A node of the settlement menu (财务结算), clicked as a user clicks it; the screen it opens.
+        Form Bill(string node)
         {
-            answering.Stop();
-            answering.Dispose();
+            var button = Ui.Get<VUI.NavigationPane.NavigateBarButton>(main, "nvbill");
+            Ui.Get<VUI.NavigationPane.NavigateBar>(main, "LeftAV").SelectedButton = button;
+            Application.DoEvents();
+            var menu = (BillmenuFrm)button.RelatedControl;
+            var tree = Ui.Get<TreeView>(menu, "tree");
+            TreeNode n = tree.Nodes.Find(node, true)[0];
+            Ui.Call(menu, "tree_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(n, MouseButtons.Left, 1, n.Bounds.X + 2, n.Bounds.Y + 2));
+            Application.DoEvents();
+            return Ui.Get<Control>(main, "Panelm").Controls.OfType<Form>().Single();
         }
 
         static string[] Money(DataGridView g)
@@ -219,34 +220,27 @@ namespace TELRANIA.Tests
         string Income(string sort, string dxid, string dxname, string item, string money, bool payable)
         {
             AnswerIncome(dxid, dxname, item, money, payable);
-            var f = new IncomeFrm(0, sort);
-            Assert.Equal(DialogResult.OK, f.ShowDialog());
+            Assert.Equal(DialogResult.OK, new IncomeFrm(0, sort).ShowDialog());
             return Value("select max(finance_id) from p_finance where finance_remark='" + item + "'");
         }
 
-        void AnswerIncome(string dxid, string dxname, string item, string money, bool payable)
+        static void AnswerIncome(string dxid, string dxname, string item, string money, bool payable)
         {
-            dialogs["IncomeFrm"] = d =>
+            Ui.On("IncomeFrm", d =>
             {
-                Get<TextBox>(d, "txtid").Text = dxid;
-                Get<TextBox>(d, "txtname").Text = dxname;
-                Get<TextBox>(d, "txtxm").Text = item;
-                Get<TextBox>(d, "txtmoney").Text = money;
-                Get<RadioButton>(d, payable ? "rbf" : "rbs").Checked = true;
-                Call(d, "btn_save_Click", null, EventArgs.Empty);
-            };
+                Ui.Set(d, "txtid", dxid);
+                Ui.Set(d, "txtname", dxname);
+                Ui.Set(d, "txtxm", item);
+                Ui.Set(d, "txtmoney", money);
+                Ui.Get<RadioButton>(d, payable ? "rbf" : "rbs").Checked = true;
+                Ui.Call(d, "btn_save_Click", null, EventArgs.Empty);
+            });
         }
 
         static void PickBank(Form d, string name)
         {
-            var b = Get<ComboBox>(d, "ddlbank");
+            var b = Ui.Get<ComboBox>(d, "ddlbank");
             b.SelectedIndex = Enumerable.Range(0, b.Items.Count).First(i => b.GetItemText(b.Items[i]) == name);
-        }
-
-        void Settle(string id)
-        {
-            dialogs["BillsetFrm"] = d => Get<Button>(d, "btn_save").PerformClick();
-            Assert.Equal(DialogResult.OK, new BillsetFrm(id, "").ShowDialog());
         }
 
         string Corp(string name)
@@ -264,71 +258,6 @@ namespace TELRANIA.Tests
         {
             DataTable dt = con.getDT(sql);
             return dt.Rows.Count == 0 ? null : Convert.ToString(dt.Rows[0][0]);
-        }
-
-        // Hosts a screen the way MainFrm does (Panelm inside a window with txtformname/button1).
-        IDisposable Host(Form f)
-        {
-            var main = new Form();
-            main.Controls.Add(new TextBox { Name = "txtformname" });
-            main.Controls.Add(new Button { Name = "button1" });
-            var panelm = new Panel { Name = "Panelm", Dock = DockStyle.Fill };
-            main.Controls.Add(panelm);
-            f.TopLevel = false;
-            f.FormBorderStyle = FormBorderStyle.None;
-            f.Dock = DockStyle.Fill;
-            panelm.Controls.Add(f);
-            main.Show();
-            f.Show();
-            Application.DoEvents();
-            return new Closer(main);
-        }
-
-        sealed class Closer : IDisposable
-        {
-            readonly Form main;
-            public Closer(Form main) { this.main = main; }
-            public void Dispose() { main.Close(); main.Dispose(); }
-        }
-
-        Timer answering;
-        readonly HashSet<Form> answered = new HashSet<Form>();
-
-        // Answers message boxes (recording their text) and the dialogs named in `dialogs`.
-        void Answer()
-        {
-            if (answering != null) return;
-            answering = new Timer { Interval = 50 };
-            answering.Tick += (s, e) =>
-            {
-                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (d.GetType().Name == "MessageBoxForm")
-                    {
-                        lock (messages) messages.Add(Convert.ToString(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)));
-                        d.DialogResult = DialogResult.OK;
-                    }
-                    else if (d.Modal && dialogs.ContainsKey(d.GetType().Name) && answered.Add(d))
-                    {
-                        // posted, so that message boxes the answer raises are answered by later ticks
-                        Action<Form> answer = dialogs[d.GetType().Name];
-                        d.BeginInvoke((Action)(() => answer(d)));
-                    }
-                }
-            };
-            answering.Start();
-        }
-
-        static T Get<T>(object form, string name) where T : class
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
-        static void Call(object form, string method, params object[] args)
-        {
-            var m = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            try { m.Invoke(form, args.Length == 0 ? null : args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
         }
     }
 }

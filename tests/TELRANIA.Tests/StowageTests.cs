@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TELRANIA.API;
 using Xunit;
@@ -17,24 +15,20 @@ namespace TELRANIA.Tests
     public class StowageTests : IClassFixture<TestDb>, IDisposable
     {
         readonly DataBaseConn con = new DataBaseConn();
-        readonly List<string> messages = new List<string>();
-        readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
+        readonly MainFrm main;
         static int serial;
 
         public StowageTests(TestDb db)
         {
-            Login.MainUname = "admin";
-            Login.Mainallnetwork = "2";
-            Login.Mainnetwork = Convert.ToString(con.getDT("select min(network_id) from p_network").Rows[0][0]);
-            Login.s_stowageview = Login.s_stowageadd = Login.s_stowageupdate = Login.s_stowagedel = Login.s_stowageexportprint = "1";
-            Login.s_ar = Login.s_sign = Login.s_zdset = "1";
+            Ui.Login("admin", "admin");
             Login.s_sms = "0";   // no SMS from the tests: the gateway is not reached here
-            Answer();
+            main = new MainFrm(Login.Rolename);
+            main.Show();
         }
 
         public void Dispose()
         {
-            answering.Dispose();
+            main.Dispose();
         }
 
         [Fact]
@@ -44,7 +38,7 @@ namespace TELRANIA.Tests
             string c1 = Waybill(Login.Mainnetwork, to, 1), c2 = Waybill(Login.Mainnetwork, to, 2);
             string code = SaveManifest(to, c1, c2);
 
-            Assert.Contains("操作成功!", messages);
+            Assert.Contains("操作成功!", Ui.Messages);
             DataRow s = Row("select * from p_stowage where s_code='" + code + "'");
             Assert.Equal(to, Convert.ToString(s["s_tonetwork"]));
             Assert.Equal(100m, Convert.ToDecimal(s["s_money"]));
@@ -68,14 +62,11 @@ namespace TELRANIA.Tests
         public void ManifestWithoutDestinationIsRefused()
         {
             string c1 = Waybill(Login.Mainnetwork, Network("到站B"), 1);
-            var f = new StowageFrm("");
-            using (Host(f))
-            {
-                Scan(f, c1);
-                Get<ComboBox>(f, "ddltonetwork").SelectedValue = 0;   // 请选择到站网点
-                Call(f, "save");
-            }
-            Assert.Contains("请选择到站网点!", messages);
+            var f = (StowageFrm)Ui.Open(main, "stowage");
+            Scan(f, c1);
+            Ui.Get<ComboBox>(f, "ddltonetwork").SelectedValue = 0;   // 请选择到站网点
+            Ui.Call(f, "save");
+            Assert.Contains("请选择到站网点!", Ui.Messages);
             Assert.Equal("0", Value("select count(*) from p_stowageitem where item_chitty='" + c1 + "'"));
         }
 
@@ -85,28 +76,25 @@ namespace TELRANIA.Tests
             string to = Network("到站C");
             string c1 = Waybill(Login.Mainnetwork, to, 1), c2 = Waybill(Login.Mainnetwork, to, 1);
             string code = SaveManifest(to, c1, c2);
-            messages.Clear();
+            Ui.Messages.Clear();
 
-            var f = new DStowage_listFrm();
-            using (Host(f))
+            var f = (DStowage_listFrm)Ui.Open(main, "dstowagelist");
+            Ui.Get<ComboBox>(f, "ddlnetwork").SelectedValue = int.Parse(to);
+            // scan the first waybill
+            Ui.Get<CheckBox>(f, "cbsm").Checked = true;
+            Ui.Get<TextBox>(f, "txtsm").Text = c1;
+            Ui.Call(f, "txtsm_KeyPress", null, new KeyPressEventArgs('\r'));
+            // tick the other one (still in transit) and confirm it through the right-click dialog
+            var grid = Ui.Get<DataGridView>(f, "dv_grid");
+            Assert.Equal(1, grid.RowCount);
+            Assert.Equal(c2, Convert.ToString(grid.Rows[0].Cells["chitty_code"].Value));
+            Ui.Call(f, "dv_grid_CellClick", grid, new DataGridViewCellEventArgs(0, 0));
+            Ui.On("chittydrfrm", d =>
             {
-                Get<ComboBox>(f, "ddlnetwork").SelectedValue = int.Parse(to);
-                // scan the first waybill
-                Get<CheckBox>(f, "cbsm").Checked = true;
-                Get<TextBox>(f, "txtsm").Text = c1;
-                Call(f, "txtsm_KeyPress", null, new KeyPressEventArgs('\r'));
-                // tick the other one (still in transit) and confirm it through the right-click dialog
-                var grid = Get<DataGridView>(f, "dv_grid");
-                Assert.Equal(1, grid.RowCount);
-                Assert.Equal(c2, Convert.ToString(grid.Rows[0].Cells["chitty_code"].Value));
-                Call(f, "dv_grid_CellClick", grid, new DataGridViewCellEventArgs(0, 0));
-                dialogs["chittydrfrm"] = d =>
-                {
-                    Get<TextBox>(d, "txtremark").Text = "完好";
-                    Get<Button>(d, "btn_save").PerformClick();
-                };
-                Get<ContextMenuStrip>(f, "contextMenuStrip2").Items["sm_ar2"].PerformClick();
-            }
+                Ui.Get<TextBox>(d, "txtremark").Text = "完好";
+                Ui.Get<Button>(d, "btn_save").PerformClick();
+            });
+            Ui.Get<ContextMenuStrip>(f, "contextMenuStrip2").Items["sm_ar2"].PerformClick();
 
             foreach (string c in new[] { c1, c2 })
             {
@@ -127,22 +115,19 @@ namespace TELRANIA.Tests
             string c = Waybill(Login.Mainnetwork, to, 1);
             con.getExec("update p_chitty set chitty_currentnetwork=chitty_tonetwork,chitty_currentstate=2 where chitty_code='" + c + "'");
 
-            var f = new Pickup_listFrm();
-            using (Host(f))
-            {
-                Get<ComboBox>(f, "ddlnetwork").SelectedValue = int.Parse(to);
-                Get<CheckBox>(f, "rbsm").Checked = true;   // 快速签收
-                var grid = Get<DataGridView>(f, "dv_grid");
-                Assert.Equal(1, grid.RowCount);
-                grid.CurrentCell = FirstCell(grid);
-                Call(f, "ok");
-                Assert.Equal("2", Value("select chitty_signstate from p_chitty where chitty_code='" + c + "'"));
-                Assert.Equal("已签收", Value("select ot_content from p_ordertrance where ot_sort='sign' and ot_chitty='" + c + "'"));
+            var f = (Pickup_listFrm)Ui.Open(main, "picklist");
+            Ui.Get<ComboBox>(f, "ddlnetwork").SelectedValue = int.Parse(to);
+            Ui.Get<CheckBox>(f, "rbsm").Checked = true;   // 快速签收
+            var grid = Ui.Get<DataGridView>(f, "dv_grid");
+            Assert.Equal(1, grid.RowCount);
+            grid.CurrentCell = FirstCell(grid);
+            Ui.Call(f, "ok");
+            Assert.Equal("2", Value("select chitty_signstate from p_chitty where chitty_code='" + c + "'"));
+            Assert.Equal("已签收", Value("select ot_content from p_ordertrance where ot_sort='sign' and ot_chitty='" + c + "'"));
 
-                Assert.Equal(1, grid.RowCount);   // now listed under 已签收
-                grid.CurrentCell = FirstCell(grid);
-                Call(f, "ok");
-            }
+            Assert.Equal(1, grid.RowCount);   // now listed under 已签收
+            grid.CurrentCell = FirstCell(grid);
+            Ui.Call(f, "ok");
             Assert.Equal("1", Value("select chitty_signstate from p_chitty where chitty_code='" + c + "'"));
             Assert.Equal("1", Value("select count(*) from p_ordertrance where ot_content='签收取消' and ot_chitty='" + c + "'"));
         }
@@ -156,45 +141,42 @@ namespace TELRANIA.Tests
             string c3 = Waybill(from, to, 1);
             con.getExec("update p_chitty set chitty_currentnetwork=chitty_tonetwork where chitty_code='" + c3 + "'");
 
-            var f = new netstockfrm();
-            using (Host(f))
-            {
-                var grid = Get<DataGridView>(f, "dv_grid");
-                Get<ComboBox>(f, "ddlnetwork").SelectedValue = int.Parse(from);
-                Get<ComboBox>(f, "ddlstate").SelectedValue = "1";   // 待发车
-                Assert.Equal(2, grid.RowCount);
-                Get<ComboBox>(f, "ddlnetwork").SelectedValue = int.Parse(to);
-                Get<ComboBox>(f, "ddlstate").SelectedValue = "3";   // 待客户自提
-                Assert.Equal(1, grid.RowCount);
-                Assert.Equal(c3, Convert.ToString(grid.Rows[0].Cells["chitty_code"].Value));
-            }
+            var f = (netstockfrm)Ui.Open(main, "netstock");
+            var grid = Ui.Get<DataGridView>(f, "dv_grid");
+            Ui.Get<ComboBox>(f, "ddlnetwork").SelectedValue = int.Parse(from);
+            Ui.Get<ComboBox>(f, "ddlstate").SelectedValue = "1";   // 待发车
+            Assert.Equal(2, grid.RowCount);
+            Ui.Get<ComboBox>(f, "ddlnetwork").SelectedValue = int.Parse(to);
+            Ui.Get<ComboBox>(f, "ddlstate").SelectedValue = "3";   // 待客户自提
+            Assert.Equal(1, grid.RowCount);
+            Assert.Equal(c3, Convert.ToString(grid.Rows[0].Cells["chitty_code"].Value));
         }
 
         [Fact]
         public void PickersReturnOkOnlyWhenSomethingIsPicked()
         {
             Car("测A" + (++serial));
-            dialogs["car_selectfrm"] = d => Get<Button>(d, "btn_exit").PerformClick();
+            Ui.On("car_selectfrm", d => Ui.Get<Button>(d, "btn_exit").PerformClick());
             Assert.Equal(DialogResult.Cancel, new car_selectfrm().ShowDialog());
             var car = new car_selectfrm();
-            dialogs["car_selectfrm"] = d =>
+            Ui.On("car_selectfrm", d =>
             {
-                var g = Get<DataGridView>(d, "dv_grid");
+                var g = Ui.Get<DataGridView>(d, "dv_grid");
                 g.CurrentCell = FirstCell(g);
-                Get<Button>(d, "btn_ok").PerformClick();
-            };
+                Ui.Get<Button>(d, "btn_ok").PerformClick();
+            });
             Assert.Equal(DialogResult.OK, car.ShowDialog());
             Assert.NotNull(car.carcode);
 
-            dialogs["driver_selectFrm"] = d => Get<Button>(d, "btn_exit").PerformClick();
+            Ui.On("driver_selectFrm", d => Ui.Get<Button>(d, "btn_exit").PerformClick());
             Assert.Equal(DialogResult.Cancel, new driver_selectFrm().ShowDialog());
 
             var net = new Select_networkFrm(2, Login.Mainnetwork + ",0");
-            dialogs["Select_networkFrm"] = d =>
+            Ui.On("Select_networkFrm", d =>
             {
-                Get<Button>(d, "btn_ok").PerformClick();   // nothing ticked: stays open
-                Get<Button>(d, "btn_exit").PerformClick();
-            };
+                Ui.Get<Button>(d, "btn_ok").PerformClick();   // nothing ticked: stays open
+                Ui.Get<Button>(d, "btn_exit").PerformClick();
+            });
             Assert.Equal(DialogResult.Cancel, net.ShowDialog());
             Assert.Null(net.id);
         }
@@ -203,11 +185,11 @@ namespace TELRANIA.Tests
         public void ArrivalTemplateTakesTheDepartureNetworkPlaceholder()
         {
             var f = new ArawokesetFrm();
-            using (Host(f))
+            using (Ui.Show(f))
             {
-                Get<TextBox>(f, "txtcontent").Text = "";
-                Get<Button>(f, "btn_beginarea").PerformClick();
-                Get<Button>(f, "btn_save").PerformClick();
+                Ui.Get<TextBox>(f, "txtcontent").Text = "";
+                Ui.Get<Button>(f, "btn_beginarea").PerformClick();
+                Ui.Get<Button>(f, "btn_save").PerformClick();
             }
             Assert.Equal("$发车网点$", Value("select smsmb_content from p_smsmb where smsmb_id=2"));
         }
@@ -218,34 +200,31 @@ namespace TELRANIA.Tests
         {
             Driver("司机" + (++serial));
             Car("测B" + serial);
-            var f = new StowageFrm("");
-            using (Host(f))
-            {
-                Get<ComboBox>(f, "ddltonetwork").SelectedValue = int.Parse(to);
-                foreach (string c in codes) Scan(f, c);
-                Assert.Equal(codes.Length, Get<DataGridView>(f, "dv_grid").Rows.Count);
-                // car from the type-ahead list (fills its driver), then the driver list
-                Call(f, "txtcarcode_Enter", null, EventArgs.Empty);
-                var cars = Get<DataGridView>(f, "dv_car");
-                cars.CurrentCell = FirstCell(cars);
-                Call(f, "dv_car_CellClick", cars, new DataGridViewCellEventArgs(1, 0));
-                Call(f, "txtdriver_Enter", null, EventArgs.Empty);
-                var drivers = Get<DataGridView>(f, "dv_driver");
-                drivers.CurrentCell = FirstCell(drivers);
-                Call(f, "dv_driver_CellClick", drivers, new DataGridViewCellEventArgs(1, 0));
-                Get<TextBox>(f, "txtmoney").Text = "100.00";
-                Get<TextBox>(f, "txtxfmoney").Text = "60.00";
-                Get<TextBox>(f, "txtdfmoney").Text = "40.00";
-                string code = Get<TextBox>(f, "txtcode").Text;
-                Call(f, "save");
-                return code;
-            }
+            var f = (StowageFrm)Ui.Open(main, "stowage");
+            Ui.Get<ComboBox>(f, "ddltonetwork").SelectedValue = int.Parse(to);
+            foreach (string c in codes) Scan(f, c);
+            Assert.Equal(codes.Length, Ui.Get<DataGridView>(f, "dv_grid").Rows.Count);
+            // car from the type-ahead list (fills its driver), then the driver list
+            Ui.Call(f, "txtcarcode_Enter", null, EventArgs.Empty);
+            var cars = Ui.Get<DataGridView>(f, "dv_car");
+            cars.CurrentCell = FirstCell(cars);
+            Ui.Call(f, "dv_car_CellClick", cars, new DataGridViewCellEventArgs(1, 0));
+            Ui.Call(f, "txtdriver_Enter", null, EventArgs.Empty);
+            var drivers = Ui.Get<DataGridView>(f, "dv_driver");
+            drivers.CurrentCell = FirstCell(drivers);
+            Ui.Call(f, "dv_driver_CellClick", drivers, new DataGridViewCellEventArgs(1, 0));
+            Ui.Get<TextBox>(f, "txtmoney").Text = "100.00";
+            Ui.Get<TextBox>(f, "txtxfmoney").Text = "60.00";
+            Ui.Get<TextBox>(f, "txtdfmoney").Text = "40.00";
+            string code = Ui.Get<TextBox>(f, "txtcode").Text;
+            Ui.Call(f, "save");
+            return code;
         }
 
         static void Scan(StowageFrm f, string code)
         {
-            Get<TextBox>(f, "txtitemcode").Text = code;
-            Call(f, "txtitemcode_KeyPress", null, new KeyPressEventArgs('\r'));
+            Ui.Get<TextBox>(f, "txtitemcode").Text = code;
+            Ui.Call(f, "txtitemcode_KeyPress", null, new KeyPressEventArgs('\r'));
         }
 
         string Network(string name)
@@ -289,70 +268,6 @@ namespace TELRANIA.Tests
         {
             DataTable dt = con.getDT(sql);
             return dt.Rows.Count == 0 ? null : Convert.ToString(dt.Rows[0][0]);
-        }
-
-        // Hosts a screen the way MainFrm does (Panelm inside a window with txtformname/button1), and
-        // answers message boxes and the dialogs named in `dialogs` while it is open.
-        IDisposable Host(Form f)
-        {
-            var main = new Form();
-            main.Controls.Add(new TextBox { Name = "txtformname" });
-            main.Controls.Add(new TextBox { Name = "txtformid" });
-            main.Controls.Add(new Button { Name = "button1" });
-            var panelm = new Panel { Name = "Panelm", Dock = DockStyle.Fill };
-            main.Controls.Add(panelm);
-            f.TopLevel = false;
-            f.FormBorderStyle = FormBorderStyle.None;
-            f.Dock = DockStyle.Fill;
-            panelm.Controls.Add(f);
-            main.Show();
-            f.Show();
-            Application.DoEvents();
-            return new Closer(main);
-        }
-
-        sealed class Closer : IDisposable
-        {
-            readonly Form main;
-            public Closer(Form main) { this.main = main; }
-            public void Dispose() { main.Close(); main.Dispose(); }
-        }
-
-        Timer answering;
-        readonly HashSet<Form> answered = new HashSet<Form>();
-
-        void Answer()
-        {
-            if (answering != null) return;
-            answering = new Timer { Interval = 50 };
-            answering.Tick += (s, e) =>
-            {
-                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (d.GetType().Name == "MessageBoxForm")
-                    {
-                        messages.Add(Convert.ToString(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)));
-                        d.DialogResult = DialogResult.OK;
-                    }
-                    else if (d.Modal && dialogs.ContainsKey(d.GetType().Name) && answered.Add(d))
-                    {
-                        dialogs[d.GetType().Name](d);
-                    }
-                }
-            };
-            answering.Start();
-        }
-
-        static T Get<T>(object form, string name) where T : class
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
-        static void Call(object form, string method, params object[] args)
-        {
-            var m = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            try { m.Invoke(form, args.Length == 0 ? null : args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
         }
     }
 }

@@ -27,12 +27,15 @@ namespace TELRANIA.Tests
     {
         readonly TestDb db;
         readonly DataBaseConn con = new DataBaseConn();
-        readonly List<string> messages = new List<string>();
+        readonly List<string> failures = new List<string>();
         readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
         readonly Dictionary<string, DialogResult> answers = new Dictionary<string, DialogResult>();
         readonly System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer { Interval = 50 };
         readonly HashSet<Form> answered = new HashSet<Form>();
         static int serial;
+
+        // the login's statics as they were, put back after each test (a login here sets them all)
+        readonly Dictionary<FieldInfo, object> logins = typeof(Login).GetFields(BindingFlags.Public | BindingFlags.Static).ToDictionary(f => f, f => f.GetValue(null));
 
         public SystemTests(TestDb db)
         {
@@ -42,7 +45,8 @@ namespace TELRANIA.Tests
             Login.Mainallnetwork = "2";
             Login.Mainnetwork = Convert.ToString(con.getDT("select min(network_id) from p_network").Rows[0][0]);
             Login.s_sms = "1";
-            // message boxes are read and answered (OK unless `answers` names the text); the dialogs
+            // message boxes are answered (OK unless `answers` names the text; other test classes' timers may
+            // answer them first, so the tests look at the database, not at the messages); the dialogs
             // named in `dialogs` are handed over, outside the tick so that their own boxes get answered
             answering.Tick += (s, e) =>
             {
@@ -51,7 +55,6 @@ namespace TELRANIA.Tests
                     if (d.GetType().Name == "MessageBoxForm" && answered.Add(d))
                     {
                         string text = Convert.ToString(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d));
-                        lock (messages) messages.Add(text);
                         DialogResult r;
                         d.DialogResult = answers.TryGetValue(text, out r) ? r : DialogResult.OK;
                     }
@@ -61,7 +64,7 @@ namespace TELRANIA.Tests
                         d.BeginInvoke((MethodInvoker)delegate
                         {
                             try { act(d); }
-                            catch (Exception x) { lock (messages) messages.Add(x.ToString()); d.Close(); }
+                            catch (Exception x) { failures.Add(x.ToString()); d.Close(); }
                         });
                     }
                 }
@@ -72,6 +75,8 @@ namespace TELRANIA.Tests
         public void Dispose()
         {
             answering.Dispose();
+            foreach (var f in logins) f.Key.SetValue(null, f.Value);
+            if (failures.Count > 0) throw new Exception(string.Join(Environment.NewLine, failures));
         }
 
         // ---- jobs ----------------------------------------------------------------------------
@@ -97,7 +102,6 @@ namespace TELRANIA.Tests
                     Set(f, "txtsmspwd", gateway.Pwd);
                     Click(f, "btn_save");
                 }
-                Assert.Contains("保存数据成功!", messages);
 
                 var again = new SyssetFrm();
                 using (Host(again))
@@ -132,15 +136,14 @@ namespace TELRANIA.Tests
                     using (Host(f))
                     {
                         Set(f, "txtname", "");
-                        Click(f, "btn_save");
-                        Assert.Contains("请填写公司名称!", messages);
+                        Click(f, "btn_save");   // refused: 请填写公司名称!
+                        Assert.NotEqual("", Value("select c_name from p_company where c_id=1"));
                         Set(f, "txtname", "顺达物流");
                         Set(f, "txttel", "0755-1234567");
                         Set(f, "txtadd", "深圳市福田区");
                         Set(f, "txtpath", logo);   // what 选择 leaves after the file is picked
                         Click(f, "btn_save");
                     }
-                    Assert.Contains("保存数据成功!", messages);
                     DataRow c = Row("select * from p_company where c_id=1");
                     Assert.Equal("顺达物流", c["c_name"]);
                     Assert.Equal("0755-1234567", c["c_tel"]);
@@ -203,7 +206,6 @@ namespace TELRANIA.Tests
                 Assert.Equal("13900000002", to);
 
                 Call(list, "lb_del_Clicked", null, EventArgs.Empty);
-                Assert.Contains("删除成功!", messages);
                 Assert.Equal("0", Value("select count(*) from p_staff where staff_code='" + code + "'"));
             }
         }
@@ -234,7 +236,6 @@ namespace TELRANIA.Tests
                     Click(d, "btn_ok");
                 };
                 Call(list, "lb_add_LinkClicked", null, EventArgs.Empty);
-                Assert.Contains("权限设置成功,重新登陆生效!", messages);
                 Pick(Get<DataGridView>(list, "dv_grid"), "logonname", login);
             }
 
@@ -265,12 +266,11 @@ namespace TELRANIA.Tests
                     Set(f, "txtoldpwd", "wrong");
                     Set(f, "txtnewpwd", "pw2");
                     Set(f, "txtnewpwd2", "pw2");
-                    Click(f, "btn_save");
-                    Assert.Contains("原密码错误!", messages);
+                    Click(f, "btn_save");   // refused: 原密码错误!
+                    Assert.True(new CheckUser().checkUser(login, "pw1"));
                     Set(f, "txtoldpwd", "pw1");
                     Click(f, "btn_save");
                 }
-                Assert.Contains("密码修改成功!", messages);
                 Assert.True(new CheckUser().checkUser(login, "pw2"));
                 Assert.False(new CheckUser().checkUser(login, "pw1"));
                 Assert.True(new CheckUser().checkUser("admin", "admin"));   // nobody else's password changed
@@ -305,7 +305,7 @@ namespace TELRANIA.Tests
         [Fact]
         public void InitialisationClearsTheBusinessTablesAndKeepsAdmin()
         {
-            string code = Waybill();
+            Waybill();
             string staff = Staff("留用"), login = Operator("pw1");
             con.getExec("insert into p_sms(sms_time,sms_mobile,sms_state,sms_content) values('2026-01-01 10:00','13900000000','发送成功','测试')");
 
@@ -314,7 +314,6 @@ namespace TELRANIA.Tests
             {
                 Get<RadioButton>(f, "rb1").Checked = true;   // 只保留基本数据
                 Click(f, "btn_ok");
-                Assert.Contains("操作成功!", messages);
                 Assert.Equal("0", Value("select count(*) from p_chitty"));
                 Assert.Equal("0", Value("select count(*) from p_chittyitem"));
                 Assert.Equal("0", Value("select count(*) from p_sms"));
@@ -339,9 +338,8 @@ namespace TELRANIA.Tests
             var backup = new DatabackupFrm();
             using (Host(backup))
             {
-                int before = messages.Count;
-                Click(backup, "btn_ok");   // the backup runs on a worker thread and says 备份成功! when done
-                Wait(() => messages.Skip(before).Contains("备份成功!"));
+                Click(backup, "btn_ok");   // the backup runs on a worker thread, which empties lbinfo when it is done
+                Wait(() => Get<Control>(backup, "lbinfo").Text == "");
             }
             string bak = Path.Combine(db.Folder, "clientftp", "data", "TELRANIA_SQL.bak");   // D:\clientftp\data\ on the server
             Assert.True(File.Exists(bak));
@@ -354,12 +352,10 @@ namespace TELRANIA.Tests
                 var down = new Data_backupclientFrm();
                 using (Host(down))
                 {
-                    Click(down, "btn_ok");
-                    Assert.Contains("请输入正确的路径！", messages);
+                    Click(down, "btn_ok");   // refused: 请输入正确的路径！
                     Set(down, "txtpath", local);
                     Click(down, "btn_ok");
                 }
-                Assert.Contains("操作成功!", messages);
                 Assert.Equal(File.ReadAllBytes(bak), File.ReadAllBytes(local));
             }
 
@@ -371,7 +367,6 @@ namespace TELRANIA.Tests
                 Click(restore, "btn_ok");
                 Assert.Equal(100, Get<ProgressBar>(restore, "progressBar1").Value);
             }
-            Assert.Contains("恢复成功!", messages);
             Assert.Equal("1", Value("select count(*) from p_chitty where chitty_code='" + code + "'"));
             Assert.Equal("1", Value("select count(*) from p_chittyitem where item_chitty='" + code + "'"));
         }
@@ -383,16 +378,17 @@ namespace TELRANIA.Tests
         {
             string code = "D" + (++serial);
             Staff("已有", code);
+            string count = Value("select count(*) from p_staff");
             var f = new StaffFrm(0);
             using (Host(f))
             {
-                Click(f, "btn_save");
-                Assert.Contains("姓名不能为空!", messages);
+                Click(f, "btn_save");   // refused: 姓名不能为空!
+                Assert.Equal(count, Value("select count(*) from p_staff"));
                 Set(f, "txtname", "重号");
                 Set(f, "txtcode", code);
-                Click(f, "btn_save");
-                Assert.Contains("此职员编号已经存在!", messages);
+                Click(f, "btn_save");   // refused: 此职员编号已经存在!
             }
+            Assert.Equal(count, Value("select count(*) from p_staff"));
             Assert.Equal("1", Value("select count(*) from p_staff where staff_code='" + code + "'"));
         }
 
@@ -411,8 +407,8 @@ namespace TELRANIA.Tests
                 Pick(Get<DataGridView>(staff, "dv_grid"), "staff_id", Value("select staff_id from p_logon where logonname='admin'"));
                 Call(staff, "lb_del_Clicked", null, EventArgs.Empty);
             }
-            Assert.Equal(2, messages.Count(m => m == "超级管理员不能删除,但可以修改！"));
-            Assert.True(new CheckUser().checkUser("admin", "admin"));
+            Assert.True(new CheckUser().checkUser("admin", "admin"));   // refused twice: 超级管理员不能删除,但可以修改！
+            Assert.Equal("1", Value("select count(*) from p_staff a,p_logon b where a.staff_id=b.staff_id and b.logonname='admin'"));
         }
 
         [Fact]
@@ -432,9 +428,8 @@ namespace TELRANIA.Tests
                 Set(f, "txtlogonname", "two" + serial);
                 Set(f, "txtlogonpwd", "a");
                 Set(f, "txtlogonpwd2", "b");
-                Click(f, "btn_save");
+                Click(f, "btn_save");   // refused: 两次密码不一致!
             }
-            Assert.Contains("两次密码不一致!", messages);
             Assert.Equal("0", Value("select count(*) from p_logon where logonname='two" + serial + "'"));
             Assert.False(new CheckUser().checkUser("admin", "wrong"));
         }
@@ -488,9 +483,10 @@ namespace TELRANIA.Tests
         // to its 确定要关闭此系统吗, so that it does not end the test run).
         void LogIn(string user, string pwd)
         {
-            string sys = Path.Combine(Application.StartupPath, "Sys.XML"), kept = File.ReadAllText(sys);
+            // btnLogin writes Sys.XML in the current folder: a copy in this test's folder takes it
+            File.Copy(Path.Combine(Application.StartupPath, "Sys.XML"), Path.Combine(db.Folder, "Sys.XML"), true);
             string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = Application.StartupPath;   // btnLogin writes Sys.XML in the current folder
+            Environment.CurrentDirectory = db.Folder;
             answers["确定要关闭此系统吗？"] = DialogResult.Cancel;
             Form main = null;
             dialogs["MainFrm"] = d => { main = d; d.Close(); };
@@ -508,7 +504,6 @@ namespace TELRANIA.Tests
             finally
             {
                 Environment.CurrentDirectory = cwd;
-                File.WriteAllText(sys, kept);
             }
         }
 

@@ -87,6 +87,14 @@ namespace TELRANIA.Tests
             return Get<Control>(main, "Panelm").Controls.OfType<Form>().Last();
         }
 
+        /// <summary>Show a dialog form on its own, without the screen that opens it; dispose it after.</summary>
+        public static Form Show(Form f)
+        {
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
         public static T Get<T>(object form, string name) where T : class
         {
             for (Type t = form.GetType(); t != null; t = t.BaseType)

@@ -1,12 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ComponentFactory.Krypton.Toolkit;
@@ -23,25 +21,19 @@ namespace TELRANIA.Tests
     public class VehicleTests : IClassFixture<TestDb>, IDisposable
     {
         readonly DataBaseConn con = new DataBaseConn();
-        // Shared by the instances xunit makes per test, so that one timer answers for the running test.
-        static readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
+        readonly MainFrm main;
         static int serial;
 
         public VehicleTests(TestDb db)
         {
-            Login.MainUname = "admin";
-            Login.Mainallnetwork = "2";
-            Login.Mainnetwork = Value("select min(network_id) from p_network");
-            Login.s_base = Login.s_car = Login.s_driver = Login.s_oil = Login.s_repair = Login.s_sms = "1";
-            Login.serviceuser = "telrania";
-            dialogs.Clear();
-            Answer();
+            Ui.Login("admin", "admin");
+            main = new MainFrm(Login.Rolename);
+            main.Show();
         }
 
         public void Dispose()
         {
-            answering.Stop();
-            dialogs.Clear();
+            main.Dispose();
         }
 
         [Fact]
@@ -49,13 +41,13 @@ namespace TELRANIA.Tests
         {
             string name = "李四" + (++serial);
             var f = new DriverFrm(0, 0, "");
-            using (Host(f))
+            using (Ui.Show(f))
             {
-                Set(f, "txtname", name);
-                Set(f, "txtmobile", "13500135000");
-                Set(f, "txtsort", "B2");
-                Get<ComboBox>(f, "ddlsex").SelectedIndex = 1;
-                Call(f, "btn_save_Click", null, EventArgs.Empty);
+                Ui.Set(f, "txtname", name);
+                Ui.Set(f, "txtmobile", "13500135000");
+                Ui.Set(f, "txtsort", "B2");
+                Ui.Get<ComboBox>(f, "ddlsex").SelectedIndex = 1;
+                Ui.Call(f, "btn_save_Click", null, EventArgs.Empty);
             }
             DataRow r = Row("select * from p_driver where driver_name='" + name + "'");
             Assert.Equal("LS" + serial, Convert.ToString(r["driver_zjm"]));
@@ -69,39 +61,36 @@ namespace TELRANIA.Tests
         {
             string driver = Driver("王五");
             string plate = "京A" + (10000 + ++serial);
-            var list = new Car_listFrm();
-            using (Host(list))
+            var list = (Car_listFrm)Ui.Open(main, "car");
+            Ui.On("CarFrm", f =>
             {
-                dialogs["CarFrm"] = f =>
-                {
-                    Set(f, "txtcode", plate);
-                    Get<ComboBox>(f, "ddlsx").SelectedIndex = 2;
-                    Get<ComboBox>(f, "ddlsort").SelectedIndex = 2;
-                    Set(f, "txtbrand", "东风");
-                    Set(f, "txtzz", "10"); Set(f, "txtbuck", "40");
-                    Set(f, "txtcd", "7.2"); Set(f, "txtkd", "2.3"); Set(f, "txtgd", "2.5");
-                    Get<KryptonComboBox>(f, "ddldriver").SelectedValue = driver;
-                    Set(f, "txtmobile", "13800138000");
-                    Call(f, "btn_save_Click", null, EventArgs.Empty);
-                };
-                Call(list, "tm_add_Click", null, EventArgs.Empty);
-                var grid = Get<DataGridView>(list, "dv_grid");
-                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["car_code"].Value) == plate);
-                Assert.Equal("外协车辆", row.Cells["sx_name"].Value);
-                Assert.Equal("平板货车", row.Cells["sort_name"].Value);
-                Assert.Equal("7.2*2.3*2.5", row.Cells["car_ckg"].Value);
-                Assert.StartsWith("王五", Convert.ToString(row.Cells["driver_name"].Value));
+                Ui.Set(f, "txtcode", plate);
+                Ui.Get<ComboBox>(f, "ddlsx").SelectedIndex = 2;
+                Ui.Get<ComboBox>(f, "ddlsort").SelectedIndex = 2;
+                Ui.Set(f, "txtbrand", "东风");
+                Ui.Set(f, "txtzz", "10"); Ui.Set(f, "txtbuck", "40");
+                Ui.Set(f, "txtcd", "7.2"); Ui.Set(f, "txtkd", "2.3"); Ui.Set(f, "txtgd", "2.5");
+                Ui.Get<KryptonComboBox>(f, "ddldriver").SelectedValue = driver;
+                Ui.Set(f, "txtmobile", "13800138000");
+                Ui.Call(f, "btn_save_Click", null, EventArgs.Empty);
+            });
+            Ui.Call(list, "tm_add_Click", null, EventArgs.Empty);
+            var grid = Ui.Get<DataGridView>(list, "dv_grid");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["car_code"].Value) == plate);
+            Assert.Equal("外协车辆", row.Cells["sx_name"].Value);
+            Assert.Equal("平板货车", row.Cells["sort_name"].Value);
+            Assert.Equal("7.2*2.3*2.5", row.Cells["car_ckg"].Value);
+            Assert.StartsWith("王五", Convert.ToString(row.Cells["driver_name"].Value));
 
-                dialogs["CarFrm"] = f =>
-                {
-                    Assert.Equal(plate, Get<TextBox>(f, "txtcode").Text);
-                    Assert.Equal(driver, Convert.ToString(Get<KryptonComboBox>(f, "ddldriver").SelectedValue));
-                    Set(f, "txtremark", "年检已办");
-                    Call(f, "btn_save_Click", null, EventArgs.Empty);
-                };
-                grid.CurrentCell = row.Cells["car_code"];
-                Call(list, "tm_update_Click", null, EventArgs.Empty);
-            }
+            Ui.On("CarFrm", f =>
+            {
+                Assert.Equal(plate, Ui.Get<TextBox>(f, "txtcode").Text);
+                Assert.Equal(driver, Convert.ToString(Ui.Get<KryptonComboBox>(f, "ddldriver").SelectedValue));
+                Ui.Set(f, "txtremark", "年检已办");
+                Ui.Call(f, "btn_save_Click", null, EventArgs.Empty);
+            });
+            grid.CurrentCell = row.Cells["car_code"];
+            Ui.Call(list, "tm_update_Click", null, EventArgs.Empty);
             DataRow r = Row("select * from p_car where car_code='" + plate + "'");
             Assert.Equal("年检已办", Convert.ToString(r["car_remark"]));
             Assert.Equal(driver, Convert.ToString(r["car_driver"]));
@@ -113,17 +102,14 @@ namespace TELRANIA.Tests
         public void EditOnTheCarListsPaddingRowOpensNothing()
         {
             Car("沪B" + (10000 + ++serial));
-            var list = new Car_listFrm();
-            using (Host(list))
-            {
-                int opened = 0;
-                dialogs["CarFrm"] = f => { opened++; f.Close(); };
-                var grid = Get<DataGridView>(list, "dv_grid");
-                Get<BindingSource>(list, "bindingSource1").AddNew();   // the blank row the scroll handler adds
-                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["car_code"];
-                Call(list, "tm_update_Click", null, EventArgs.Empty);
-                Assert.Equal(0, opened);
-            }
+            var list = (Car_listFrm)Ui.Open(main, "car");
+            int opened = 0;
+            Ui.On("CarFrm", f => { opened++; f.Close(); });
+            var grid = Ui.Get<DataGridView>(list, "dv_grid");
+            Ui.Get<BindingSource>(list, "bindingSource1").AddNew();   // the blank row the scroll handler adds
+            grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["car_code"];
+            Ui.Call(list, "tm_update_Click", null, EventArgs.Empty);
+            Assert.Equal(0, opened);
         }
 
         [Fact]
@@ -131,17 +117,14 @@ namespace TELRANIA.Tests
         {
             string driver = Driver("赵六");
             con.getExec("insert into p_finance(finance_driver,finance_sort,finance_money,finance_state) values(" + driver + ",'stowagexf','100','1')");
-            var list = new Driver_listFrm();
-            using (Host(list))
-            {
-                Select(list, "driver_id", driver);
-                Call(list, "tm_del_Click", null, EventArgs.Empty);   // 已发生业务，不能删除！
-                Assert.Equal("1", Value("select count(*) from p_driver where driver_id=" + driver));
+            var list = (Driver_listFrm)Ui.Open(main, "driver");
+            Select(list, "driver_id", driver);
+            Ui.Call(list, "tm_del_Click", null, EventArgs.Empty);   // 已发生业务，不能删除！
+            Assert.Equal("1", Value("select count(*) from p_driver where driver_id=" + driver));
 
-                con.getExec("delete from p_finance where finance_driver=" + driver);
-                Select(list, "driver_id", driver);
-                Call(list, "tm_del_Click", null, EventArgs.Empty);
-            }
+            con.getExec("delete from p_finance where finance_driver=" + driver);
+            Select(list, "driver_id", driver);
+            Ui.Call(list, "tm_del_Click", null, EventArgs.Empty);
             Assert.Equal("0", Value("select count(*) from p_driver where driver_id=" + driver));
         }
 
@@ -152,18 +135,18 @@ namespace TELRANIA.Tests
             string plate = Car("粤C" + (10000 + ++serial));
             string ticket = "YP" + serial, station = "中石化" + serial, sort = "0号柴油" + serial;
             var f = new OilFrm(0);
-            using (Host(f))
+            using (Ui.Show(f))
             {
-                Set(f, "txtcode", ticket);
+                Ui.Set(f, "txtcode", ticket);
                 PickCar(f, plate);
-                dialogs["OilstationFrm"] = d => { Set(d, "txtname", station); Call(d, "Btn_saveClick", null, EventArgs.Empty); };
+                Ui.On("OilstationFrm", d => { Ui.Set(d, "txtname", station); Ui.Call(d, "Btn_saveClick", null, EventArgs.Empty); });
                 ChooseNew(f, "ddloilstation", "ddloilstation_DropDownClosed");
-                dialogs["OilsortFrm"] = d => { Set(d, "txtname", sort); Call(d, "btn_save_Click", null, EventArgs.Empty); };
+                Ui.On("OilsortFrm", d => { Ui.Set(d, "txtname", sort); Ui.Call(d, "btn_save_Click", null, EventArgs.Empty); });
                 ChooseNew(f, "ddloilsort", "ddloilsort_DropDownClosed");
-                Assert.Equal(station, Get<ComboBox>(f, "ddloilstation").Text);
-                Assert.Equal(sort, Get<ComboBox>(f, "ddloilsort").Text);
-                Set(f, "txtprice", "7.5"); Set(f, "txtamount", "100"); Set(f, "txtmoney", "750");
-                Call(f, "save");
+                Assert.Equal(station, Ui.Get<ComboBox>(f, "ddloilstation").Text);
+                Assert.Equal(sort, Ui.Get<ComboBox>(f, "ddloilsort").Text);
+                Ui.Set(f, "txtprice", "7.5"); Ui.Set(f, "txtamount", "100"); Ui.Set(f, "txtmoney", "750");
+                Ui.Call(f, "save");
             }
             DataRow o = Row("select * from p_oil where o_code='" + ticket + "'");
             Assert.Equal(plate, Convert.ToString(o["o_carcode"]));
@@ -175,13 +158,10 @@ namespace TELRANIA.Tests
             Assert.Equal("2", Convert.ToString(fin["finance_anction"]));
             Assert.Equal(ticket, Convert.ToString(fin["finance_code"]));
 
-            var list = new Oil_listFrm();
-            using (Host(list))
-            {
-                ShowAll(list);
-                var row = Get<DataGridView>(list, "dv_grid").Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["o_code"].Value) == ticket);
-                Assert.Equal(station, row.Cells["oilstation_name"].Value);
-            }
+            var list = (Oil_listFrm)Ui.Open(main, "oil");
+            ShowAll(list);
+            var row = Ui.Get<DataGridView>(list, "dv_grid").Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["o_code"].Value) == ticket);
+            Assert.Equal(station, row.Cells["oilstation_name"].Value);
         }
 
         [Fact]
@@ -191,15 +171,15 @@ namespace TELRANIA.Tests
             string plate = Car("浙D" + (10000 + ++serial));
             string code = "WX" + serial, station = "汽修厂" + serial;
             var f = new RepairFrm(0);
-            using (Host(f))
+            using (Ui.Show(f))
             {
-                Set(f, "txtcode", code);
+                Ui.Set(f, "txtcode", code);
                 PickCar(f, plate);
-                dialogs["RepairstationFrm"] = d => { Set(d, "txtname", station); Call(d, "Btn_saveClick", null, EventArgs.Empty); };
+                Ui.On("RepairstationFrm", d => { Ui.Set(d, "txtname", station); Ui.Call(d, "Btn_saveClick", null, EventArgs.Empty); });
                 ChooseNew(f, "ddlrepairstation", "ddlrepairstation_DropDownClosed");
-                Assert.Equal(station, Get<ComboBox>(f, "ddlrepairstation").Text);
-                Set(f, "txtmoney", "320");
-                Call(f, "save");
+                Assert.Equal(station, Ui.Get<ComboBox>(f, "ddlrepairstation").Text);
+                Ui.Set(f, "txtmoney", "320");
+                Ui.Call(f, "save");
             }
             DataRow r = Row("select * from p_repair where r_code='" + code + "'");
             Assert.Equal(plate, Convert.ToString(r["r_carcode"]));
@@ -208,12 +188,13 @@ namespace TELRANIA.Tests
             Assert.Equal(320m, Convert.ToDecimal(fin["finance_money"]));
 
             // the station is in use now: its list refuses to delete it
-            var list = new Repairstation_listFrm();
-            using (Host(list))
+            Ui.On("Repairstation_listFrm", list =>
             {
                 Select(list, "repairstation_name", station);
-                Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);   // 已发生业务，不能删除！
-            }
+                Ui.Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);   // 已发生业务，不能删除！
+                list.Close();
+            });
+            Ui.Open(main, "repairstation");
             Assert.Equal("1", Value("select count(*) from p_repairstation where repairstation_name='" + station + "'"));
         }
 
@@ -222,31 +203,30 @@ namespace TELRANIA.Tests
         {
             int count = int.Parse(Value("select count(*) from p_network"));
             Login.sum = count;
-            var list = new Network_listFrm();
+            var list = (Network_listFrm)Ui.Open(main, "network");
             int opened = 0;
-            dialogs["NetworkFrm"] = f => { opened++; f.Close(); };
-            using (Host(list))
-                Call(list, "lb_add_Clicked", null, EventArgs.Empty);   // 超过最大网点数…
+            Ui.On("NetworkFrm", f => { opened++; f.Close(); });
+            Ui.Call(list, "lb_add_Clicked", null, EventArgs.Empty);   // 超过最大网点数…
             Assert.Equal(0, opened);
 
             string name = "分部" + (++serial);
             var f1 = new NetworkFrm(0);
-            using (Host(f1))
+            using (Ui.Show(f1))
             {
-                Set(f1, "txtname", name);
-                Call(f1, "btn_save_Click", null, EventArgs.Empty);   // 超过最大网点数…
+                Ui.Set(f1, "txtname", name);
+                Ui.Call(f1, "btn_save_Click", null, EventArgs.Empty);   // 超过最大网点数…
             }
             Assert.Equal("0", Value("select count(*) from p_network where network_name='" + name + "'"));
 
             Login.sum = count + 1;
             var f2 = new NetworkFrm(0);
-            using (Host(f2))
+            using (Ui.Show(f2))
             {
-                Set(f2, "txtname", name);
-                Set(f2, "txttel", "021-66668888");
-                Get<KryptonComboBox>(f2, "ddlprovince").SelectedValue = "2";   // 上海市: its cities and areas follow
-                Get<CheckBox>(f2, "cbfb").Checked = true;
-                Call(f2, "btn_save_Click", null, EventArgs.Empty);
+                Ui.Set(f2, "txtname", name);
+                Ui.Set(f2, "txttel", "021-66668888");
+                Ui.Get<KryptonComboBox>(f2, "ddlprovince").SelectedValue = "2";   // 上海市: its cities and areas follow
+                Ui.Get<CheckBox>(f2, "cbfb").Checked = true;
+                Ui.Call(f2, "btn_save_Click", null, EventArgs.Empty);
             }
             DataRow r = Row("select a.*,(select provincename from p_province where provinceid=a.network_province)+(select cityname from p_city where cityid=a.network_city)+(select areaname from p_area where areaid=a.network_area) as place from p_network a where network_name='" + name + "'");
             Assert.Equal("上海市上海市黄浦区", Convert.ToString(r["place"]));
@@ -263,10 +243,10 @@ namespace TELRANIA.Tests
                 gw.Account(con);
                 string content = "您好，车辆已发车" + (++serial);
                 var f = new SmsdiyFrm("13800138000,13900139000");
-                using (Host(f))
+                using (Ui.Show(f))
                 {
-                    Set(f, "txtcontent", content);
-                    Call(f, "btn_send_Click", null, EventArgs.Empty);
+                    Ui.Set(f, "txtcontent", content);
+                    Ui.Call(f, "btn_send_Click", null, EventArgs.Empty);
                 }
                 DataTable sent = con.getDT("select * from p_sms where sms_content='" + content + "' order by sms_mobile");
                 Assert.Equal(new[] { "13800138000", "13900139000" }, sent.Rows.Cast<DataRow>().Select(x => Convert.ToString(x["sms_mobile"])));
@@ -275,14 +255,14 @@ namespace TELRANIA.Tests
                 Assert.Equal(2, gw.Logged(content).Length);
 
                 var view = new SMSviewFrm(0);
-                using (Host(view))
+                using (Ui.Show(view))
                 {
-                    var grid = Get<DataGridView>(view, "dv_grid");
+                    var grid = Ui.Get<DataGridView>(view, "dv_grid");
                     for (int i = 0; i < 100 && grid.Rows.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                     DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["sms_content"].Value) == content);
                     grid.ClearSelection();
                     row.Selected = true;
-                    Call(view, "lb_send_LinkClicked", null, EventArgs.Empty);
+                    Ui.Call(view, "lb_send_LinkClicked", null, EventArgs.Empty);
                 }
                 Assert.Equal("3", Value("select count(*) from p_sms where sms_content='" + content + "'"));
                 Assert.Equal("1", Value("select count(*) from p_sms where sms_content='" + content + "' and sms_state='发送成功'"));
@@ -310,19 +290,16 @@ namespace TELRANIA.Tests
         [Fact]
         public void SettlingFuelWithNoRowSelectedDoesNothing()
         {
-            var list = new Oil_listFrm();
-            using (Host(list))
-            {
-                int opened = 0;
-                dialogs["BillsetFrm"] = f => { opened++; f.Close(); };
-                ShowAll(list);
-                Get<DataGridView>(list, "dv_grid").ClearSelection();
-                Get<Control>(list, "lb_bill").Text = "取消结账(B)";   // as after clicking a settled row
-                Call(list, "lb_bill_LinkClicked", null, EventArgs.Empty);
-                Get<Control>(list, "lb_bill").Text = "确认结账(B)";
-                Call(list, "lb_bill_LinkClicked", null, EventArgs.Empty);
-                Assert.Equal(0, opened);
-            }
+            var list = (Oil_listFrm)Ui.Open(main, "oil");
+            int opened = 0;
+            Ui.On("BillsetFrm", f => { opened++; f.Close(); });
+            ShowAll(list);
+            Ui.Get<DataGridView>(list, "dv_grid").ClearSelection();
+            Ui.Get<Control>(list, "lb_bill").Text = "取消结账(B)";   // as after clicking a settled row
+            Ui.Call(list, "lb_bill_LinkClicked", null, EventArgs.Empty);
+            Ui.Get<Control>(list, "lb_bill").Text = "确认结账(B)";
+            Ui.Call(list, "lb_bill_LinkClicked", null, EventArgs.Empty);
+            Assert.Equal(0, opened);
         }
 
         [Fact]
@@ -332,14 +309,15 @@ namespace TELRANIA.Tests
             con.getExec("insert into p_oilstation(oilstation_name) values('" + used + "')");
             con.getExec("insert into p_oilstation(oilstation_name) values('" + unused + "')");
             con.getExec("insert into p_oil(o_code,o_oilstation) values('YPX" + serial + "',(select oilstation_id from p_oilstation where oilstation_name='" + used + "'))");
-            var list = new Oilstation_listFrm();
-            using (Host(list))
+            Ui.On("Oilstation_listFrm", list =>
             {
                 Select(list, "oilstation_name", used);
-                Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);   // 已发生业务，不能删除！
+                Ui.Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);   // 已发生业务，不能删除！
                 Select(list, "oilstation_name", unused);
-                Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);
-            }
+                Ui.Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);
+                list.Close();
+            });
+            Ui.Open(main, "oilstation");
             Assert.Equal("1", Value("select count(*) from p_oilstation where oilstation_name='" + used + "'"));
             Assert.Equal("0", Value("select count(*) from p_oilstation where oilstation_name='" + unused + "'"));
         }
@@ -349,17 +327,17 @@ namespace TELRANIA.Tests
         {
             string name = "电器" + (++serial);
             var list = new prosort_listfrm();
-            using (Host(list))
+            using (Ui.Show(list))
             {
-                Set(list, "txtname", name);
-                Call(list, "lb_add_LinkClicked", null, EventArgs.Empty);
-                Set(list, "txtname", name);
-                Call(list, "lb_add_LinkClicked", null, EventArgs.Empty);   // 此货物类型已经存在!
+                Ui.Set(list, "txtname", name);
+                Ui.Call(list, "lb_add_LinkClicked", null, EventArgs.Empty);
+                Ui.Set(list, "txtname", name);
+                Ui.Call(list, "lb_add_LinkClicked", null, EventArgs.Empty);   // 此货物类型已经存在!
                 Assert.Equal("1", Value("select count(*) from p_prosort where prosort_name='" + name + "'"));
                 Select(list, "prosort_name", name);
-                Call(list, "dv_grid_CellClick", null, new DataGridViewCellEventArgs(1, 0));
-                Set(list, "txtname", name + "配件");
-                Call(list, "lb_update_LinkClicked", null, EventArgs.Empty);
+                Ui.Call(list, "dv_grid_CellClick", null, new DataGridViewCellEventArgs(1, 0));
+                Ui.Set(list, "txtname", name + "配件");
+                Ui.Call(list, "lb_update_LinkClicked", null, EventArgs.Empty);
             }
             Assert.Equal("0", Value("select count(*) from p_prosort where prosort_name='" + name + "'"));
             Assert.Equal("1", Value("select count(*) from p_prosort where prosort_name='" + name + "配件'"));
@@ -382,17 +360,17 @@ namespace TELRANIA.Tests
         {
             string goods = "钢材" + (++serial);
             var f = new ingoFrm();
-            using (Host(f))
+            using (Ui.Show(f))
             {
-                Set(f, "txtfrom", "北京"); Set(f, "txtto", "上海"); Set(f, "txtname", goods);
-                Call(f, "btn_save_Click", null, EventArgs.Empty);
+                Ui.Set(f, "txtfrom", "北京"); Ui.Set(f, "txtto", "上海"); Ui.Set(f, "txtname", goods);
+                Ui.Call(f, "btn_save_Click", null, EventArgs.Empty);
             }
             var list = new goodsfrm();
-            using (Host(list))
+            using (Ui.Show(list))
             {
-                Set(list, "txtkey", goods);
-                Call(list, "btn_search_Click", null, EventArgs.Empty);
-                var grid = Get<DataGridView>(list, "dv_grid");
+                Ui.Set(list, "txtkey", goods);
+                Ui.Call(list, "btn_search_Click", null, EventArgs.Empty);
+                var grid = Ui.Get<DataGridView>(list, "dv_grid");
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("上海", grid.Rows[0].Cells["goods_to"].Value);
             }
@@ -403,9 +381,9 @@ namespace TELRANIA.Tests
             foreach (int sort in new[] { 1, 0 })
             {
                 var m = new Insms_listFrm(sort);
-                using (Host(m))
+                using (Ui.Show(m))
                 {
-                    var rows = Get<DataGridView>(m, "dv_grid").Rows.Cast<DataGridViewRow>().Select(x => Convert.ToString(x.Cells["msg_content"].Value)).ToList();
+                    var rows = Ui.Get<DataGridView>(m, "dv_grid").Rows.Cast<DataGridViewRow>().Select(x => Convert.ToString(x.Cells["msg_content"].Value)).ToList();
                     Assert.Contains(sort == 1 ? "有车去杭州吗" + serial : "明天有" + serial, rows);
                     Assert.DoesNotContain(sort == 1 ? "明天有" + serial : "有车去杭州吗" + serial, rows);
                     Assert.Equal(sort == 1 ? "我的消息" : "我发送的消息", m.Text);
@@ -418,43 +396,43 @@ namespace TELRANIA.Tests
         void Send(string mobiles, string content)
         {
             var f = new SmsdiyFrm(mobiles);
-            using (Host(f))
+            using (Ui.Show(f))
             {
-                Set(f, "txtcontent", content);
-                Call(f, "btn_send_Click", null, EventArgs.Empty);
+                Ui.Set(f, "txtcontent", content);
+                Ui.Call(f, "btn_send_Click", null, EventArgs.Empty);
             }
         }
 
         // Picks the car through the editor's own picker (car_selectfrm), which also fills its driver.
         void PickCar(Form f, string plate)
         {
-            dialogs["car_selectfrm"] = d =>
+            Ui.On("car_selectfrm", d =>
             {
-                Set(d, "txtkey", plate);
-                Call(d, "btn_search_Click", null, EventArgs.Empty);
-                Call(d, "btn_ok_Click", null, EventArgs.Empty);
-            };
-            Call(f, "btn_viewcar_Click", null, EventArgs.Empty);
-            Assert.Equal(plate, Get<TextBox>(f, "txtcarcode").Text);
+                Ui.Set(d, "txtkey", plate);
+                Ui.Call(d, "btn_search_Click", null, EventArgs.Empty);
+                Ui.Call(d, "btn_ok_Click", null, EventArgs.Empty);
+            });
+            Ui.Call(f, "btn_viewcar_Click", null, EventArgs.Empty);
+            Assert.Equal(plate, Ui.Get<TextBox>(f, "txtcarcode").Text);
         }
 
         // Chooses the "新增..." row of an editor's list, as closing the drop-down on it does.
         static void ChooseNew(Form f, string combo, string handler)
         {
-            Get<KryptonComboBox>(f, combo).SelectedValue = "0";
-            Call(f, handler, null, EventArgs.Empty);
+            Ui.Get<KryptonComboBox>(f, combo).SelectedValue = "0";
+            Ui.Call(f, handler, null, EventArgs.Empty);
         }
 
         static void ShowAll(Form list)
         {
-            Get<DateTimePicker>(list, "txtbegintime").Value = new DateTime(2000, 1, 1);
-            Get<DateTimePicker>(list, "txtendtime").Value = DateTime.Now.AddDays(1);
-            Call(list, "btn_search_Click", null, EventArgs.Empty);
+            Ui.Get<DateTimePicker>(list, "txtbegintime").Value = new DateTime(2000, 1, 1);
+            Ui.Get<DateTimePicker>(list, "txtendtime").Value = DateTime.Now.AddDays(1);
+            Ui.Call(list, "btn_search_Click", null, EventArgs.Empty);
         }
 
         static void Select(Form list, string column, string value)
         {
-            var grid = Get<DataGridView>(list, "dv_grid");
+            var grid = Ui.Get<DataGridView>(list, "dv_grid");
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells[column].Value) == value);
             grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
@@ -463,11 +441,11 @@ namespace TELRANIA.Tests
         {
             name += ++serial;
             var f = new DriverFrm(0, 0, "");
-            using (Host(f))
+            using (Ui.Show(f))
             {
-                Set(f, "txtname", name);
-                Set(f, "txtmobile", "13700137000");
-                Call(f, "btn_save_Click", null, EventArgs.Empty);
+                Ui.Set(f, "txtname", name);
+                Ui.Set(f, "txtmobile", "13700137000");
+                Ui.Call(f, "btn_save_Click", null, EventArgs.Empty);
             }
             return Value("select driver_id from p_driver where driver_name='" + name + "'");
         }
@@ -476,11 +454,11 @@ namespace TELRANIA.Tests
         string Car(string plate)
         {
             var f = new CarFrm(0, 0, "");
-            using (Host(f))
+            using (Ui.Show(f))
             {
-                Set(f, "txtcode", plate);
-                Get<KryptonComboBox>(f, "ddldriver").SelectedValue = Value("select max(driver_id) from p_driver");
-                Call(f, "btn_save_Click", null, EventArgs.Empty);
+                Ui.Set(f, "txtcode", plate);
+                Ui.Get<KryptonComboBox>(f, "ddldriver").SelectedValue = Value("select max(driver_id) from p_driver");
+                Ui.Call(f, "btn_save_Click", null, EventArgs.Empty);
             }
             return plate;
         }
@@ -554,77 +532,6 @@ namespace TELRANIA.Tests
         {
             DataTable dt = con.getDT(sql);
             return dt.Rows.Count == 0 ? null : Convert.ToString(dt.Rows[0][0]);
-        }
-
-        // Hosts a screen the way MainFrm does (Panelm inside a window with txtformname/button1); message
-        // boxes are answered OK and the dialogs named in `dialogs` are driven while it is open. The checks
-        // read the database, not the message texts.
-        IDisposable Host(Form f)
-        {
-            var main = new Form();
-            main.Controls.Add(new TextBox { Name = "txtformname" });
-            main.Controls.Add(new TextBox { Name = "txtformid" });
-            main.Controls.Add(new Button { Name = "button1" });
-            var panelm = new Panel { Name = "Panelm", Dock = DockStyle.Fill };
-            main.Controls.Add(panelm);
-            f.TopLevel = false;
-            f.FormBorderStyle = FormBorderStyle.None;
-            f.Dock = DockStyle.Fill;
-            panelm.Controls.Add(f);
-            main.Show();
-            f.Show();
-            Application.DoEvents();
-            return new Closer(main);
-        }
-
-        sealed class Closer : IDisposable
-        {
-            readonly Form main;
-            public Closer(Form main) { this.main = main; }
-            public void Dispose() { main.Close(); main.Dispose(); }
-        }
-
-        static Timer answering;
-        static readonly HashSet<Form> answered = new HashSet<Form>();
-
-        static void Answer()
-        {
-            if (answering != null) { answering.Start(); return; }
-            answering = new Timer { Interval = 50 };
-            answering.Tick += (s, e) =>
-            {
-                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (d.GetType().Name == "MessageBoxForm")
-                    {
-                        d.DialogResult = DialogResult.OK;
-                    }
-                    else if (d.Modal && dialogs.ContainsKey(d.GetType().Name) && answered.Add(d))
-                    {
-                        // run from the dialog's own loop, so that this timer answers its message boxes
-                        Action<Form> act = dialogs[d.GetType().Name];
-                        d.BeginInvoke(new Action(() => act(d)));
-                    }
-                }
-            };
-            answering.Start();
-        }
-
-        static void Set(Form f, string box, string text)
-        {
-            Get<Control>(f, box).Text = text;
-        }
-
-        static T Get<T>(object form, string name) where T : class
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
-        static void Call(object form, string method, params object[] args)
-        {
-            var m = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            try { m.Invoke(form, args.Length == 0 ? null : args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
         }
     }
 }

@@ -372,6 +372,7 @@ namespace SqlServerStandIn
                 bool ln = IsNum(o[k - 1]), rn = IsNum(o[k + 1]);
                 int j = ln ? k + 1 : k - 1;
                 if (ln != rn && Operand(o[j])) o[j] = N.S(N.W("CAST"), N.G(new[] { o[j], N.W("AS"), N.W("NUMERIC") }));
+                o[k + 1] = N.S(o[k + 1], N.W("COLLATE"), N.W("NOCASE")); // text compares ignoring case, also where neither side is a column
             }
             return o;
         }
