@@ -288,7 +288,7 @@ namespace TELRANIA
                 return;
             }
             string finance_state = Convert.ToString(dv_grid.CurrentRow.Cells["finance_state"].Value);
-            if (finance_state != "2")
+            if (finance_state != "3")
             {
                 lb_bill.Text = "确认结账(B)";
             }

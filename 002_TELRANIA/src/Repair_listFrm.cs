@@ -293,10 +293,10 @@ namespace TELRANIA
             }
             // Cells[9] is the hidden finance_state column; index 9 holds only while the designer
             // column order stays r_id, r_code, r_time, repairstation_name, r_carcode, driver_name,
-            // r_money, r_remark, finance_id, finance_state. State "2" counts as settled, the same
-            // value judgeun checks.
+            // r_money, r_remark, finance_id, finance_state. State "3", which BillsetFrm
+            // writes, counts as settled.
             string sf = Convert.ToString(dv_grid.CurrentRow.Cells[9].Value);
-            if (sf != "2")
+            if (sf != "3")
             {
                 lb_bill.Text = "确认结账(B)";
             }
