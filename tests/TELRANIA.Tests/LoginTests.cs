@@ -73,7 +73,7 @@ namespace TELRANIA.Tests
             TreeNode node = tree.Nodes["tn_ordertrance"];
             Ui.Call(menu, "tree_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2));
             Assert.IsType<Ordertrance_listFrm>(Ui.Get<Control>(main, "Panelm").Controls.OfType<Form>().Single());
-            main.Close();
+            main.Dispose();
         }
     }
 }
