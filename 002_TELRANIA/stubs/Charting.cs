@@ -3,7 +3,7 @@
 // (the assembly is not referenced). Only what the chart forms (chittyrptfrm, chittyrpt_monthfrm,
 // CashrptFrm, cashrpt_zjfrm) set and call. DataBind reads the DataTable given as DataSource into
 // each series (X label from XValueMember, Y value from YValueMembers; NULL or a text that is no
-// number, such as chittyrptfrm's 'null' for a zero count, is an empty point), and the chart
+// number, such as chittyrptfrm's NULL for a zero count, is an empty point), and the chart
 // paints it plainly: titles, one column per series and row with its value as label, a Y scale
 // with grid, the X labels and axis title, and a legend of the series names.
 using System;

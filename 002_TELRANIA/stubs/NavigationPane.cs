@@ -81,6 +81,12 @@ namespace VUI.NavigationPane
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
         }
 
+        // The designer leaves Size out at this value (MainFrm's nvorder, nvbill sit 32 apart).
+        protected override Size DefaultSize
+        {
+            get { return new Size(140, 32); }
+        }
+
         public Control RelatedControl { get; set; }
         public string Caption { get; set; }
         public string CaptionDescription { get; set; }

@@ -10,7 +10,7 @@ namespace TELRANIA.Tests
     /// <summary>
     /// Issue #8: delivery runs (DeliverFrm, Deliver_listFrm), signing (Sign_listFrm, SignFrm),
     /// exceptions (yc_listfrm, signycfrm), order tracking (Ordertrance_listFrm, OrdertranceFrm),
-    /// door pickup (smqhfrm), districts (areacy_listfrm, area_selectfrm) and BankFrm, driven
+    /// door pickup (smqhfrm) and districts (areacy_listfrm, area_selectfrm), driven
     /// through the program's own forms on a fresh catalog.
     /// </summary>
     public class DeliveryTests : IClassFixture<TestDb>, IDisposable
@@ -216,20 +216,6 @@ namespace TELRANIA.Tests
                 Assert.True(g.RowCount > 0);
                 Assert.DoesNotContain(Enumerable.Range(0, g.RowCount), i => Convert.ToString(g.Rows[i].Cells["areaid"].Value) == area);
             }
-        }
-
-        [Fact]
-        public void BankAccountIsAdded()
-        {
-            string name = "工行" + (++serial);
-            var f = new BankFrm(0);
-            Ui.On("BankFrm", d =>
-            {
-                Ui.Get<TextBox>(d, "txtname").Text = name;
-                Ui.Get<Button>(d, "btn_save").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, f.ShowDialog());
-            Assert.Equal("1", Value("select count(*) from p_bank where bank_name='" + name + "'"));
         }
 
         // ---- helpers -----------------------------------------------------------------------

@@ -329,7 +329,6 @@ namespace TELRANIA.Tests
             {
                 WaitForPort(port);
                 Login.serviceip = "127.0.0.1:" + port;   // p_company.c_ip, read at login
-                Login.serviceuser = "telrania";
                 string c1 = Waybill(signed: true);
                 string image = Path.Combine(root, "..", "receipt" + (++serial) + ".bmp");
                 using (var bmp = new Bitmap(8, 8)) { bmp.SetPixel(1, 1, Color.Red); bmp.Save(image, System.Drawing.Imaging.ImageFormat.Bmp); }

@@ -44,6 +44,9 @@ namespace TELRANIA.Tests
         {
             foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
             {
+                // boxes and dialogs are left undisposed; finalized at exit, Mono detaches them from their
+                // owner off the UI thread, which fails and stalls the runner's exit
+                GC.SuppressFinalize(d);
                 if (d.GetType().Name == "MessageBoxForm")
                 {
                     Messages.Add(Convert.ToString(Get<object>(d, "msgbox_text")));
@@ -58,7 +61,13 @@ namespace TELRANIA.Tests
                 {
                     // run after this tick, so that the timer can answer the boxes the dialog shows
                     Action<Form> act = dialogs[d.GetType().Name];
-                    d.BeginInvoke(new Action(() => act(d)));
+                    // a step that throws closes the dialog and leaves its error in Messages: thrown on, it
+                    // would stop the dialog's loop and hang the run
+                    d.BeginInvoke(new Action(() =>
+                    {
+                        try { act(d); }
+                        catch (Exception e) { Messages.Add(e.ToString()); d.Close(); }
+                    }));
                 }
             }
         }
