@@ -280,8 +280,8 @@ namespace TELRANIA
                 this.time = "";
             }
             this.remark = this.txtremark.Text;
-            // If a pickup row with this code already exists, the insert branch below is skipped.
-            // The three inserts are built and run only when no such row exists.
+            // If a pickup row with this code already exists, it and its two finance entries are
+            // updated; otherwise the three inserts are built.
             this.sql = "select smqh_code from p_smqh where smqh_code='" + SafeSql(code) + "'";
             DataTable dtb = new DataTable();
             dtb = con.getDT(sql);
@@ -291,8 +291,8 @@ namespace TELRANIA
             {
                 if (dtb.Rows.Count > 0)
                 {
-                    sql = "update p_zr set smqh_carcode='" + SafeSql(carcode) + "',smqh_driver='" + SafeSql(driver) + "',smqh_mobile='" + SafeSql(mobile) + "',smqh_money='" + SafeSql(money) + "',smqh_xfmoney='" + SafeSql(xfmoney) + "',smqh_qfmoney='" + SafeSql(qfmoney) + "',smqh_remark='" + SafeSql(remark) + "'";
-                    sqla = "update p_finance set finance_driver='" + SafeSql(driver) + "',finance_money='" + SafeSql(xfmoney) + "',finance_oper='" + SafeSql(Login.MainUname) + "' where finance_code='" + SafeSql(code) + "' and finance_sort='smqhxf'";
+                    sql = "update p_smqh set smqh_carcode='" + SafeSql(carcode) + "',smqh_driver='" + SafeSql(driver) + "',smqh_mobile='" + SafeSql(mobile) + "',smqh_money='" + SafeSql(money) + "',smqh_xfmoney='" + SafeSql(xfmoney) + "',smqh_qfmoney='" + SafeSql(qfmoney) + "',smqh_remark='" + SafeSql(remark) + "' where smqh_code='" + SafeSql(code) + "';";
+                    sqla = "update p_finance set finance_driver='" + SafeSql(driver) + "',finance_money='" + SafeSql(xfmoney) + "',finance_oper='" + SafeSql(Login.MainUname) + "' where finance_code='" + SafeSql(code) + "' and finance_sort='smqhxf';";
                     sqlb = "update p_finance set finance_driver='" + SafeSql(driver) + "',finance_money='" + SafeSql(qfmoney) + "',finance_oper='" + SafeSql(Login.MainUname) + "' where finance_code='" + SafeSql(code) + "' and finance_sort='smqhqf'";
                 }
                 else
@@ -308,12 +308,12 @@ namespace TELRANIA
                     // amounts, both entries carry 0.
                     sqlb = "insert into p_finance(finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_anction,finance_network)  values('" + SafeSql(driver) + "','smqhqf','" + this.time + "','" + SafeSql(code) + "','" + SafeSql(qfmoney) + "','" + SafeSql(Login.MainUname) + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','1','" + SafeSql(Login.Mainnetwork) + "')";
 
-                    // All three statements go in one getExec call: the pickup row first, then the
-                    // paid entry, then the unpaid entry.
-                    con.getExec(sql + sqla + sqlb);
-                    MessageBox.Show("操作成功!");
-                    this.Close();
                 }
+                // All three statements go in one getExec call: the pickup row first, then the
+                // paid entry, then the unpaid entry.
+                con.getExec(sql + sqla + sqlb);
+                MessageBox.Show("操作成功!");
+                this.Close();
             }
             else
             {

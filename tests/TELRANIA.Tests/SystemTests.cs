@@ -40,6 +40,7 @@ namespace TELRANIA.Tests
         public SystemTests(TestDb db)
         {
             this.db = db;
+            Ui.Reset();   // the shared answering timer of the other classes: back to its default answer
             Login.MainUname = "管理员";
             Login.Mainloginname = Login.MainLoginname = "admin";
             Login.Mainallnetwork = "2";
@@ -488,6 +489,7 @@ namespace TELRANIA.Tests
             string cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = db.Folder;
             answers["确定要关闭此系统吗？"] = DialogResult.Cancel;
+            Ui.Reply = DialogResult.No;
             Form main = null;
             dialogs["MainFrm"] = d => { main = d; d.Close(); };
             try
@@ -504,6 +506,7 @@ namespace TELRANIA.Tests
             finally
             {
                 Environment.CurrentDirectory = cwd;
+                Ui.Reply = DialogResult.Yes;
             }
         }
 
