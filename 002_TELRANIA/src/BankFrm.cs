@@ -21,7 +21,7 @@ namespace TELRANIA
 		
 		void BankFrm_Load(object sender, System.EventArgs e)
 		{
-			DataTable dt=getdt("select * from  p_bank where bank_id=?",id);
+			DataTable dt=con.getDT("select * from  p_bank where bank_id=?",id);
 			if(dt.Rows.Count!=0){
 				txtname.Text=dt.Rows[0]["bank_name"].ToString();
 			}
@@ -34,7 +34,7 @@ namespace TELRANIA
 				txtname.Focus();
 				return;
 			}
-			if(getdt("select bank_name from p_bank where bank_name=? and bank_id<>0 and bank_id<>?",name,id).Rows.Count>0){
+			if(con.getDT("select bank_name from p_bank where bank_name=? and bank_id<>0 and bank_id<>?",name,id).Rows.Count>0){
 				MessageBox.Show("此结算账户已经存在!");
 				txtname.Focus();
 				return;
@@ -55,18 +55,7 @@ namespace TELRANIA
 			this.DialogResult=DialogResult.OK;
 		}
 		public event EventHandler refreshData;
-		
-		private DataTable getdt(string sql,params object[] values)
-		{
-			OleDbDataAdapter da=new OleDbDataAdapter(sql,new OleDbConnection(con.GetConnectionString()));
-			foreach(object v in values){
-				da.SelectCommand.Parameters.AddWithValue("?",v);
-			}
-			DataTable dt=new DataTable();
-			da.Fill(dt);
-			return dt;
-		}
-		
+
 		void Btn_exitClick(object sender, System.EventArgs e)
 		{
 			Close();

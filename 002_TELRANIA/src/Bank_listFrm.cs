@@ -25,7 +25,7 @@ namespace TELRANIA
 		}
 		void BindData()
 		{
-			dv_grid.DataSource=getdt("select * from p_bank order by bank_id asc");
+			dv_grid.DataSource=con.getDT("select * from p_bank order by bank_id asc");
 		}
 
 		//添加
@@ -70,7 +70,7 @@ namespace TELRANIA
 			{
 				int id=int.Parse(Convert.ToString(dv_grid.CurrentRow.Cells[0].Value));
 				//已用于结账的账户不能删除
-				if(getdt("select finance_id from p_finance where finance_billbank=?",id).Rows.Count>0){
+				if(con.getDT("select finance_id from p_finance where finance_billbank=?",id).Rows.Count>0){
 					MessageBox.Show("已发生业务，不能删除！");
 					return;
 				}
@@ -83,17 +83,6 @@ namespace TELRANIA
 				MessageBox.Show("删除成功!");
 				BindData();
 			}
-		}
-
-		private DataTable getdt(string sql,params object[] values)
-		{
-			OleDbDataAdapter da=new OleDbDataAdapter(sql,new OleDbConnection(con.GetConnectionString()));
-			foreach(object v in values){
-				da.SelectCommand.Parameters.AddWithValue("?",v);
-			}
-			DataTable dt=new DataTable();
-			da.Fill(dt);
-			return dt;
 		}
 
 		void dv_grid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

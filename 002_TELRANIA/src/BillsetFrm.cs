@@ -31,7 +31,7 @@ namespace TELRANIA
             }
             else if (id.Length > 0)
             {
-                foreach (DataRow dr in getdt("select finance_money from p_finance where finance_id in (" + marks(id) + ")", id).Rows) sum += decimal.Parse(dr[0].ToString());
+                foreach (DataRow dr in con.getDT("select finance_money from p_finance where finance_id in (" + marks(id) + ")", Array.ConvertAll(id, s => (object)int.Parse(s))).Rows) sum += decimal.Parse(dr[0].ToString());
             }
             txtmoney.Text = sum.ToString("N2");
             Bindbank();
@@ -116,18 +116,6 @@ namespace TELRANIA
         private static string marks(string[] id)
         {
             return string.Join(",", Array.ConvertAll(id, s => "?"));
-        }
-
-        private DataTable getdt(string sql, params object[] values)
-        {
-            OleDbDataAdapter da = new OleDbDataAdapter(sql, new OleDbConnection(con.GetConnectionString()));
-            foreach (object v in values)
-            {
-                da.SelectCommand.Parameters.AddWithValue("?", int.Parse(v.ToString()));
-            }
-            DataTable dt = new DataTable();
-            da.Fill(dt);
-            return dt;
         }
     }
 }

@@ -32,7 +32,7 @@ namespace TELRANIA
             {
                 return;
             }
-            DataTable dt = getdt("select * from p_car where car_id=?", id);
+            DataTable dt = con.getDT("select * from p_car where car_id=?", id);
             if (dt.Rows.Count != 0)
             {
                 DataRow r = dt.Rows[0];
@@ -76,7 +76,7 @@ namespace TELRANIA
                 txtcode.Focus();
                 return;
             }
-            if (getdt("select car_id from p_car where car_code=? and car_id<>?", code, id).Rows.Count > 0)
+            if (con.getDT("select car_id from p_car where car_code=? and car_id<>?", code, id).Rows.Count > 0)
             {
                 MessageBox.Show("此车牌号已经存在!");
                 txtcode.Focus();
@@ -118,18 +118,6 @@ namespace TELRANIA
         private static int Value(ComboBox ddl)
         {
             return ddl.SelectedValue == null ? 0 : Convert.ToInt32(ddl.SelectedValue);
-        }
-
-        private DataTable getdt(string sql, params object[] values)
-        {
-            OleDbDataAdapter da = new OleDbDataAdapter(sql, new OleDbConnection(con.GetConnectionString()));
-            foreach (object v in values)
-            {
-                da.SelectCommand.Parameters.AddWithValue("?", v);
-            }
-            DataTable dt = new DataTable();
-            da.Fill(dt);
-            return dt;
         }
 
         private void btn_exit_Click(object sender, EventArgs e)

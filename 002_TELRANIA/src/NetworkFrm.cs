@@ -28,7 +28,7 @@ namespace TELRANIA
             {
                 return;
             }
-            DataTable dt = getdt("select * from p_network where network_id=?", id);
+            DataTable dt = con.getDT("select * from p_network where network_id=?", id);
             if (dt.Rows.Count != 0)
             {
                 DataRow r = dt.Rows[0];
@@ -52,7 +52,7 @@ namespace TELRANIA
         {
             ddl.DisplayMember = text;
             ddl.ValueMember = value;
-            ddl.DataSource = getdt(sql, values);
+            ddl.DataSource = con.getDT(sql, values);
         }
 
         private void ddlprovince_SelectedIndexChanged(object sender, EventArgs e)
@@ -80,14 +80,14 @@ namespace TELRANIA
                 txtname.Focus();
                 return;
             }
-            if (getdt("select network_id from p_network where network_name=? and network_id<>?", name, id).Rows.Count > 0)
+            if (con.getDT("select network_id from p_network where network_name=? and network_id<>?", name, id).Rows.Count > 0)
             {
                 MessageBox.Show("此网点已经存在!");
                 txtname.Focus();
                 return;
             }
             //新增不能超过授权的网点数
-            if (id == 0 && getdt("select network_id from p_network").Rows.Count + 1 > Login.sum)
+            if (id == 0 && con.getDT("select network_id from p_network").Rows.Count + 1 > Login.sum)
             {
                 MessageBox.Show("超过最大网点数，如需增加，请联系软件供应商！");
                 return;
@@ -121,18 +121,6 @@ namespace TELRANIA
             }
             MessageBox.Show("保存数据成功!");
             this.DialogResult = DialogResult.OK;
-        }
-
-        private DataTable getdt(string sql, params object[] values)
-        {
-            OleDbDataAdapter da = new OleDbDataAdapter(sql, new OleDbConnection(con.GetConnectionString()));
-            foreach (object v in values)
-            {
-                da.SelectCommand.Parameters.AddWithValue("?", v);
-            }
-            DataTable dt = new DataTable();
-            da.Fill(dt);
-            return dt;
         }
 
         private void btn_exit_Click(object sender, EventArgs e)

@@ -21,7 +21,7 @@ namespace TELRANIA
 		
 		void RepairstationFrm_Load(object sender, System.EventArgs e)
 		{
-			DataTable dt=getdt("select * from  p_repairstation where repairstation_id=?",id);
+			DataTable dt=con.getDT("select * from  p_repairstation where repairstation_id=?",id);
 			if(dt.Rows.Count!=0){
 				txtname.Text=dt.Rows[0]["repairstation_name"].ToString();
 			}
@@ -34,7 +34,7 @@ namespace TELRANIA
 				txtname.Focus();
 				return;
 			}
-			if(getdt("select repairstation_name from p_repairstation where repairstation_name=? and repairstation_id<>0 and repairstation_id<>?",name,id).Rows.Count>0){
+			if(con.getDT("select repairstation_name from p_repairstation where repairstation_name=? and repairstation_id<>0 and repairstation_id<>?",name,id).Rows.Count>0){
 				MessageBox.Show("此维修站已经存在!");
 				txtname.Focus();
 				return;
@@ -55,18 +55,7 @@ namespace TELRANIA
 			this.DialogResult=DialogResult.OK;
 		}
 		public event EventHandler refreshData;
-		
-		private DataTable getdt(string sql,params object[] values)
-		{
-			OleDbDataAdapter da=new OleDbDataAdapter(sql,new OleDbConnection(con.GetConnectionString()));
-			foreach(object v in values){
-				da.SelectCommand.Parameters.AddWithValue("?",v);
-			}
-			DataTable dt=new DataTable();
-			da.Fill(dt);
-			return dt;
-		}
-		
+
 		void Btn_exitClick(object sender, System.EventArgs e)
 		{
 			Close();

@@ -394,6 +394,18 @@ namespace TELRANIA.API
                 objConn.Close();
             }
         }
+        //----------getDT with the values of the query's ? marks, in their order, on a connection of its own
+        public DataTable getDT(String Query, params object[] values)
+        {
+            OleDbDataAdapter da = new OleDbDataAdapter(Query, new OleDbConnection(GetConnectionString()));
+            foreach (object v in values)
+            {
+                da.SelectCommand.Parameters.AddWithValue("?", v);
+            }
+            DataTable dt = new DataTable();
+            da.Fill(dt);
+            return dt;
+        }
         //getDS
         public DataSet getDS(string Query)
         {
