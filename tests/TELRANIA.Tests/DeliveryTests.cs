@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TELRANIA.API;
 using Xunit;
+using static TELRANIA.Tests.Stands;
 
 namespace TELRANIA.Tests
 {
@@ -13,23 +14,12 @@ namespace TELRANIA.Tests
     /// door pickup (smqhfrm) and districts (areacy_listfrm, area_selectfrm), driven
     /// through the program's own forms on a fresh catalog.
     /// </summary>
-    public class DeliveryTests : IClassFixture<TestDb>, IDisposable
+    public class DeliveryTests : MainWindowTests
     {
-        readonly DataBaseConn con = new DataBaseConn();
-        readonly MainFrm main;
         static int serial;
 
-        public DeliveryTests(TestDb db)
+        public DeliveryTests(TestDb db) : base(false)
         {
-            Ui.Login("admin", "admin");
-            Login.s_sms = "0";   // no SMS from the tests: the gateway is not reached here
-            main = new MainFrm(Login.Rolename);
-            main.Show();
-        }
-
-        public void Dispose()
-        {
-            main.Dispose();
         }
 
         [Fact]
@@ -287,22 +277,6 @@ namespace TELRANIA.Tests
             con.getExec("insert into p_chittyitem(item_chitty,item_name,item_pack,item_amount,item_weight,item_buck,item_money) values('" + code + "','配件','纸箱','2','10','1','50')");
             con.getExec("insert into p_finance(finance_anction,finance_sort,finance_code,finance_money,finance_state,finance_network) values('1','orderpick','" + code + "','50','1','" + net + "')");
             return code;
-        }
-
-        static DataGridViewCell FirstCell(DataGridView g)
-        {
-            return g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-        }
-
-        DataRow Row(string sql)
-        {
-            return con.getDT(sql).Rows[0];
-        }
-
-        string Value(string sql)
-        {
-            DataTable dt = con.getDT(sql);
-            return dt.Rows.Count == 0 ? null : Convert.ToString(dt.Rows[0][0]);
         }
     }
 }

@@ -1,15 +1,13 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using TELRANIA.API;
 using Xunit;
+using static TELRANIA.Tests.Stands;
 
 namespace TELRANIA.Tests
 {
@@ -19,23 +17,12 @@ namespace TELRANIA.Tests
     /// Receiptsetitem, Receiptreturn_listFrm, ReceiptreturnsetFrm, Receiptys_listFrm,
     /// Receiptfc_listFrm), driven through the program's own forms on a fresh catalog.
     /// </summary>
-    public class OutsourcingTests : IClassFixture<TestDb>, IDisposable
+    public class OutsourcingTests : MainWindowTests
     {
-        readonly DataBaseConn con = new DataBaseConn();
-        readonly MainFrm main;
         static int serial;
 
-        public OutsourcingTests(TestDb db)
+        public OutsourcingTests(TestDb db) : base(false)
         {
-            Ui.Login("admin", "admin");
-            Login.s_sms = "0";   // no SMS from the tests: the gateway is not reached here
-            main = new MainFrm(Login.Rolename);
-            main.Show();
-        }
-
-        public void Dispose()
-        {
-            main.Dispose();
         }
 
         [Fact]
@@ -317,56 +304,50 @@ namespace TELRANIA.Tests
         [Fact]
         public void ReceiptImageIsUploadedAndReadBack()
         {
-            string root = Path.Combine(Path.GetTempPath(), "telrania-ftp-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(root, "v3s"));   // the server's folder for client files
-            int port = FreePort();
-            Process ftp = Process.Start(new ProcessStartInfo(File.Exists("/usr/bin/python3") ? "/usr/bin/python3" : "python3",
-                "\"" + FtpServerScript() + "\" " + port + " \"" + root + "\" clientftp \"<ftp-password>\"") { UseShellExecute = false, RedirectStandardError = true });
-            ftp.ErrorDataReceived += (s, e) => { };
-            ftp.BeginErrorReadLine();
-            string cwd = Environment.CurrentDirectory;
-            try
+            using (var ftp = new Ftp())
             {
-                WaitForPort(port);
-                Login.serviceip = "127.0.0.1:" + port;   // p_company.c_ip, read at login
-                string c1 = Waybill(signed: true);
-                string image = Path.Combine(root, "..", "receipt" + (++serial) + ".bmp");
-                using (var bmp = new Bitmap(8, 8)) { bmp.SetPixel(1, 1, Color.Red); bmp.Save(image, System.Drawing.Imaging.ImageFormat.Bmp); }
-
-                var d = new Receiptsetitem(c1);
-                using (Ui.Show(d))
+                string root = ftp.Root;
+                Directory.CreateDirectory(Path.Combine(root, "v3s"));   // the server's folder for client files
+                string cwd = Environment.CurrentDirectory;
+                try
                 {
-                    Ui.Set(d, "txtman", "收集员");
-                    // what 上传照片 leaves after the file is picked
-                    Ui.Set(d, "txtpath", image);
-                    Ui.Get<TextBox>(d, "txtpath").Visible = true;
-                    Ui.Get<Button>(d, "btn_save").PerformClick();
-                }
-                Assert.Contains("保存数据成功!", Ui.Messages);
-                string name = Path.GetFileName(image);
-                Assert.Equal(name, Value("select chitty_path from p_chitty where chitty_code='" + c1 + "'"));
-                Assert.Equal(File.ReadAllBytes(image), File.ReadAllBytes(Path.Combine(root, "v3s", "telrania", "admin", name)));
+                    Login.serviceip = "127.0.0.1:" + ftp.Port;   // p_company.c_ip, read at login
+                    string c1 = Waybill(signed: true);
+                    string image = Path.Combine(root, "..", "receipt" + (++serial) + ".bmp");
+                    using (var bmp = new Bitmap(8, 8)) { bmp.SetPixel(1, 1, Color.Red); bmp.Save(image, System.Drawing.Imaging.ImageFormat.Bmp); }
 
-                // opening the collected receipt again fetches the picture into the program folder
-                Environment.CurrentDirectory = Application.StartupPath;
-                File.Delete(Path.Combine(Application.StartupPath, name));
-                var v = new Receiptsetitem(c1);
-                using (Ui.Show(v))
-                {
-                    Image pic = Ui.Get<PictureBox>(v, "pic1").Image;
-                    Assert.NotNull(pic);
-                    Assert.Equal(8, pic.Width);
-                    pic.Dispose();
+                    var d = new Receiptsetitem(c1);
+                    using (Ui.Show(d))
+                    {
+                        Ui.Set(d, "txtman", "收集员");
+                        // what 上传照片 leaves after the file is picked
+                        Ui.Set(d, "txtpath", image);
+                        Ui.Get<TextBox>(d, "txtpath").Visible = true;
+                        Ui.Get<Button>(d, "btn_save").PerformClick();
+                    }
+                    Assert.Contains("保存数据成功!", Ui.Messages);
+                    string name = Path.GetFileName(image);
+                    Assert.Equal(name, Value("select chitty_path from p_chitty where chitty_code='" + c1 + "'"));
+                    Assert.Equal(File.ReadAllBytes(image), File.ReadAllBytes(Path.Combine(root, "v3s", "telrania", "admin", name)));
+
+                    // opening the collected receipt again fetches the picture into the program folder
+                    Environment.CurrentDirectory = Application.StartupPath;
+                    File.Delete(Path.Combine(Application.StartupPath, name));
+                    var v = new Receiptsetitem(c1);
+                    using (Ui.Show(v))
+                    {
+                        Image pic = Ui.Get<PictureBox>(v, "pic1").Image;
+                        Assert.NotNull(pic);
+                        Assert.Equal(8, pic.Width);
+                        pic.Dispose();
+                    }
+                    Assert.Equal(File.ReadAllBytes(image), File.ReadAllBytes(Path.Combine(Application.StartupPath, name)));
+                    File.Delete(image);
                 }
-                Assert.Equal(File.ReadAllBytes(image), File.ReadAllBytes(Path.Combine(Application.StartupPath, name)));
-                File.Delete(image);
-            }
-            finally
-            {
-                Environment.CurrentDirectory = cwd;
-                if (!ftp.HasExited) ftp.Kill();
-                ftp.WaitForExit();
-                try { Directory.Delete(root, true); } catch (IOException) { }
+                finally
+                {
+                    Environment.CurrentDirectory = cwd;
+                }
             }
         }
 
@@ -440,44 +421,6 @@ namespace TELRANIA.Tests
                 + (zzys ? 2 : 1) + "','" + (signed ? 2 : 1) + "','" + receipt + "','" + (receipt >= 3 ? Login.Mainnetwork : "0") + "')");
             con.getExec("insert into p_chittyitem(item_chitty,item_name,item_pack,item_amount,item_weight,item_buck,item_money) values('" + code + "','配件','纸箱','2','10','1','50')");
             return code;
-        }
-
-        DataRow Row(string sql)
-        {
-            return con.getDT(sql).Rows[0];
-        }
-
-        string Value(string sql)
-        {
-            DataTable dt = con.getDT(sql);
-            return dt.Rows.Count == 0 ? null : Convert.ToString(dt.Rows[0][0]);
-        }
-
-        static string FtpServerScript()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (dir != null && !File.Exists(Path.Combine(dir, "002_TELRANIA", "stubs", "ftpserver.py")))
-                dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "002_TELRANIA", "stubs", "ftpserver.py");
-        }
-
-        static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        static void WaitForPort(int port)
-        {
-            for (int i = 0; i < 100; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) return; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
-            throw new TimeoutException("FTP server did not start");
         }
     }
 }

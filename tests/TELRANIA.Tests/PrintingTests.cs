@@ -22,11 +22,7 @@ namespace TELRANIA.Tests
 
         public PrintingTests(TestDb db)
         {
-            Login.MainUname = "admin";
-            Login.Mainallnetwork = "2";
-            Login.Mainnetwork = Convert.ToString(con.getDT("select min(network_id) from p_network").Rows[0][0]);
-            Login.s_base = Login.s_mb = "1";
-            Ui.Reset();
+            Ui.Login("admin", "admin");
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TELRANIA.API;
 using Xunit;
+using static TELRANIA.Tests.Stands;
 
 namespace TELRANIA.Tests
 {
@@ -247,17 +248,6 @@ namespace TELRANIA.Tests
         {
             con.getExec("insert into p_corp(corp_name,corp_zjm,corp_sort,corp_mobile) values('" + name + "','kh','1','13800000000')");
             return Value("select max(corp_id) from p_corp where corp_name='" + name + "'");
-        }
-
-        DataRow Row(string sql)
-        {
-            return con.getDT(sql).Rows[0];
-        }
-
-        string Value(string sql)
-        {
-            DataTable dt = con.getDT(sql);
-            return dt.Rows.Count == 0 ? null : Convert.ToString(dt.Rows[0][0]);
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TELRANIA.API;
 using Xunit;
+using static TELRANIA.Tests.Stands;
 
 namespace TELRANIA.Tests
 {
@@ -12,23 +13,12 @@ namespace TELRANIA.Tests
     /// self-pickup (Pickup_listFrm), branch stock (netstockfrm) and the pickers, driven through the
     /// program's own forms on a fresh catalog. Waybills are put in by the same insert chittyfrm runs.
     /// </summary>
-    public class StowageTests : IClassFixture<TestDb>, IDisposable
+    public class StowageTests : MainWindowTests
     {
-        readonly DataBaseConn con = new DataBaseConn();
-        readonly MainFrm main;
         static int serial;
 
-        public StowageTests(TestDb db)
+        public StowageTests(TestDb db) : base(false)
         {
-            Ui.Login("admin", "admin");
-            Login.s_sms = "0";   // no SMS from the tests: the gateway is not reached here
-            main = new MainFrm(Login.Rolename);
-            main.Show();
-        }
-
-        public void Dispose()
-        {
-            main.Dispose();
         }
 
         [Fact]
@@ -252,22 +242,6 @@ namespace TELRANIA.Tests
                 + code + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','" + from + "','" + from + "','2','" + to + "','1','1','1','13700000000','13600000000','收货地址','50','50','" + jj + "','2','0','50','0','0','0','admin','1','1')");
             con.getExec("insert into p_chittyitem(item_chitty,item_name,item_pack,item_amount,item_weight,item_buck,item_money) values('" + code + "','配件','纸箱','2','10','1','50')");
             return code;
-        }
-
-        static DataGridViewCell FirstCell(DataGridView g)
-        {
-            return g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-        }
-
-        DataRow Row(string sql)
-        {
-            return con.getDT(sql).Rows[0];
-        }
-
-        string Value(string sql)
-        {
-            DataTable dt = con.getDT(sql);
-            return dt.Rows.Count == 0 ? null : Convert.ToString(dt.Rows[0][0]);
         }
     }
 }

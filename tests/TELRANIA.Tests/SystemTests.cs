@@ -1,18 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using TELRANIA.API;
 using Xunit;
+using static TELRANIA.Tests.Stands;
 
 namespace TELRANIA.Tests
 {
@@ -27,11 +24,6 @@ namespace TELRANIA.Tests
     {
         readonly TestDb db;
         readonly DataBaseConn con = new DataBaseConn();
-        readonly List<string> failures = new List<string>();
-        readonly Dictionary<string, Action<Form>> dialogs = new Dictionary<string, Action<Form>>();
-        readonly Dictionary<string, DialogResult> answers = new Dictionary<string, DialogResult>();
-        readonly System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer { Interval = 50 };
-        readonly HashSet<Form> answered = new HashSet<Form>();
         static int serial;
 
         // the login's statics as they were, put back after each test (a login here sets them all)
@@ -40,44 +32,12 @@ namespace TELRANIA.Tests
         public SystemTests(TestDb db)
         {
             this.db = db;
-            Ui.Reset();   // the shared answering timer of the other classes: back to its default answer
-            Login.MainUname = "管理员";
-            Login.Mainloginname = Login.MainLoginname = "admin";
-            Login.Mainallnetwork = "2";
-            Login.Mainnetwork = Convert.ToString(con.getDT("select min(network_id) from p_network").Rows[0][0]);
-            Login.s_sms = "1";
-            // message boxes are answered (OK unless `answers` names the text; other test classes' timers may
-            // answer them first, so the tests look at the database, not at the messages); the dialogs
-            // named in `dialogs` are handed over, outside the tick so that their own boxes get answered
-            answering.Tick += (s, e) =>
-            {
-                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (d.GetType().Name == "MessageBoxForm" && answered.Add(d))
-                    {
-                        string text = Convert.ToString(d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d));
-                        DialogResult r;
-                        d.DialogResult = answers.TryGetValue(text, out r) ? r : DialogResult.OK;
-                    }
-                    else if (d.Modal && dialogs.ContainsKey(d.GetType().Name) && answered.Add(d))
-                    {
-                        Action<Form> act = dialogs[d.GetType().Name];
-                        d.BeginInvoke((MethodInvoker)delegate
-                        {
-                            try { act(d); }
-                            catch (Exception x) { failures.Add(x.ToString()); d.Close(); }
-                        });
-                    }
-                }
-            };
-            answering.Start();
+            Ui.Login("admin", "admin");
         }
 
         public void Dispose()
         {
-            answering.Dispose();
             foreach (var f in logins) f.Key.SetValue(null, f.Value);
-            if (failures.Count > 0) throw new Exception(string.Join(Environment.NewLine, failures));
         }
 
         // ---- jobs ----------------------------------------------------------------------------
@@ -90,34 +50,34 @@ namespace TELRANIA.Tests
                 var f = new SyssetFrm();
                 using (Host(f))
                 {
-                    Assert.Equal("04", Get<Control>(f, "lbamount").Text);   // no account yet: the gateway's "wrong account"
-                    Get<CheckBox>(f, "cbfb").Checked = true;
-                    Get<CheckBox>(f, "cbarsms").Checked = true;
-                    Get<CheckBox>(f, "cbpicksms").Checked = false;
-                    Get<CheckBox>(f, "rbday").Checked = false;
-                    Set(f, "txtchittyqz", "TY");
-                    Set(f, "txtljfh", "-");
-                    Set(f, "txtsxf", "1.5");
-                    Get<ComboBox>(f, "ddllsws").SelectedValue = "6";
-                    Set(f, "txtsmsname", gateway.CorpID);
-                    Set(f, "txtsmspwd", gateway.Pwd);
+                    Assert.Equal("04", Ui.Get<Control>(f, "lbamount").Text);   // no account yet: the gateway's "wrong account"
+                    Ui.Get<CheckBox>(f, "cbfb").Checked = true;
+                    Ui.Get<CheckBox>(f, "cbarsms").Checked = true;
+                    Ui.Get<CheckBox>(f, "cbpicksms").Checked = false;
+                    Ui.Get<CheckBox>(f, "rbday").Checked = false;
+                    Ui.Set(f, "txtchittyqz", "TY");
+                    Ui.Set(f, "txtljfh", "-");
+                    Ui.Set(f, "txtsxf", "1.5");
+                    Ui.Get<ComboBox>(f, "ddllsws").SelectedValue = "6";
+                    Ui.Set(f, "txtsmsname", gateway.CorpID);
+                    Ui.Set(f, "txtsmspwd", gateway.Pwd);
                     Click(f, "btn_save");
                 }
 
                 var again = new SyssetFrm();
                 using (Host(again))
                 {
-                    Assert.True(Get<CheckBox>(again, "cbfb").Checked);
-                    Assert.True(Get<CheckBox>(again, "cbarsms").Checked);
-                    Assert.False(Get<CheckBox>(again, "cbpicksms").Checked);
-                    Assert.False(Get<CheckBox>(again, "rbday").Checked);
-                    Assert.True(Get<CheckBox>(again, "rbyear").Checked);
-                    Assert.Equal("TY", Get<TextBox>(again, "txtchittyqz").Text);
-                    Assert.Equal("-", Get<TextBox>(again, "txtljfh").Text);
-                    Assert.Equal("1.5", Get<TextBox>(again, "txtsxf").Text);
-                    Assert.Equal("6", Convert.ToString(Get<ComboBox>(again, "ddllsws").SelectedValue));
-                    Assert.Equal(gateway.CorpID, Get<TextBox>(again, "txtsmsname").Text);
-                    Assert.Equal(gateway.Balance, Get<Control>(again, "lbamount").Text);   // the balance of the account now set
+                    Assert.True(Ui.Get<CheckBox>(again, "cbfb").Checked);
+                    Assert.True(Ui.Get<CheckBox>(again, "cbarsms").Checked);
+                    Assert.False(Ui.Get<CheckBox>(again, "cbpicksms").Checked);
+                    Assert.False(Ui.Get<CheckBox>(again, "rbday").Checked);
+                    Assert.True(Ui.Get<CheckBox>(again, "rbyear").Checked);
+                    Assert.Equal("TY", Ui.Get<TextBox>(again, "txtchittyqz").Text);
+                    Assert.Equal("-", Ui.Get<TextBox>(again, "txtljfh").Text);
+                    Assert.Equal("1.5", Ui.Get<TextBox>(again, "txtsxf").Text);
+                    Assert.Equal("6", Convert.ToString(Ui.Get<ComboBox>(again, "ddllsws").SelectedValue));
+                    Assert.Equal(gateway.CorpID, Ui.Get<TextBox>(again, "txtsmsname").Text);
+                    Assert.Equal(gateway.Balance, Ui.Get<Control>(again, "lbamount").Text);   // the balance of the account now set
                 }
             }
         }
@@ -136,13 +96,13 @@ namespace TELRANIA.Tests
                     var f = new CompayFrm();
                     using (Host(f))
                     {
-                        Set(f, "txtname", "");
+                        Ui.Set(f, "txtname", "");
                         Click(f, "btn_save");   // refused: 请填写公司名称!
                         Assert.NotEqual("", Value("select c_name from p_company where c_id=1"));
-                        Set(f, "txtname", "顺达物流");
-                        Set(f, "txttel", "0755-1234567");
-                        Set(f, "txtadd", "深圳市福田区");
-                        Set(f, "txtpath", logo);   // what 选择 leaves after the file is picked
+                        Ui.Set(f, "txtname", "顺达物流");
+                        Ui.Set(f, "txttel", "0755-1234567");
+                        Ui.Set(f, "txtadd", "深圳市福田区");
+                        Ui.Set(f, "txtpath", logo);   // what 选择 leaves after the file is picked
                         Click(f, "btn_save");
                     }
                     DataRow c = Row("select * from p_company where c_id=1");
@@ -166,16 +126,16 @@ namespace TELRANIA.Tests
             var list = new Staff_listFrm();
             using (Host(list))
             {
-                dialogs["StaffFrm"] = d =>
+                Ui.On("StaffFrm", d =>
                 {
-                    Set(d, "txtcode", code);
-                    Set(d, "txtname", name);
-                    Get<ComboBox>(d, "ddlsex").SelectedIndex = 1;
-                    Set(d, "txtbirth", "1990-05-01");
-                    Set(d, "txtmobile", "13900000001");
+                    Ui.Set(d, "txtcode", code);
+                    Ui.Set(d, "txtname", name);
+                    Ui.Get<ComboBox>(d, "ddlsex").SelectedIndex = 1;
+                    Ui.Set(d, "txtbirth", "1990-05-01");
+                    Ui.Set(d, "txtmobile", "13900000001");
                     Click(d, "btn_save");
-                };
-                Call(list, "lb_add_Clicked", null, EventArgs.Empty);
+                });
+                Ui.Call(list, "lb_add_Clicked", null, EventArgs.Empty);
                 DataRow s = Row("select * from p_staff where staff_code='" + code + "'");
                 Assert.Equal(name, s["staff_name"]);
                 Assert.Equal("女", s["staff_sex"]);
@@ -183,17 +143,16 @@ namespace TELRANIA.Tests
                 Assert.Equal(2, Convert.ToInt32(s["staff_state"]));   // 启用
                 Assert.Equal(Login.Mainnetwork, Convert.ToString(s["staff_network"]));
 
-                var grid = Get<DataGridView>(list, "dv_grid");
+                var grid = Ui.Get<DataGridView>(list, "dv_grid");
                 Pick(grid, "staff_code", code);
-                answered.Clear();
-                dialogs["StaffFrm"] = d =>
+                Ui.On("StaffFrm", d =>
                 {
-                    Assert.Equal(name, Get<TextBox>(d, "txtname").Text);   // loaded for editing
-                    Set(d, "txtmobile", "13900000002");
-                    Get<ComboBox>(d, "ddlstate").SelectedValue = "1";   // 禁用
+                    Assert.Equal(name, Ui.Get<TextBox>(d, "txtname").Text);   // loaded for editing
+                    Ui.Set(d, "txtmobile", "13900000002");
+                    Ui.Get<ComboBox>(d, "ddlstate").SelectedValue = "1";   // 禁用
                     Click(d, "btn_save");
-                };
-                Call(list, "lb_update_Clicked", null, EventArgs.Empty);
+                });
+                Ui.Call(list, "lb_update_Clicked", null, EventArgs.Empty);
                 Assert.Equal("13900000002", Value("select staff_mobile from p_staff where staff_code='" + code + "'"));
                 Pick(grid, "staff_code", code);
                 Assert.Equal("禁用", grid.CurrentRow.Cells["state_name"].Value);
@@ -202,11 +161,11 @@ namespace TELRANIA.Tests
                 grid.ClearSelection();
                 grid.CurrentRow.Selected = true;
                 string to = null;
-                dialogs["SmsdiyFrm"] = d => { to = Get<TextBox>(d, "txtmobile").Text; d.Close(); };
-                Call(list, "lb_sms_LinkClicked", null, EventArgs.Empty);
+                Ui.On("SmsdiyFrm", d => { to = Ui.Get<TextBox>(d, "txtmobile").Text; d.Close(); });
+                Ui.Call(list, "lb_sms_LinkClicked", null, EventArgs.Empty);
                 Assert.Equal("13900000002", to);
 
-                Call(list, "lb_del_Clicked", null, EventArgs.Empty);
+                Ui.Call(list, "lb_del_Clicked", null, EventArgs.Empty);
                 Assert.Equal("0", Value("select count(*) from p_staff where staff_code='" + code + "'"));
             }
         }
@@ -218,26 +177,26 @@ namespace TELRANIA.Tests
             var list = new Logon_listFrm();
             using (Host(list))
             {
-                dialogs["LogonFrm"] = d =>
+                Ui.On("LogonFrm", d =>
                 {
                     Click(d, "btn_selectstaff");   // the picker, answered below
-                    Set(d, "txtlogonname", login);
-                    Set(d, "txtlogonpwd", "pw1");
-                    Set(d, "txtlogonpwd2", "pw1");
-                    var tree = Get<TreeView>(d, "treeNode");
+                    Ui.Set(d, "txtlogonname", login);
+                    Ui.Set(d, "txtlogonpwd", "pw1");
+                    Ui.Set(d, "txtlogonpwd2", "pw1");
+                    var tree = Ui.Get<TreeView>(d, "treeNode");
                     Node(tree, "查询分析").Checked = true;   // 网点库存, 业绩经营分析, 财务状态分析
                     Node(tree, "系统设置", "员工管理").Checked = true;
                     Node(tree, "系统设置", "登录日志").Checked = true;
                     Node(tree, "系统设置", "数据备份").Checked = true;
                     Click(d, "btn_save");
-                };
-                dialogs["Staff_selectFrm"] = d =>
+                });
+                Ui.On("Staff_selectFrm", d =>
                 {
-                    Pick(Get<DataGridView>(d, "dv_grid"), "staff_name", staff);
+                    Pick(Ui.Get<DataGridView>(d, "dv_grid"), "staff_name", staff);
                     Click(d, "btn_ok");
-                };
-                Call(list, "lb_add_LinkClicked", null, EventArgs.Empty);
-                Pick(Get<DataGridView>(list, "dv_grid"), "logonname", login);
+                });
+                Ui.Call(list, "lb_add_LinkClicked", null, EventArgs.Empty);
+                Pick(Ui.Get<DataGridView>(list, "dv_grid"), "logonname", login);
             }
 
             LogIn(login, "pw1");
@@ -250,7 +209,7 @@ namespace TELRANIA.Tests
             // the login is in the log
             var log = new Log_listFrm();
             using (Host(log))
-                Assert.Equal(login, Get<DataGridView>(log, "dv_grid").Rows[0].Cells["l_loginname"].Value);
+                Assert.Equal(login, Ui.Get<DataGridView>(log, "dv_grid").Rows[0].Cells["l_loginname"].Value);
         }
 
         [Fact]
@@ -263,13 +222,13 @@ namespace TELRANIA.Tests
                 var f = new UpdatepwdFrm();
                 using (Host(f))
                 {
-                    Assert.Equal(login, Get<TextBox>(f, "txtlogonname").Text);
-                    Set(f, "txtoldpwd", "wrong");
-                    Set(f, "txtnewpwd", "pw2");
-                    Set(f, "txtnewpwd2", "pw2");
+                    Assert.Equal(login, Ui.Get<TextBox>(f, "txtlogonname").Text);
+                    Ui.Set(f, "txtoldpwd", "wrong");
+                    Ui.Set(f, "txtnewpwd", "pw2");
+                    Ui.Set(f, "txtnewpwd2", "pw2");
                     Click(f, "btn_save");   // refused: 原密码错误!
                     Assert.True(new CheckUser().checkUser(login, "pw1"));
-                    Set(f, "txtoldpwd", "pw1");
+                    Ui.Set(f, "txtoldpwd", "pw1");
                     Click(f, "btn_save");
                 }
                 Assert.True(new CheckUser().checkUser(login, "pw2"));
@@ -291,10 +250,10 @@ namespace TELRANIA.Tests
             var f = new CosetFrm(sort);
             using (Host(f))
             {
-                var grid = Get<DataGridView>(f, "dv_grid");
+                var grid = Ui.Get<DataGridView>(f, "dv_grid");
                 Assert.Equal(new object[] { "单号", "网点", "时间" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["co_name"].Value).ToArray());
                 grid.CurrentCell = grid.Rows[1].Cells["co_yes"];
-                Call(grid, "OnCellContentClick", new DataGridViewCellEventArgs(grid.Columns["co_yes"].Index, 1));   // untick 网点
+                Ui.Call(grid, "OnCellContentClick", new DataGridViewCellEventArgs(grid.Columns["co_yes"].Index, 1));   // untick 网点
                 Click(f, "btn_ok");
             }
             Assert.Equal("0", Value("select co_yes from p_Column where co_sort='" + sort + "' and co_name='网点'"));
@@ -313,7 +272,7 @@ namespace TELRANIA.Tests
             var f = new DatabeginFrm();
             using (Host(f))
             {
-                Get<RadioButton>(f, "rb1").Checked = true;   // 只保留基本数据
+                Ui.Get<RadioButton>(f, "rb1").Checked = true;   // 只保留基本数据
                 Click(f, "btn_ok");
                 Assert.Equal("0", Value("select count(*) from p_chitty"));
                 Assert.Equal("0", Value("select count(*) from p_chittyitem"));
@@ -321,7 +280,7 @@ namespace TELRANIA.Tests
                 Assert.Equal("1", Value("select count(*) from p_staff where staff_name='" + staff + "'"));
                 Assert.Equal("1", Value("select count(*) from p_logon where logonname='" + login + "'"));
 
-                Get<RadioButton>(f, "rb2").Checked = true;   // 删除全部数据
+                Ui.Get<RadioButton>(f, "rb2").Checked = true;   // 删除全部数据
                 Click(f, "btn_ok");
             }
             Assert.Equal("0", Value("select count(*) from p_staff where staff_name='" + staff + "'"));
@@ -340,7 +299,7 @@ namespace TELRANIA.Tests
             using (Host(backup))
             {
                 Click(backup, "btn_ok");   // the backup runs on a worker thread, which empties lbinfo when it is done
-                Wait(() => Get<Control>(backup, "lbinfo").Text == "");
+                Wait(() => Ui.Get<Control>(backup, "lbinfo").Text == "");
             }
             string bak = Path.Combine(db.Folder, "clientftp", "data", "TELRANIA_SQL.bak");   // D:\clientftp\data\ on the server
             Assert.True(File.Exists(bak));
@@ -354,7 +313,7 @@ namespace TELRANIA.Tests
                 using (Host(down))
                 {
                     Click(down, "btn_ok");   // refused: 请输入正确的路径！
-                    Set(down, "txtpath", local);
+                    Ui.Set(down, "txtpath", local);
                     Click(down, "btn_ok");
                 }
                 Assert.Equal(File.ReadAllBytes(bak), File.ReadAllBytes(local));
@@ -366,7 +325,7 @@ namespace TELRANIA.Tests
             using (Host(restore))
             {
                 Click(restore, "btn_ok");
-                Assert.Equal(100, Get<ProgressBar>(restore, "progressBar1").Value);
+                Assert.Equal(100, Ui.Get<ProgressBar>(restore, "progressBar1").Value);
             }
             Assert.Equal("1", Value("select count(*) from p_chitty where chitty_code='" + code + "'"));
             Assert.Equal("1", Value("select count(*) from p_chittyitem where item_chitty='" + code + "'"));
@@ -385,8 +344,8 @@ namespace TELRANIA.Tests
             {
                 Click(f, "btn_save");   // refused: 姓名不能为空!
                 Assert.Equal(count, Value("select count(*) from p_staff"));
-                Set(f, "txtname", "重号");
-                Set(f, "txtcode", code);
+                Ui.Set(f, "txtname", "重号");
+                Ui.Set(f, "txtcode", code);
                 Click(f, "btn_save");   // refused: 此职员编号已经存在!
             }
             Assert.Equal(count, Value("select count(*) from p_staff"));
@@ -399,14 +358,14 @@ namespace TELRANIA.Tests
             var logons = new Logon_listFrm();
             using (Host(logons))
             {
-                Pick(Get<DataGridView>(logons, "dv_grid"), "logonname", "admin");
-                Call(logons, "lb_del_LinkClicked", null, EventArgs.Empty);
+                Pick(Ui.Get<DataGridView>(logons, "dv_grid"), "logonname", "admin");
+                Ui.Call(logons, "lb_del_LinkClicked", null, EventArgs.Empty);
             }
             var staff = new Staff_listFrm();
             using (Host(staff))
             {
-                Pick(Get<DataGridView>(staff, "dv_grid"), "staff_id", Value("select staff_id from p_logon where logonname='admin'"));
-                Call(staff, "lb_del_Clicked", null, EventArgs.Empty);
+                Pick(Ui.Get<DataGridView>(staff, "dv_grid"), "staff_id", Value("select staff_id from p_logon where logonname='admin'"));
+                Ui.Call(staff, "lb_del_Clicked", null, EventArgs.Empty);
             }
             Assert.True(new CheckUser().checkUser("admin", "admin"));   // refused twice: 超级管理员不能删除,但可以修改！
             Assert.Equal("1", Value("select count(*) from p_staff a,p_logon b where a.staff_id=b.staff_id and b.logonname='admin'"));
@@ -417,18 +376,18 @@ namespace TELRANIA.Tests
         {
             string staff = Staff("两次");
             var f = new LogonFrm(0);
-            dialogs["Staff_selectFrm"] = d =>
+            Ui.On("Staff_selectFrm", d =>
             {
-                Pick(Get<DataGridView>(d, "dv_grid"), "staff_name", staff);
+                Pick(Ui.Get<DataGridView>(d, "dv_grid"), "staff_name", staff);
                 Click(d, "btn_ok");
-            };
+            });
             using (Host(f))
             {
                 Click(f, "btn_selectstaff");
-                Assert.Equal(staff, Get<TextBox>(f, "txtstaffname").Text);
-                Set(f, "txtlogonname", "two" + serial);
-                Set(f, "txtlogonpwd", "a");
-                Set(f, "txtlogonpwd2", "b");
+                Assert.Equal(staff, Ui.Get<TextBox>(f, "txtstaffname").Text);
+                Ui.Set(f, "txtlogonname", "two" + serial);
+                Ui.Set(f, "txtlogonpwd", "a");
+                Ui.Set(f, "txtlogonpwd2", "b");
                 Click(f, "btn_save");   // refused: 两次密码不一致!
             }
             Assert.Equal("0", Value("select count(*) from p_logon where logonname='two" + serial + "'"));
@@ -442,11 +401,11 @@ namespace TELRANIA.Tests
             con.getExec("insert into p_staff(staff_code,staff_name,staff_network,staff_state) values('N" + serial + "','" + without + "'," + Login.Mainnetwork + ",2)");
             var picker = new Staff_selectFrm(2);
             List<object> names = null;
-            dialogs["Staff_selectFrm"] = d =>
+            Ui.On("Staff_selectFrm", d =>
             {
-                names = Get<DataGridView>(d, "dv_grid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["staff_name"].Value).ToList();
+                names = Ui.Get<DataGridView>(d, "dv_grid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["staff_name"].Value).ToList();
                 Click(d, "btn_exit");
-            };
+            });
             Assert.Equal(DialogResult.Cancel, picker.ShowDialog());
             Assert.Contains(with, names);
             Assert.DoesNotContain(without, names);
@@ -488,17 +447,16 @@ namespace TELRANIA.Tests
             File.Copy(Path.Combine(Application.StartupPath, "Sys.XML"), Path.Combine(db.Folder, "Sys.XML"), true);
             string cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = db.Folder;
-            answers["确定要关闭此系统吗？"] = DialogResult.Cancel;
             Ui.Reply = DialogResult.No;
             Form main = null;
-            dialogs["MainFrm"] = d => { main = d; d.Close(); };
+            Ui.On("MainFrm", d => { main = d; d.Close(); });
             try
             {
                 var f = new Login();
                 f.Show();
                 Application.DoEvents();
-                Set(f, "txtUserName", user);
-                Set(f, "txtPwd", pwd);
+                Ui.Set(f, "txtUserName", user);
+                Ui.Set(f, "txtPwd", pwd);
                 Click(f, "btnLogin");
                 main.Dispose();   // a closed dialog is not disposed, and Mono's finalizer would touch the disposed login form
                 f.Dispose();
@@ -538,17 +496,6 @@ namespace TELRANIA.Tests
             Assert.True(done());
         }
 
-        DataRow Row(string sql)
-        {
-            return con.getDT(sql).Rows[0];
-        }
-
-        string Value(string sql)
-        {
-            DataTable dt = con.getDT(sql);
-            return dt.Rows.Count == 0 ? null : Convert.ToString(dt.Rows[0][0]);
-        }
-
         // Hosts a screen the way MainFrm does (Panelm inside a window with txtformname/button1).
         static IDisposable Host(Form f)
         {
@@ -575,121 +522,9 @@ namespace TELRANIA.Tests
             public void Dispose() { main.Close(); main.Dispose(); }
         }
 
-        static T Get<T>(object form, string name) where T : class
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
-        static void Set(object form, string name, string text)
-        {
-            Get<Control>(form, name).Text = text;
-        }
-
         static void Click(object form, string button)
         {
-            Get<Button>(form, button).PerformClick();
-        }
-
-        static void Call(object form, string method, params object[] args)
-        {
-            var m = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            try { m.Invoke(form, args.Length == 0 ? null : args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
-
-        static string Root()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (dir != null && !Directory.Exists(Path.Combine(dir, "002_TELRANIA", "stubs")))
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            return dir;
-        }
-
-        static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        static void WaitForPort(int port)
-        {
-            for (int i = 0; i < 100; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) return; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
-        }
-
-        // The FTP server stand-in (stubs/ftpserver.py, Debian's pyftpdlib) on a free port of 127.0.0.1,
-        // with the program's FTP account, serving `root` (a new temp folder by default).
-        sealed class Ftp : IDisposable
-        {
-            public readonly int Port = FreePort();
-            public readonly string Root;
-            readonly bool own;
-            readonly Process process;
-
-            public Ftp(string root = null)
-            {
-                own = root == null;
-                Root = root ?? Path.Combine(Path.GetTempPath(), "telrania-ftp-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(Root);
-                process = Process.Start(new ProcessStartInfo(File.Exists("/usr/bin/python3") ? "/usr/bin/python3" : "python3",
-                    "\"" + Path.Combine(SystemTests.Root(), "002_TELRANIA", "stubs", "ftpserver.py") + "\" " + Port + " \"" + Root + "\" clientftp \"<ftp-password>\"") { UseShellExecute = false, RedirectStandardError = true });
-                process.ErrorDataReceived += (s, e) => { };
-                process.BeginErrorReadLine();
-                WaitForPort(Port);
-            }
-
-            public void Dispose()
-            {
-                if (!process.HasExited) process.Kill();
-                process.WaitForExit();
-                if (own) try { Directory.Delete(Root, true); } catch (IOException) { }
-            }
-        }
-
-        // The SMS gateway stand-in (stubs/SmsGateway) on a free port of 127.0.0.1; the program's fixed
-        // gateway address reaches it through the proxy, set here for this process as TELRANIA.exe.config
-        // sets it for the program.
-        sealed class Gateway : IDisposable
-        {
-            public readonly string CorpID, Pwd, Balance;
-            readonly Process process;
-            readonly IWebProxy kept = WebRequest.DefaultWebProxy;
-            readonly string log = Path.GetTempFileName();
-
-            public Gateway()
-            {
-                string dir = Path.Combine(Root(), "002_TELRANIA", "stubs", "SmsGateway");
-                var settings = XDocument.Load(Path.Combine(dir, "App.config")).Descendants("add").ToDictionary(a => (string)a.Attribute("key"), a => (string)a.Attribute("value"));
-                CorpID = settings["CorpID"]; Pwd = settings["Pwd"]; Balance = settings["Balance"];
-                string exe = Directory.Exists(Path.Combine(dir, "bin")) ? Directory.GetFiles(Path.Combine(dir, "bin"), "SmsGateway.exe", SearchOption.AllDirectories).FirstOrDefault() : null;
-                if (exe == null)
-                {
-                    using (var build = Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(dir, "SmsGateway.csproj") + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
-                    {
-                        build.StandardOutput.ReadToEnd();
-                        build.WaitForExit();
-                    }
-                    exe = Directory.GetFiles(Path.Combine(dir, "bin"), "SmsGateway.exe", SearchOption.AllDirectories).First();
-                }
-                int port = FreePort();
-                process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + log + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-                process.StandardOutput.ReadLine();   // "SMS gateway on 127.0.0.1:…" once it listens
-                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port, true);
-            }
-
-            public void Dispose()
-            {
-                WebRequest.DefaultWebProxy = kept;
-                try { process.Kill(); } catch (InvalidOperationException) { }
-                process.Dispose();
-                File.Delete(log);
-            }
+            Ui.Get<Button>(form, button).PerformClick();
         }
     }
 }

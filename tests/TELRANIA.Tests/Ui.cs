@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using TELRANIA.API;
+using Xunit;
 
 namespace TELRANIA.Tests
 {
@@ -84,6 +86,7 @@ namespace TELRANIA.Tests
             On("MainFrm", f => f.Close());
             Get<Button>(login, "btnLogin").PerformClick();
             login.Dispose();
+            Messages.Clear();   // the main window's 确定要关闭此系统吗？ as it was closed
         }
 
         /// <summary>Open a screen in the main window the way the navigation panels do (txtformname + button1).</summary>
@@ -124,6 +127,29 @@ namespace TELRANIA.Tests
             MethodInfo m = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
             try { return m.Invoke(form, args.Length == 0 ? null : args); }
             catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+    }
+
+    /// <summary>
+    /// A test class that logs admin in through the Login form and works in the main window it opens,
+    /// on a fresh catalog of its own.
+    /// </summary>
+    public abstract class MainWindowTests : IClassFixture<TestDb>, IDisposable
+    {
+        internal readonly DataBaseConn con = new DataBaseConn();
+        protected readonly MainFrm main;
+
+        protected MainWindowTests(bool sms)
+        {
+            Ui.Login("admin", "admin");
+            if (!sms) Login.s_sms = "0";   // no SMS from the tests: the gateway is not reached here
+            main = new MainFrm(Login.Rolename);
+            main.Show();
+        }
+
+        public virtual void Dispose()
+        {
+            main.Dispose();
         }
     }
 }

@@ -1,15 +1,14 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ComponentFactory.Krypton.Toolkit;
 using TELRANIA.API;
 using Xunit;
+using static TELRANIA.Tests.Stands;
 
 namespace TELRANIA.Tests
 {
@@ -18,22 +17,12 @@ namespace TELRANIA.Tests
     /// types), SMS through the gateway stand-in and the business-centre screens, driven through the
     /// program's own forms on a fresh catalog.
     /// </summary>
-    public class VehicleTests : IClassFixture<TestDb>, IDisposable
+    public class VehicleTests : MainWindowTests
     {
-        readonly DataBaseConn con = new DataBaseConn();
-        readonly MainFrm main;
         static int serial;
 
-        public VehicleTests(TestDb db)
+        public VehicleTests(TestDb db) : base(true)
         {
-            Ui.Login("admin", "admin");
-            main = new MainFrm(Login.Rolename);
-            main.Show();
-        }
-
-        public void Dispose()
-        {
-            main.Dispose();
         }
 
         [Fact]
@@ -461,77 +450,6 @@ namespace TELRANIA.Tests
                 Ui.Call(f, "btn_save_Click", null, EventArgs.Empty);
             }
             return plate;
-        }
-
-        static string Root()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (dir != null && !Directory.Exists(Path.Combine(dir, "002_TELRANIA", "stubs", "SmsGateway")))
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            return dir;
-        }
-
-        // The SMS gateway stand-in (stubs/SmsGateway) as its own process on a free port of 127.0.0.1,
-        // with its log in a temp file. The program reaches it as it does through TELRANIA.exe.config:
-        // the gateway's fixed address goes through the proxy, here set for this test process.
-        sealed class Gateway : IDisposable
-        {
-            readonly Process process;
-            readonly IWebProxy kept = WebRequest.DefaultWebProxy;
-            readonly string log = Path.GetTempFileName();
-            readonly string dir = Path.Combine(Root(), "002_TELRANIA", "stubs", "SmsGateway");
-
-            public Gateway()
-            {
-                string exe = Directory.Exists(Path.Combine(dir, "bin")) ? Directory.GetFiles(Path.Combine(dir, "bin"), "SmsGateway.exe", SearchOption.AllDirectories).FirstOrDefault() : null;
-                if (exe == null)
-                {
-                    using (var build = Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(dir, "SmsGateway.csproj") + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
-                    {
-                        build.StandardOutput.ReadToEnd();
-                        build.WaitForExit();
-                    }
-                    exe = Directory.GetFiles(Path.Combine(dir, "bin"), "SmsGateway.exe", SearchOption.AllDirectories).First();
-                }
-                var l = new TcpListener(IPAddress.Loopback, 0);
-                l.Start();
-                int port = ((IPEndPoint)l.LocalEndpoint).Port;
-                l.Stop();
-                process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + log + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-                process.StandardOutput.ReadLine();   // "SMS gateway on 127.0.0.1:…" once it listens
-                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port, true);
-            }
-
-            // Stores the gateway's own account as 系统设置 does (p_sysset sys_smsuid / sys_smspwd).
-            public void Account(DataBaseConn con)
-            {
-                var settings = XDocument.Load(Path.Combine(dir, "App.config")).Descendants("add").ToDictionary(a => (string)a.Attribute("key"), a => (string)a.Attribute("value"));
-                con.getExec("update p_sysset set sys_smsuid='" + settings["CorpID"] + "',sys_smspwd='" + settings["Pwd"] + "' where sys_id=1");
-            }
-
-            public string[] Logged(string content)
-            {
-                return File.ReadAllLines(log).Where(l => l.EndsWith("\t" + content)).ToArray();
-            }
-
-            public void Dispose()
-            {
-                WebRequest.DefaultWebProxy = kept;
-                try { process.Kill(); } catch (InvalidOperationException) { }
-                process.Dispose();
-                File.Delete(log);
-            }
-        }
-
-        DataRow Row(string sql)
-        {
-            return con.getDT(sql).Rows[0];
-        }
-
-        string Value(string sql)
-        {
-            DataTable dt = con.getDT(sql);
-            return dt.Rows.Count == 0 ? null : Convert.ToString(dt.Rows[0][0]);
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TELRANIA.API;
 using Xunit;
+using static TELRANIA.Tests.Stands;
 
 namespace TELRANIA.Tests
 {
@@ -13,30 +14,24 @@ namespace TELRANIA.Tests
     /// (chitty_selectfrm, corp_selectfrm, zcorp_selectfrm), the split (zchittyfrm), the two charts
     /// and the customer and carrier lists, driven through the program's own forms on a fresh catalog.
     /// </summary>
-    public class WaybillTests : IClassFixture<TestDb>, IDisposable
+    public class WaybillTests : MainWindowTests
     {
-        readonly DataBaseConn con = new DataBaseConn();
-        readonly MainFrm main;
         readonly List<Form> opened = new List<Form>();
         static int serial;
 
-        public WaybillTests(TestDb db)
+        public WaybillTests(TestDb db) : base(false)
         {
-            Ui.Login("admin", "admin");
-            Login.s_sms = "0";   // no SMS from the tests: the gateway is not reached here
-            main = new MainFrm(Login.Rolename);
-            main.Show();
             // the freight list: from the operator's district to 黄浦区 (5), 10 for the first kg and
             // 5 a kg after, or 15 for the first m³ and 30 a m³ after
             if (Value("select count(*) from p_bzprice where bzprice_area2=5") == "0")
                 con.getExec("insert into p_bzprice(bzprice_area1,bzprice_area2,bzprice_sz,bzprice_szmoney,bzprice_xzmoney,bzprice_sf,bzprice_sfmoney,bzprice_xfmoney) values('" + Login.Mainarea + "','5','1','10','5','1','15','30')");
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             // the screens the main window let go of are disposed here, not by their finalizers
             foreach (Form f in opened) f.Dispose();
-            main.Dispose();
+            base.Dispose();
         }
 
         [Fact]
@@ -529,17 +524,6 @@ namespace TELRANIA.Tests
         static DataGridViewCell FirstCell(DataGridView g, int row)
         {
             return g.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-        }
-
-        DataRow Row(string sql)
-        {
-            return con.getDT(sql).Rows[0];
-        }
-
-        string Value(string sql)
-        {
-            DataTable dt = con.getDT(sql);
-            return dt.Rows.Count == 0 ? null : Convert.ToString(dt.Rows[0][0]);
         }
     }
 }
