@@ -1700,11 +1700,8 @@ namespace TELRANIA
                 return;
             }
             string code = Convert.ToString(this.dv_grid.CurrentRow.Cells["z_code"].Value);
-            OleDbCommand cmd = new OleDbCommand("select min(finance_id) from p_finance where finance_code=? and (finance_sort='zzysxf' or finance_sort='zzyshf' or finance_sort='zzysmonth')", new OleDbConnection(this.con.GetConnectionString()));
-            cmd.Parameters.AddWithValue("code", code);
-            cmd.Connection.Open();
-            object id = cmd.ExecuteScalar();
-            cmd.Connection.Close();
+            // the shipment's open carrier row: the cash part is settled (3) at departure
+            object id = this.con.getDT("select min(finance_id) from p_finance where finance_code=? and finance_state<>3 and (finance_sort='zzysxf' or finance_sort='zzyshf' or finance_sort='zzysmonth')", code).Rows[0][0];
             ZzysbillsetFrm frm = new ZzysbillsetFrm(id == DBNull.Value ? 0 : Convert.ToInt32(id), code);
             if (frm.ShowDialog() == DialogResult.OK)
             {

@@ -65,9 +65,11 @@ namespace TELRANIA
             // checked.
             if (dt.Rows.Count != 0)
             {
-                txtrepaymoney.Text = dt.Rows[0]["z_repaymoney"].ToString();
+                // ZzysFrm's carrier split: 现付 z_xfmoney, 回单付 z_hfmoney. 到付 has no part there
+                // (z_pickmoney stays 0), and its 月结 z_monthmoney has no box here.
+                txtrepaymoney.Text = dt.Rows[0]["z_xfmoney"].ToString();
                 txtpickmoney.Text = dt.Rows[0]["z_pickmoney"].ToString();
-                txtreceiptmoney.Text = dt.Rows[0]["z_receiptmoney"].ToString();
+                txtreceiptmoney.Text = dt.Rows[0]["z_hfmoney"].ToString();
                 txtmoney.Text = dt.Rows[0]["z_money"].ToString();
                 txtbillrepaymoney.Text = dt.Rows[0]["z_billrepaymoney"].ToString();
                 txtbillpickmoney.Text = dt.Rows[0]["z_billpickmoney"].ToString();

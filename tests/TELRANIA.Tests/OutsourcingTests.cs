@@ -122,19 +122,22 @@ namespace TELRANIA.Tests
             Ui.Call(f, "dv_grid_CellClick", grid, new DataGridViewCellEventArgs(1, 0));
             Assert.Equal(1, Ui.Get<DataGridView>(f, "dv_grid2").Rows.Count);
 
+            string[] listed = null;
             Ui.On("ZzysbillsetFrm", d =>
             {
+                listed = new[] { "txtrepaymoney", "txtpickmoney", "txtreceiptmoney", "txtmoney" }.Select(n => decimal.Parse(Ui.Get<TextBox>(d, n).Text).ToString("0.00")).ToArray();
                 Ui.Get<RadioButton>(d, "rbyes").Checked = true;   // 结清: copies the listed fees
-                Ui.Set(d, "txtbillrepaymoney", "100.00");
-                Ui.Call(d, "txtbillrepaymoney_Leave", null, EventArgs.Empty);
                 Ui.Get<Button>(d, "btn_ok").PerformClick();
             });
             Ui.Get<MenuStrip>(f, "menuStrip1").Items["tm_bill"].PerformClick();
             Assert.Contains("保存数据成功!", Ui.Messages);
+            Assert.Equal(new[] { "60.00", "0.00", "40.00", "100.00" }, listed);   // 现付, 到付, 回单付 as saved, of 100
             DataRow z = Row("select * from p_zzys where z_code='" + code + "'");
             Assert.Equal("2", Convert.ToString(z["z_isbill"]));
             Assert.Equal(100m, Convert.ToDecimal(z["z_billmoney"]));
-            Assert.Equal("2", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='zzysxf'"));
+            // the 40 still owed is settled; the cash row, settled at departure, stays so
+            Assert.Equal("2", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='zzyshf'"));
+            Assert.Equal("3", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='zzysxf'"));
 
             grid.CurrentCell = grid.Rows[0].Cells["z_code"];
             Ui.Call(f, "lb_del_Clicked", null, EventArgs.Empty);
@@ -360,7 +363,7 @@ namespace TELRANIA.Tests
             foreach (string c in codes) Scan(f, c);
             Ui.Call(f, "txtzcorpname_Enter", null, EventArgs.Empty);
             Pick(f, "dv_zcorp");
-            Ui.Set(f, "txtmoney", "100.00"); Ui.Set(f, "txtxfmoney", "100.00");
+            Ui.Set(f, "txtmoney", "100.00"); Ui.Set(f, "txtxfmoney", "60.00"); Ui.Set(f, "txthfmoney", "40.00");
             string code = Ui.Get<TextBox>(f, "txtcode").Text;
             Ui.Call(f, "save");
             return code;
