@@ -216,7 +216,9 @@ namespace TELRANIA
             // memoryCache, by row index.
             dv_grid.RowCount = rr.RowCount;
             //统计行
-            string strsqlsum = @"SELECT count(a.network_id) as sumid,sum(CONVERT(decimal(18,2),b.finance_money)) as summoney,sum(CONVERT(decimal(18,2),(case b.finance_anction when '2' then REPLACE(CAST('-'+ b.finance_cashmoney AS varchar(50)), '--', '')  else b.finance_cashmoney end))) as sumcashmoney from p_network a left join p_finance b on a.network_id=b.finance_network where 1=1  " + where;//合计字段语句
+            // The totals sign payables as the list does: only when both directions are shown.
+            string sign = anction == "0" ? "b.finance_anction" : "0";
+            string strsqlsum = @"SELECT count(a.network_id) as sumid,sum(CONVERT(decimal(18,2),(case " + sign + " when '2' then REPLACE(CAST('-'+ b.finance_money AS varchar(50)), '--', '')  else b.finance_money end))) as summoney,sum(CONVERT(decimal(18,2),(case " + sign + " when '2' then REPLACE(CAST('-'+ b.finance_cashmoney AS varchar(50)), '--', '')  else b.finance_cashmoney end))) as sumcashmoney from p_network a left join p_finance b on a.network_id=b.finance_tonetwork where 1=1  " + where;//合计字段语句
             DataTable dtheji = con.getDT(strsqlsum);
             if (dtheji.Rows.Count > 0)
             {
@@ -225,7 +227,7 @@ namespace TELRANIA
                 string senddept_count = dtheji.Rows[0]["summoney"].ToString();//应结金额合计
                 string receivedept_count = dtheji.Rows[0]["sumcashmoney"].ToString();//实结金额合计
                 // Each entry is "column name|text to show" for the summary row.
-                dv_grid.SummaryColumns = new string[] { "driver_name|" + driver_count, "money|" + senddept_count, "cashmoney|" + receivedept_count };
+                dv_grid.SummaryColumns = new string[] { "network_name|" + driver_count, "money|" + senddept_count, "cashmoney|" + receivedept_count };
                 #endregion
             }
         }

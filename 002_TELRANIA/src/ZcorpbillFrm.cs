@@ -209,7 +209,9 @@ namespace TELRANIA
             memoryCache = new Cache(dataretriever, 500);
             dv_grid.RowCount = dataretriever.RowCount;
 
-            string sql66 = "SELECT count(a.zcorp_id) as sumid,sum(CONVERT(decimal(18,2),(case b.finance_anction when '2' then REPLACE(CAST('-'+ b.finance_money AS varchar(50)), '--', '')  else b.finance_money end))) as summoney,sum(CONVERT(decimal(18,2),(case b.finance_anction when '2' then REPLACE(CAST('-'+ b.finance_cashmoney AS varchar(50)), '--', '')  else b.finance_cashmoney end))) as sumcashmoney from p_zcorp a left join p_finance b on a.zcorp_id=b.finance_zcorp where 1=1  " + filter;
+            // The totals sign payables as the list does: only when both directions are shown.
+            string sign = sendanction == "0" ? "b.finance_anction" : "0";
+            string sql66 = "SELECT count(a.zcorp_id) as sumid,sum(CONVERT(decimal(18,2),(case " + sign + " when '2' then REPLACE(CAST('-'+ b.finance_money AS varchar(50)), '--', '')  else b.finance_money end))) as summoney,sum(CONVERT(decimal(18,2),(case " + sign + " when '2' then REPLACE(CAST('-'+ b.finance_cashmoney AS varchar(50)), '--', '')  else b.finance_cashmoney end))) as sumcashmoney from p_zcorp a left join p_finance b on a.zcorp_id=b.finance_zcorp where 1=1  " + filter;
             DataTable dt13 = con.getDT(sql66);
             if (dt13.Rows.Count > 0) {
                 string driver_name = "条数：" + dt13.Rows[0]["sumid"].ToString();
@@ -217,7 +219,7 @@ namespace TELRANIA
                 string cashmoney = dt13.Rows[0]["sumcashmoney"].ToString();
 
                 //设置统计信息
-                dv_grid.SummaryColumns = new string[] { "driver_name|" + driver_name,"money|"+money, "cashmoney|"+cashmoney};
+                dv_grid.SummaryColumns = new string[] { "zcorp_name|" + driver_name,"money|"+money, "cashmoney|"+cashmoney};
             } 
         }
 

@@ -198,6 +198,33 @@ namespace TELRANIA.Tests
             Assert.Equal(new[] { "-30" }, Money(g));
         }
 
+        [Fact]
+        public void TheBranchListTotalsTheSignedAmountsItShows()
+        {
+            con.getExec("insert into p_network(network_name) values('分部乙')");
+            string to = Value("select max(network_id) from p_network where network_name='分部乙'");
+            Income("corp", Corp("客户戊"), "客户戊", "代收", "600", false);   // another row of this branch as 所属网点
+            var f = Bill("tn_networkbill");
+            Ui.On("IncomeFrm", d =>
+            {
+                Ui.Get<ComboBox>(d, "ddltonetwork").SelectedValue = int.Parse(to);
+                Ui.Set(d, "txtxm", "中转费");
+                Ui.Set(d, "txtmoney", "200");
+                Ui.Get<RadioButton>(d, "rbf").Checked = true;
+                Ui.Call(d, "btn_save_Click", null, EventArgs.Empty);
+            });
+            Ui.Call(f, "tm_add_Click", null, EventArgs.Empty);
+            Ui.Call(f, "btn_search_Click", null, EventArgs.Empty);
+
+            var g = Ui.Get<DataGridViewSummary>(f, "dv_grid");
+            Assert.Equal(new[] { "-200" }, Money(g));
+            Assert.Contains("money|-200.00", g.SummaryColumns);
+            Assert.Contains("network_name|条数：1", g.SummaryColumns);
+            Ui.Get<ComboBox>(f, "ddlanction").SelectedValue = "2";   // 应付 alone: amounts as stored
+            Assert.Equal(new[] { "200" }, Money(g));
+            Assert.Contains("money|200.00", g.SummaryColumns);
+        }
+
         // A node of the settlement menu (财务结算), clicked as a user clicks it; the screen it opens.
         Form Bill(string node)
         {
