@@ -92,7 +92,7 @@ namespace TELRANIA
             }
             //结清：实收/实付金额即应收/应付金额
             OleDbConnection objConn = new OleDbConnection(con.GetConnectionString());
-            OleDbCommand cmd = new OleDbCommand("update p_finance set finance_state=3,finance_cashmoney=finance_money,finance_billman=?,finance_billtime=?,finance_billbank=?,finance_billremark=? where finance_id in (" + marks(id) + ")", objConn);
+            OleDbCommand cmd = new OleDbCommand("update p_finance set finance_state=3,finance_cashmoney=finance_money,finance_billman=?,finance_billtime=?,finance_billbank=?,finance_billremark=? where finance_state<>3 and finance_id in (" + marks(id) + ")", objConn);
             cmd.Parameters.AddWithValue("?", Login.MainUname);
             cmd.Parameters.AddWithValue("?", txttime.Value.ToString("yyyy-MM-dd HH:mm"));
             cmd.Parameters.AddWithValue("?", int.Parse(bank));

@@ -225,6 +225,33 @@ namespace TELRANIA.Tests
             Assert.Contains("money|200.00", g.SummaryColumns);
         }
 
+        [Fact]
+        public void SettlingAgainLeavesASettledItemAsItWas()
+        {
+            string corp = Corp("客户丁");
+            string id = Income("corp", corp, "客户丁", "仓储费", "40.00", false);
+            var f = Bill("tn_corpbill");
+            Ui.Set(f, "txtkey", "客户丁");
+            Ui.Call(f, "btn_search_Click", null, EventArgs.Empty);
+            Ui.On("BillsetFrm", d => { PickBank(d, "现金"); Ui.Set(d, "txtremark", "收讫"); Ui.Get<Button>(d, "btn_save").PerformClick(); });
+            Ui.Call(f, "dv_grid_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+            Ui.Call(f, "btn_ok_Click", null, EventArgs.Empty);
+            DataRow first = Row("select * from p_finance where finance_id=" + id);
+
+            // ticked again and settled on another day with another remark
+            Ui.On("BillsetFrm", d =>
+            {
+                Ui.Get<DateTimePicker>(d, "txttime").Value = DateTime.Now.AddDays(-3);
+                Ui.Set(d, "txtremark", "重结");
+                Ui.Get<Button>(d, "btn_save").PerformClick();
+            });
+            Ui.Call(f, "dv_grid_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+            Ui.Call(f, "btn_ok_Click", null, EventArgs.Empty);
+            DataRow again = Row("select * from p_finance where finance_id=" + id);
+            Assert.Equal("收讫", Convert.ToString(again["finance_billremark"]));
+            Assert.Equal(Convert.ToString(first["finance_billtime"]), Convert.ToString(again["finance_billtime"]));
+        }
+
         // A node of the settlement menu (财务结算), clicked as a user clicks it; the screen it opens.
         Form Bill(string node)
         {
