@@ -67,13 +67,14 @@ namespace TELRANIA
         }
 
         /// <summary>
-        /// Returns true, and shows the message itself, when any p_ychitty or p_chitty row uses this
-        /// pack as pro_pack; callers must not show a second warning.
+        /// Returns true, and shows the message itself, when any p_ychitty row uses this pack as
+        /// pro_pack or a waybill's goods (p_chittyitem.item_pack) name it; callers must not show a
+        /// second warning.
         /// </summary>
         private bool judgeun(int id)
         {
-            this.sql = "select a.pack_id from ((p_pack a left join p_ychitty  b on a.pack_id= b.pro_pack) left join p_chitty c on  a.pack_id=c.pro_pack)  where  b.pro_pack='" + id + "' or c.pro_pack='" + id + "'";
-            if (this.con.getDT(this.sql).Rows.Count > 0)
+            this.sql = "select a.pack_id from ((p_pack a left join p_ychitty  b on a.pack_id= b.pro_pack) left join p_chittyitem c on  a.pack_name=c.item_pack)  where  a.pack_id=? and (b.pro_pack is not null or c.item_pack is not null)";
+            if (this.con.getDT(this.sql, id).Rows.Count > 0)
             {
                 MessageBox.Show("已发生相关业务，不能删除！");
                 return true;

@@ -312,6 +312,26 @@ namespace TELRANIA.Tests
         }
 
         [Fact]
+        public void PackInUseIsKeptAndAnUnusedOneDeleted()
+        {
+            string unused = "麻袋" + (++serial);
+            con.getExec("insert into p_pack(pack_name) values('" + unused + "')");
+            con.getExec("insert into p_chittyitem(item_chitty,item_name,item_pack) values('YDB" + serial + "','配件','木箱')");   // a waybill's goods in 木箱
+            Ui.On("Pack_listFrm", list =>
+            {
+                Select(list, "pack_name", "木箱");
+                Ui.Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);
+                Select(list, "pack_name", unused);
+                Ui.Call(list, "lb_del_LinkClicked", null, EventArgs.Empty);
+                list.Close();
+            });
+            Ui.Open(main, "pack");
+            Assert.Equal(new[] { "确认要删除此数据吗？", "已发生相关业务，不能删除！", "确认要删除此数据吗？", "删除成功!" }, Ui.Messages);
+            Assert.Equal("1", Value("select count(*) from p_pack where pack_name='木箱'"));
+            Assert.Equal("0", Value("select count(*) from p_pack where pack_name='" + unused + "'"));
+        }
+
+        [Fact]
         public void GoodsTypesAreAddedRenamedAndNeverDuplicated()
         {
             string name = "电器" + (++serial);
