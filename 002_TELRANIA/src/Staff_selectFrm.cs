@@ -33,10 +33,12 @@ namespace TELRANIA
 
         private void BindData()
         {
-            key = txtkey.Text.Trim().Replace("'", "''");
+            key = txtkey.Text.Trim();
+            object[] values = new object[0];
             if (key != "" && key != "输入编号/姓名/手机查询")
             {
-                sql2 = " and (a.staff_code like '%" + key + "%' or a.staff_name like '%" + key + "%' or a.staff_mobile like '%" + key + "%')";
+                sql2 = " and (a.staff_code like ? or a.staff_name like ? or a.staff_mobile like ?)";
+                values = new object[] { "%" + key + "%", "%" + key + "%", "%" + key + "%" };
             }
             else
             {
@@ -48,7 +50,7 @@ namespace TELRANIA
                 sql2 = sql2 + " and a.staff_mobile<>''";
             }
             sql = "select a.*,(select network_name from p_network where network_id=a.staff_network) as network_name from p_staff a where a.staff_state=2 " + sql2 + " order by a.staff_id asc";
-            DataTable dt = con.getDT(sql);
+            DataTable dt = con.getDT(sql, values);
             dv_grid.DataSource = dt;
         }
 

@@ -63,15 +63,17 @@ namespace TELRANIA
         void Bandnetwork()
         {
             string s = "";
+            object[] values = new object[0];
             if (Login.Mainallnetwork == "2")
             {
                 s = "select 0 as network_id,'所有网点' as network_name union all select network_id,network_name from p_network";
             }
             else
             {
-                s = "select * from p_network where network_id='" + Convert.ToString(Login.Mainnetwork).Replace("'", "''") + "'";
+                s = "select * from p_network where network_id=?";
+                values = new object[] { Convert.ToString(Login.Mainnetwork) };
             }
-            DataSet ds = con.getDS2(s, "network");
+            DataSet ds = con.getDS2(s, "network", values);
             ddlnetwork.DisplayMember = "network_name";
             ddlnetwork.ValueMember = "network_id";
             ddlnetwork.DataSource = ds.Tables["network"];
@@ -103,9 +105,11 @@ namespace TELRANIA
         {
             key = txtkey.Text.Trim();
             string a = (ddlnetwork.SelectedValue == null) ? "0" : ddlnetwork.SelectedValue.ToString();
+            List<object> values = new List<object>();
             if (a != "0")
             {
-                sql2 = " and a.chitty_fromnetwork='" + a.Replace("'", "''") + "'";
+                sql2 = " and a.chitty_fromnetwork=?";
+                values.Add(a);
             }
             else
             {
@@ -113,8 +117,9 @@ namespace TELRANIA
             }
             if (key != "" && key != "输入运单号/寄件人/收件人/电话查询")
             {
-                string skey = key.Replace("'", "''");
-                sql3 = " and (a.chitty_code like '%" + skey + "%' or (select corp_name from p_corp where corp_id=a.chitty_corp) like '%" + skey + "%' or a.chitty_mobile like '%" + skey + "%' or (select corp_name from p_corp where corp_id=a.chitty_corp2) like '%" + skey + "%' or a.chitty_mobile2 like '%" + skey + "%')";
+                string skey = "%" + key + "%";
+                sql3 = " and (a.chitty_code like ? or (select corp_name from p_corp where corp_id=a.chitty_corp) like ? or a.chitty_mobile like ? or (select corp_name from p_corp where corp_id=a.chitty_corp2) like ? or a.chitty_mobile2 like ?)";
+                values.AddRange(new object[] { skey, skey, skey, skey, skey });
             }
             else
             {
@@ -123,13 +128,15 @@ namespace TELRANIA
             dv_grid.SummaryColumns = new string[] { };
             dv_grid.Rows.Clear();
             string Fields = "a.*,(Case a.chitty_billsort When 1 Then '现付' When 2 Then '提付' When 3 Then '回单付' When 4 Then '月结'   Else '其他' End )AS billsort_name,(select network_name from p_network where network_id=a.chitty_fromnetwork)as fromnetwork_name,(select network_name from p_network where network_id=a.chitty_tonetwork)as tonetwork_name,(select staff_name from p_staff where staff_id=a.chitty_man)as man_name,(select corp_name from p_corp where corp_id=a.chitty_corp)as corp_name,(select corp_name from p_corp where corp_id=a.chitty_corp2)as corp_name2,(select top 1 item_name = dbo.f_str(a.chitty_code)) as pro_name,(case when (select  sum(convert(decimal(18,2),(COALESCE(item_amount,'0')))) from p_chittyitem  where item_chitty=a.chitty_code)>0  then (select  convert(varchar(50),sum(convert(decimal(18,2),(COALESCE(item_amount,'0'))))) from p_chittyitem  where item_chitty=a.chitty_code) else  '' end)as pro_amount,(case when (select  sum(convert(decimal(18,2),(COALESCE(item_weight,'0')))) from p_chittyitem  where item_chitty=a.chitty_code)>0  then (select  convert(varchar(50),sum(convert(decimal(18,2),(COALESCE(item_weight,'0'))))) from p_chittyitem  where item_chitty=a.chitty_code) else  '' end)as pro_weight,(case when (select  sum(convert(decimal(18,2),(COALESCE(item_buck,'0')))) from p_chittyitem  where item_chitty=a.chitty_code)>0  then (select  convert(varchar(50),sum(convert(decimal(18,2),(COALESCE(item_buck,'0'))))) from p_chittyitem  where item_chitty=a.chitty_code) else  '' end)as pro_buck";
-            string Condition = sql2 + sql3 + " and a.chitty_time between '" + txtbegintime.Value.ToString("yyyy-MM-dd 00:00") + "' and '" + txtendtime.Value.ToString("yyyy-MM-dd 24:00") + "'";
-            DataRetriever dr = new DataRetriever("p_chitty a", Fields, "a.chitty_id", Condition, "a.chitty_id desc");
+            string Condition = sql2 + sql3 + " and a.chitty_time between ? and ?";
+            values.Add(txtbegintime.Value.ToString("yyyy-MM-dd 00:00"));
+            values.Add(txtendtime.Value.ToString("yyyy-MM-dd 24:00"));
+            DataRetriever dr = new DataRetriever("p_chitty a", Fields, "a.chitty_id", Condition, "a.chitty_id desc", values.ToArray());
             memoryCache = new Cache(dr, 500);
             dv_grid.RowCount = dr.RowCount;
 
             string sqlsum = "SELECT count(a.chitty_id) as sumid,sum(a.chitty_tranmoney) as sumtranmoney,sum(a.chitty_dsmoney) as sumdsmoney,sum(a.chitty_money) as summoney,sum(a.chitty_repaymoney) as sumrepaymoney,sum(a.chitty_pickmoney) as sumpickmoney,sum(a.chitty_receiptmoney) as sumreceiptmoney,sum(a.chitty_monthmoney) as summonthmoney from p_chitty a where 1=1 " + Condition;
-            DataTable dtsum = con.getDT(sqlsum);
+            DataTable dtsum = con.getDT(sqlsum, values.ToArray());
             if (dtsum.Rows.Count > 0)
             {
                 dv_grid.SummaryColumns = new string[] {
@@ -202,9 +209,9 @@ namespace TELRANIA
                 return;
             }
             //已配载、外包或派送的运单不能删除
-            string sql = "select item_id from p_stowageitem where item_chitty='" + code.Replace("'", "''") + "'";
-            string sql1 = "select chitty_id from p_chitty where chitty_code='" + code.Replace("'", "''") + "' and (chitty_zzysstate=2 or chitty_deliverstate=2)";
-            if (con.getDT(sql).Rows.Count > 0 || con.getDT(sql1).Rows.Count > 0)
+            string sql = "select item_id from p_stowageitem where item_chitty=?";
+            string sql1 = "select chitty_id from p_chitty where chitty_code=? and (chitty_zzysstate=2 or chitty_deliverstate=2)";
+            if (con.getDT(sql, code).Rows.Count > 0 || con.getDT(sql1, code).Rows.Count > 0)
             {
                 MessageBox.Show("此运单已发生相关业务，不能删除！");
                 return;

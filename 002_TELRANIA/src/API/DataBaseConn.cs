@@ -406,6 +406,14 @@ namespace TELRANIA.API
             da.Fill(dt);
             return dt;
         }
+        //----------getDS2 with the values of the query's ? marks: one table of the given name
+        public DataSet getDS2(string Query, string name, params object[] values)
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add(getDT(Query, values));
+            ds.Tables[0].TableName = name;
+            return ds;
+        }
         //getDS
         public DataSet getDS(string Query)
         {

@@ -1,12 +1,13 @@
 using System;
 using System.Data;
+using System.Linq;
 
 namespace TELRANIA
 {
     /// <summary>
     /// 虚拟模式表格的数据提供者：按页从数据库取数，页由 Cache 缓存。
     /// 查询为 select fields from tables where 1=1 condition order by orderBy；condition 以 " and" 开头，
-    /// 可以以 group by 结尾，此时 RowCount 是分组数。
+    /// 可以以 group by 结尾，此时 RowCount 是分组数。condition 中的 ? 依次取 values。
     /// </summary>
     public class DataRetriever
     {
@@ -18,9 +19,11 @@ namespace TELRANIA
         private string groupBy = "";
         private string orderBy;
         private int rowCount;
+        private object[] values;
 
-        public DataRetriever(string tables, string fields, string keyColumn, string condition, string orderBy)
+        public DataRetriever(string tables, string fields, string keyColumn, string condition, string orderBy, params object[] values)
         {
+            this.values = values;
             this.tables = tables;
             this.fields = fields;
             this.keyColumn = keyColumn;
@@ -33,7 +36,7 @@ namespace TELRANIA
                 where = condition.Substring(0, i);
                 groupBy = " " + condition.Substring(i);
             }
-            rowCount = Convert.ToInt32(con.getDT("select count(*) from (select 1 as n from " + tables + " where 1=1 " + where + groupBy + ") t").Rows[0][0]);
+            rowCount = Convert.ToInt32(con.getDT("select count(*) from (select 1 as n from " + tables + " where 1=1 " + where + groupBy + ") t", values).Rows[0][0]);
         }
 
         /// <summary>
@@ -55,7 +58,8 @@ namespace TELRANIA
                 sql += " and " + keyColumn + " not in (select top " + lowerPageBoundary + " " + keyColumn + " from " + tables + " where 1=1 " + where + groupBy + " order by " + orderBy + ")";
             }
             sql += groupBy + " order by " + orderBy;
-            return con.getDT(sql);
+            // 分页子查询里 condition 再出现一次，它的 ? 也再取一次 values
+            return con.getDT(sql, lowerPageBoundary > 0 ? values.Concat(values).ToArray() : values);
         }
     }
 }
