@@ -140,8 +140,8 @@ namespace TELRANIA
         private string sql9;
         private string sql10;
         private string strsql;
-        private string uid;
-        private string pwd;
+        private string uid = Login.Mainsmsuid;
+        private string pwd = Login.Mainsmspwd;
 
         private string mbcontent;
         private string corpname;

@@ -520,7 +520,7 @@ namespace TELRANIA
                         con.getExecS(str1, sql2, sql3, sql4, sql5, "", "", "", "", "", "", "");
                         rbyes.Checked = true;
                         MessageBox.Show("操作成功！");
-                        send();
+                        send(ckcX);
                         BindData();
                     }
                     else
@@ -535,9 +535,10 @@ namespace TELRANIA
         }
 
         //发送短信需要的信息
-        void send()
+        void send(string code)
         {
-            if (dv_grid.CurrentCell == null)
+            DataGridViewRow row = dv_grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["chitty_code"].Value) == code);
+            if (row == null)
             {
                 return;
             }
@@ -558,14 +559,14 @@ namespace TELRANIA
             {
                 content = dt2.Rows[0]["smsmb_content"].ToString();
             }
-            string chitty_code = Convert.ToString(dv_grid.CurrentRow.Cells["chitty_code"].Value);
-            string areaname = Convert.ToString(dv_grid.CurrentRow.Cells["toarea_name"].Value);
-            string corp_name1 = Convert.ToString(dv_grid.CurrentRow.Cells["corp_name"].Value);
-            string corp_name2 = Convert.ToString(dv_grid.CurrentRow.Cells["corp_name2"].Value);
-            string mobile2 = Convert.ToString(dv_grid.CurrentRow.Cells["chitty_mobile2"].Value);
-            string goods = Convert.ToString(dv_grid.CurrentRow.Cells["pro_name"].Value);
-            string network_name = Convert.ToString(dv_grid.CurrentRow.Cells["tonetwork_name"].Value);
-            string network_tel = Convert.ToString(dv_grid.CurrentRow.Cells["tonetworkmobile"].Value);
+            string chitty_code = Convert.ToString(row.Cells["chitty_code"].Value);
+            string areaname = Convert.ToString(row.Cells["toarea_name"].Value);
+            string corp_name1 = Convert.ToString(row.Cells["corp_name"].Value);
+            string corp_name2 = Convert.ToString(row.Cells["corp_name2"].Value);
+            string mobile2 = Convert.ToString(row.Cells["chitty_mobile2"].Value);
+            string goods = Convert.ToString(row.Cells["pro_name"].Value);
+            string network_name = Convert.ToString(row.Cells["tonetwork_name"].Value);
+            string network_tel = Convert.ToString(row.Cells["tonetworkmobile"].Value);
             string dotime = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
             if (mobile2 != "")
             {

@@ -80,6 +80,9 @@ namespace TELRANIA.Tests
         public void SigningAndItsCancel()
         {
             string c = Waybill();
+            con.getExec("insert into p_corp(corp_name,corp_mobile) values('寄件人" + (++serial) + "','13500000000')");
+            con.getExec("update p_chitty set chitty_corp=(select max(corp_id) from p_corp) where chitty_code='" + c + "'");
+            using var gw = Sms();
             var f = (Sign_listFrm)Ui.Open(main, "signlist");
             var grid = Ui.Get<DataGridView>(f, "dv_grid");
             Ui.Get<TextBox>(f, "txtkey").Text = c;
@@ -91,9 +94,11 @@ namespace TELRANIA.Tests
                 Ui.Get<TextBox>(d, "txtsignman").Text = "张三";
                 Ui.Get<TextBox>(d, "txtsigncard").Text = "110101199001011234";
                 Ui.Get<TextBox>(d, "txtbgfmoney").Text = "5";
+                Ui.Get<CheckBox>(d, "cbsms").Checked = true;
                 Ui.Get<Button>(d, "btn_save").PerformClick();
             });
             Ui.Call(f, "ok");
+            Assert.Single(gw.Logged(c + "已签收"));   // to the shipper, with the account of 系统设置
             DataRow w = Row("select * from p_chitty where chitty_code='" + c + "'");
             Assert.Equal("2", Convert.ToString(w["chitty_signstate"]));
             Assert.Equal("张三", Convert.ToString(w["chitty_signman"]));
@@ -106,6 +111,24 @@ namespace TELRANIA.Tests
             Assert.Equal("1", Value("select chitty_signstate from p_chitty where chitty_code='" + c + "'"));
             Assert.Equal("0", Value("select count(*) from p_finance where finance_sort='orderbgf' and finance_code='" + c + "'"));
             Assert.Equal("1", Value("select count(*) from p_ordertrance where ot_content='签收取消' and ot_chitty='" + c + "'"));
+        }
+
+        [Fact]
+        public void QuickSignTextsTheWaybillSigned()
+        {
+            string older = Waybill(), newer = Waybill();
+            using var gw = Sms();
+            var f = (Sign_listFrm)Ui.Open(main, "signlist");
+            var grid = Ui.Get<DataGridView>(f, "dv_grid");
+            Ui.Get<CheckBox>(f, "cbsm").Checked = true;   // 快速签收
+            foreach (string c in new[] { newer, older })
+            {
+                Ui.Get<RadioButton>(f, "rbno").Checked = true;   // 未签收
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["chitty_code"].Value) == c).Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+                Ui.Call(f, "ok");
+            }
+            Assert.Single(gw.Logged(older + "已签收"));
+            Assert.Single(gw.Logged(newer + "已签收"));
         }
 
         [Fact]
@@ -226,6 +249,20 @@ namespace TELRANIA.Tests
         }
 
         // ---- helpers -----------------------------------------------------------------------
+
+        // The gateway with its account, the signing notice and its text ($托运单号$已签收) set as
+        // 系统设置 and 签收提醒设置 store them, and admin's SMS right and account as Login reads them.
+        Gateway Sms()
+        {
+            var gw = new Gateway();
+            gw.Account(con);
+            con.getExec("update p_sysset set sys_signsms='1' where sys_id=1");
+            con.getExec("update p_smsmb set smsmb_content='$托运单号$已签收' where smsmb_id=4");
+            Login.s_sms = "1";
+            Login.Mainsmsuid = gw.CorpID;
+            Login.Mainsmspwd = gw.Pwd;
+            return gw;
+        }
 
         // A run made in DeliverFrm: waybills scanned in, car picked from the type-ahead list
         // (fills its driver), freight 100 = 60 now + 40 back, loading fee 30 paid now.
