@@ -92,13 +92,14 @@ namespace TELRANIA
         }
         private void BandData()
         {
-            string strsql = "select a.*,(select driver_name from p_driver where driver_id=a.smqh_driver) as driver_name from p_smqh a where a.smqh_code='" + SafeSql(code) + "'";
+            string strsql = "select a.*,(select driver_name from p_driver where driver_id=a.smqh_driver) as driver_name,isnull((select top 1 car_id from p_car where car_code=a.smqh_carcode),0) as car_id from p_smqh a where a.smqh_code='" + SafeSql(code) + "'";
             DataTable dt = con.getDT(strsql);
 
             // With no stored row, the constructor values stay on screen.
             if (dt.Rows.Count != 0)
             {
                 this.txtcarcode.Text = dt.Rows[0]["smqh_carcode"].ToString();
+                this.txtcarid.Text = dt.Rows[0]["car_id"].ToString();
                 this.txtdriver.Text = dt.Rows[0]["driver_name"].ToString();
                 this.txtdriverid.Text = dt.Rows[0]["smqh_driver"].ToString();
                 // Converts only values longer than six characters. An empty or short stored time
@@ -220,7 +221,7 @@ namespace TELRANIA
         private void btn_save_Click(object sender, EventArgs e)
         {
             // txtcarid and txtdriverid start at "0" and change only when a row is picked from the
-            // grids. Typed text with no pick is therefore refused.
+            // grids or a stored pickup is loaded. Typed text with no pick is therefore refused.
             if (this.txtcarcode.Text.Trim() == string.Empty && this.txtcarid.Text == "0")
             {
                 MessageBox.Show("车牌号不能为空！");

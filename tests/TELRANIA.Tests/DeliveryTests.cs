@@ -207,17 +207,14 @@ namespace TELRANIA.Tests
             Assert.Equal(10m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_sort='smqhxf' and finance_code='" + c + "'")));
             Assert.Equal("1", Value("select finance_anction from p_finance where finance_sort='smqhqf' and finance_code='" + c + "'"));
 
-            // opened again for the same waybill, the details are updated in place
+            // opened again for the same waybill, the details are updated in place, the car kept as loaded
             Ui.On("smqhfrm", d =>
             {
-                Ui.Call(d, "txtcarcode_Enter", null, EventArgs.Empty);
-                var cars = Ui.Get<DataGridView>(d, "dv_car");
-                cars.CurrentCell = FirstCell(cars);
-                Ui.Call(d, "dv_car_CellClick", cars, new DataGridViewCellEventArgs(1, 0));
                 Ui.Get<TextBox>(d, "txtmoney").Text = "20";
                 Ui.Get<TextBox>(d, "txtxfmoney").Text = "12";
                 Ui.Get<TextBox>(d, "txtqfmoney").Text = "8";
                 Ui.Get<Button>(d, "btn_save").PerformClick();
+                Assert.DoesNotContain("没有找到此车牌号！", Ui.Messages);   // else the dialog stays open: closed by the throw
             });
             new smqhfrm(1, c, "", "", "0", "", "", "", "").ShowDialog();
             Assert.Equal("1", Value("select count(*) from p_smqh where smqh_code='" + c + "'"));
