@@ -439,11 +439,11 @@ namespace TELRANIA
                 }
                 if (rbcorp2.Checked)
                 {
-                    sql = "update p_yc set  yc_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',yc_title='" + EscapeSql(txttitle.Text) + "',yc_yfmoney='" + yfmoney + "',yc_yfdx='" + yfdx + "',yc_corp='" + txtcorpid2.Text + "',yc_corp2='" + txtcorpid2.Text + "',yc_yfnetwork='" + yfcorp + "',yc_ysmoney='" + ysmoney + "',yc_ysdx='" + ysdx + "',yc_zcorp='" + txtzcorpid.Text + "',yc_driver='" + txtdriverid.Text + "',yc_ysnetwork='" + yscorp + "',yc_oper='" + EscapeSql(txtoper.Text) + "',yc_remark='" + EscapeSql(txtremark.Text) + "'  where yc_id='" + id + "'";
+                    sql = "update p_yc set  yc_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',yc_title='" + EscapeSql(txttitle.Text) + "',yc_yfmoney='" + yfmoney + "',yc_yfdx='" + yfdx + "',yc_corp='" + txtcorpid2.Text + "',yc_corp2='" + txtcorpid2.Text + "',yc_yfnetwork='" + yfcorp + "',yc_ysmoney='" + ysmoney + "',yc_ysdx='" + ysdx + "',yc_zcorp='" + txtzcorpid.Text + "',yc_driver='" + txtdriverid.Text + "',yc_ysnetwork='" + yscorp + "',yc_oper='" + Login.MainUname + "',yc_remark='" + EscapeSql(txtremark.Text) + "'  where yc_id='" + id + "'";
                 }
                 else
                 {
-                    sql = "update p_yc set  yc_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',yc_title='" + EscapeSql(txttitle.Text) + "',yc_yfmoney='" + yfmoney + "',yc_yfdx='" + yfdx + "',yc_corp='" + txtcorpid.Text + "',yc_yfnetwork='" + yfcorp + "',yc_ysmoney='" + ysmoney + "',yc_ysdx='" + ysdx + "',yc_zcorp='" + txtzcorpid.Text + "',yc_driver='" + txtdriverid.Text + "',yc_ysnetwork='" + yscorp + "',yc_oper='" + EscapeSql(txtoper.Text) + "',yc_remark='" + EscapeSql(txtremark.Text) + "'  where yc_id='" + id + "'";
+                    sql = "update p_yc set  yc_time='" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "',yc_title='" + EscapeSql(txttitle.Text) + "',yc_yfmoney='" + yfmoney + "',yc_yfdx='" + yfdx + "',yc_corp='" + txtcorpid.Text + "',yc_yfnetwork='" + yfcorp + "',yc_ysmoney='" + ysmoney + "',yc_ysdx='" + ysdx + "',yc_zcorp='" + txtzcorpid.Text + "',yc_driver='" + txtdriverid.Text + "',yc_ysnetwork='" + yscorp + "',yc_oper='" + Login.MainUname + "',yc_remark='" + EscapeSql(txtremark.Text) + "'  where yc_id='" + id + "'";
                 }
                 sql2 = "delete from p_finance where finance_code='" + EscapeSql(txtcode.Text) + "' and (finance_sort='yc_yf' or finance_sort='yc_ys')";
                 if (rbcorp2.Checked)
