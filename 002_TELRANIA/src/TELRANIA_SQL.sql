@@ -432,6 +432,16 @@ create table p_ordertrance (
 	ot_date varchar(30),
 	ot_remark varchar(500)
 )
+create table p_shippost (
+	sp_id int identity(1,1) primary key,
+	sp_code varchar(50),
+	sp_status varchar(50),
+	sp_time varchar(30),
+	sp_remark varchar(500),
+	sp_empcode varchar(50),
+	sp_longitude varchar(50),
+	sp_lat varchar(50)
+)
 create table p_yc (
 	yc_id int identity(1,1) primary key,
 	yc_chitty varchar(50),
@@ -731,11 +741,12 @@ GO
 CREATE FUNCTION dbo.f_packstr(@code varchar(50)) RETURNS varchar(4000) AS BEGIN RETURN (SELECT STRING_AGG(item_pack, ',') FROM p_chittyitem WHERE item_chitty=@code) END
 GO
 
--- Tracking record of a waybill code (OrdertranceFrm): status, time, content, operator, position.
+-- Position post of a waybill code (OrdertranceFrm, after its own p_ordertrance row): status, time,
+-- content, operator, longitude and latitude, kept in p_shippost.
 CREATE PROCEDURE p_sp_shippostCode @boxcode varchar(50), @status varchar(50), @qianshou varchar(50), @longitude varchar(50), @lat varchar(50), @url varchar(200), @empcode varchar(50), @remark varchar(500)
 AS
 BEGIN
-	insert into p_ordertrance(ot_chitty,ot_code,ot_sort,ot_time,ot_content,ot_oper,ot_remark) values(@boxcode,@boxcode,@status,convert(varchar(16),getdate(),120),@remark,@empcode,case when @longitude='' then '' else @longitude+','+@lat end)
+	insert into p_shippost(sp_code,sp_status,sp_time,sp_remark,sp_empcode,sp_longitude,sp_lat) values(@boxcode,@status,convert(varchar(16),getdate(),120),@remark,@empcode,@longitude,@lat)
 END
 GO
 

@@ -180,7 +180,8 @@ namespace TELRANIA.Tests
             });
             Ui.Get<Button>(f, "btn_add").PerformClick();
             var grid = Ui.Get<DataGridView>(f, "dv_grid");
-            Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["dataGridViewTextBoxColumn5"].Value) == "已到达中转站");
+            Assert.Equal("已到达中转站", Convert.ToString(Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["dataGridViewTextBoxColumn5"].Value));
+            Assert.Equal("定位", Value("select sp_status from p_shippost where sp_code='" + c + "'"));   // the position post, kept apart
             Assert.Equal(Login.MainUname, Value("select ot_oper from p_ordertrance where ot_content='已到达中转站' and ot_chitty='" + c + "'"));
         }
 
