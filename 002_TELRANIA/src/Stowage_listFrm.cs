@@ -411,9 +411,10 @@ namespace TELRANIA
  
                 }
                 String sqlfin = "delete from p_finance where  finance_code='" + scodesql + "'"+"|";
+                strsql3 = "delete from p_ordertrance where ot_code='" + scodesql + "'"+"|";
                 String sqlstitem = "delete from p_stowageitem where item_code='" + scodesql + "'"+"|";
                 String sqlst = "delete from p_stowage where s_code='" + scodesql + "'";
-                // The order is consignment updates, then finance rows, then dispatch items, then
+                // The order is consignment updates, finance rows, tracking rows, dispatch items, then
                 // the dispatch itself. Every piece but the last ends with '|', so Split yields no
                 // empty trailing command. A '|' inside a code or network id would split a
                 // statement in two.

@@ -49,6 +49,21 @@ namespace TELRANIA.Tests
         }
 
         [Fact]
+        public void DeletedManifestTakesItsTrackingRows()
+        {
+            string to = Network("到站F");
+            string c1 = Waybill(Login.Mainnetwork, to, 1);
+            string code = SaveManifest(to, c1);
+
+            var f = (Stowage_listFrm)Ui.Open(main, "stowagelist");
+            var grid = Ui.Get<DataGridView>(f, "dv_grid");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["s_code"].Value) == code).Cells["s_code"];
+            Ui.Get<ToolStripMenuItem>(f, "tm_del").PerformClick();
+            Assert.Equal("0", Value("select count(*) from p_stowage where s_code='" + code + "'"));
+            Assert.Equal("0", Value("select count(*) from p_ordertrance where ot_sort='stowage' and ot_chitty='" + c1 + "'"));
+        }
+
+        [Fact]
         public void ManifestWithoutDestinationIsRefused()
         {
             string c1 = Waybill(Login.Mainnetwork, Network("到站B"), 1);
