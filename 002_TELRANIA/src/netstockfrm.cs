@@ -201,8 +201,9 @@ namespace TELRANIA
             dv_grid.RowCount = retriever.RowCount;
             getColumnsText();
 
-            // "where 1=1" lets wherelist start with "and", or be empty, without changing the SQL.
-            string sql = "SELECT count(a.chitty_id) as sumid,sum(a.chitty_money) as summoney,SUM(a.chitty_repaymoney) as sumrepaymoney,sum(a.chitty_pickmoney) as sumpickmoney,sum(a.chitty_receiptmoney) as sumreceiptmoney,sum(a.chitty_monthmoney) as summonthmoney,sum(a.chitty_dsmoney) as sumdsmoney from p_chitty a where 1=1 " + wherelist;
+            // "where 1=1" lets the filter start with "and", or be empty, without changing the SQL.
+            // It is the list's filter without its group by, so one row totals every listed waybill.
+            string sql = "SELECT count(a.chitty_id) as sumid,sum(a.chitty_money) as summoney,SUM(a.chitty_repaymoney) as sumrepaymoney,sum(a.chitty_pickmoney) as sumpickmoney,sum(a.chitty_receiptmoney) as sumreceiptmoney,sum(a.chitty_monthmoney) as summonthmoney,sum(a.chitty_dsmoney) as sumdsmoney from p_chitty a where 1=1 " + sql2 + sql3 + sql4;
             System.Data.DataTable ss = con.getDT(sql);
             if (ss.Rows.Count > 0)
             {

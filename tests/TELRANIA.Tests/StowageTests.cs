@@ -158,6 +158,23 @@ namespace TELRANIA.Tests
         }
 
         [Fact]
+        public void StockAndPickupFootersTotalEveryListedWaybill()
+        {
+            string to = Network("到站G");
+            for (int i = 0; i < 3; i++)
+                con.getExec("update p_chitty set chitty_currentnetwork=chitty_tonetwork where chitty_code='" + Waybill(Login.Mainnetwork, to, 1) + "'");
+
+            var stock = (netstockfrm)Ui.Open(main, "netstock");
+            Ui.Get<ComboBox>(stock, "ddlnetwork").SelectedValue = int.Parse(to);
+            Ui.Get<ComboBox>(stock, "ddlstate").SelectedValue = "3";   // 待客户自提
+            Assert.Contains("chitty_code|票数：3", stock.dv_grid.SummaryColumns);
+            var pick = (Pickup_listFrm)Ui.Open(main, "picklist");
+            Ui.Get<ComboBox>(pick, "ddlnetwork").SelectedValue = int.Parse(to);
+            Assert.Contains("chitty_code|票数：3", pick.dv_grid.SummaryColumns);
+            Assert.Contains("chitty_pickmoney|150.00", pick.dv_grid.SummaryColumns);
+        }
+
+        [Fact]
         public void PickersReturnOkOnlyWhenSomethingIsPicked()
         {
             Car("测A" + (++serial));
