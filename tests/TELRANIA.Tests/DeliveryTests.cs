@@ -80,6 +80,9 @@ namespace TELRANIA.Tests
         public void SigningAndItsCancel()
         {
             string c = Waybill();
+            con.getExec("insert into p_corp(corp_name,corp_mobile) values('寄件人" + (++serial) + "','13500000000')");
+            con.getExec("update p_chitty set chitty_corp=(select max(corp_id) from p_corp) where chitty_code='" + c + "'");
+            using var gw = Sms();
             var f = (Sign_listFrm)Ui.Open(main, "signlist");
             var grid = Ui.Get<DataGridView>(f, "dv_grid");
             Ui.Get<TextBox>(f, "txtkey").Text = c;
@@ -91,9 +94,11 @@ namespace TELRANIA.Tests
                 Ui.Get<TextBox>(d, "txtsignman").Text = "张三";
                 Ui.Get<TextBox>(d, "txtsigncard").Text = "110101199001011234";
                 Ui.Get<TextBox>(d, "txtbgfmoney").Text = "5";
+                Ui.Get<CheckBox>(d, "cbsms").Checked = true;
                 Ui.Get<Button>(d, "btn_save").PerformClick();
             });
             Ui.Call(f, "ok");
+            Assert.Single(gw.Logged(c + "已签收"));   // to the shipper, with the account of 系统设置
             DataRow w = Row("select * from p_chitty where chitty_code='" + c + "'");
             Assert.Equal("2", Convert.ToString(w["chitty_signstate"]));
             Assert.Equal("张三", Convert.ToString(w["chitty_signman"]));
@@ -106,6 +111,24 @@ namespace TELRANIA.Tests
             Assert.Equal("1", Value("select chitty_signstate from p_chitty where chitty_code='" + c + "'"));
             Assert.Equal("0", Value("select count(*) from p_finance where finance_sort='orderbgf' and finance_code='" + c + "'"));
             Assert.Equal("1", Value("select count(*) from p_ordertrance where ot_content='签收取消' and ot_chitty='" + c + "'"));
+        }
+
+        [Fact]
+        public void QuickSignTextsTheWaybillSigned()
+        {
+            string older = Waybill(), newer = Waybill();
+            using var gw = Sms();
+            var f = (Sign_listFrm)Ui.Open(main, "signlist");
+            var grid = Ui.Get<DataGridView>(f, "dv_grid");
+            Ui.Get<CheckBox>(f, "cbsm").Checked = true;   // 快速签收
+            foreach (string c in new[] { newer, older })
+            {
+                Ui.Get<RadioButton>(f, "rbno").Checked = true;   // 未签收
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["chitty_code"].Value) == c).Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+                Ui.Call(f, "ok");
+            }
+            Assert.Single(gw.Logged(older + "已签收"));
+            Assert.Single(gw.Logged(newer + "已签收"));
         }
 
         [Fact]
@@ -157,7 +180,8 @@ namespace TELRANIA.Tests
             });
             Ui.Get<Button>(f, "btn_add").PerformClick();
             var grid = Ui.Get<DataGridView>(f, "dv_grid");
-            Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["dataGridViewTextBoxColumn5"].Value) == "已到达中转站");
+            Assert.Equal("已到达中转站", Convert.ToString(Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["dataGridViewTextBoxColumn5"].Value));
+            Assert.Equal("定位", Value("select sp_status from p_shippost where sp_code='" + c + "'"));   // the position post, kept apart
             Assert.Equal(Login.MainUname, Value("select ot_oper from p_ordertrance where ot_content='已到达中转站' and ot_chitty='" + c + "'"));
         }
 
@@ -184,17 +208,14 @@ namespace TELRANIA.Tests
             Assert.Equal(10m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_sort='smqhxf' and finance_code='" + c + "'")));
             Assert.Equal("1", Value("select finance_anction from p_finance where finance_sort='smqhqf' and finance_code='" + c + "'"));
 
-            // opened again for the same waybill, the details are updated in place
+            // opened again for the same waybill, the details are updated in place, the car kept as loaded
             Ui.On("smqhfrm", d =>
             {
-                Ui.Call(d, "txtcarcode_Enter", null, EventArgs.Empty);
-                var cars = Ui.Get<DataGridView>(d, "dv_car");
-                cars.CurrentCell = FirstCell(cars);
-                Ui.Call(d, "dv_car_CellClick", cars, new DataGridViewCellEventArgs(1, 0));
                 Ui.Get<TextBox>(d, "txtmoney").Text = "20";
                 Ui.Get<TextBox>(d, "txtxfmoney").Text = "12";
                 Ui.Get<TextBox>(d, "txtqfmoney").Text = "8";
                 Ui.Get<Button>(d, "btn_save").PerformClick();
+                Assert.DoesNotContain("没有找到此车牌号！", Ui.Messages);   // else the dialog stays open: closed by the throw
             });
             new smqhfrm(1, c, "", "", "0", "", "", "", "").ShowDialog();
             Assert.Equal("1", Value("select count(*) from p_smqh where smqh_code='" + c + "'"));
@@ -226,6 +247,20 @@ namespace TELRANIA.Tests
         }
 
         // ---- helpers -----------------------------------------------------------------------
+
+        // The gateway with its account, the signing notice and its text ($托运单号$已签收) set as
+        // 系统设置 and 签收提醒设置 store them, and admin's SMS right and account as Login reads them.
+        Gateway Sms()
+        {
+            var gw = new Gateway();
+            gw.Account(con);
+            con.getExec("update p_sysset set sys_signsms='1' where sys_id=1");
+            con.getExec("update p_smsmb set smsmb_content='$托运单号$已签收' where smsmb_id=4");
+            Login.s_sms = "1";
+            Login.Mainsmsuid = gw.CorpID;
+            Login.Mainsmspwd = gw.Pwd;
+            return gw;
+        }
 
         // A run made in DeliverFrm: waybills scanned in, car picked from the type-ahead list
         // (fills its driver), freight 100 = 60 now + 40 back, loading fee 30 paid now.

@@ -49,6 +49,21 @@ namespace TELRANIA.Tests
         }
 
         [Fact]
+        public void DeletedManifestTakesItsTrackingRows()
+        {
+            string to = Network("到站F");
+            string c1 = Waybill(Login.Mainnetwork, to, 1);
+            string code = SaveManifest(to, c1);
+
+            var f = (Stowage_listFrm)Ui.Open(main, "stowagelist");
+            var grid = Ui.Get<DataGridView>(f, "dv_grid");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["s_code"].Value) == code).Cells["s_code"];
+            Ui.Get<ToolStripMenuItem>(f, "tm_del").PerformClick();
+            Assert.Equal("0", Value("select count(*) from p_stowage where s_code='" + code + "'"));
+            Assert.Equal("0", Value("select count(*) from p_ordertrance where ot_sort='stowage' and ot_chitty='" + c1 + "'"));
+        }
+
+        [Fact]
         public void ManifestWithoutDestinationIsRefused()
         {
             string c1 = Waybill(Login.Mainnetwork, Network("到站B"), 1);
@@ -140,6 +155,23 @@ namespace TELRANIA.Tests
             Ui.Get<ComboBox>(f, "ddlstate").SelectedValue = "3";   // 待客户自提
             Assert.Equal(1, grid.RowCount);
             Assert.Equal(c3, Convert.ToString(grid.Rows[0].Cells["chitty_code"].Value));
+        }
+
+        [Fact]
+        public void StockAndPickupFootersTotalEveryListedWaybill()
+        {
+            string to = Network("到站G");
+            for (int i = 0; i < 3; i++)
+                con.getExec("update p_chitty set chitty_currentnetwork=chitty_tonetwork where chitty_code='" + Waybill(Login.Mainnetwork, to, 1) + "'");
+
+            var stock = (netstockfrm)Ui.Open(main, "netstock");
+            Ui.Get<ComboBox>(stock, "ddlnetwork").SelectedValue = int.Parse(to);
+            Ui.Get<ComboBox>(stock, "ddlstate").SelectedValue = "3";   // 待客户自提
+            Assert.Contains("chitty_code|票数：3", stock.dv_grid.SummaryColumns);
+            var pick = (Pickup_listFrm)Ui.Open(main, "picklist");
+            Ui.Get<ComboBox>(pick, "ddlnetwork").SelectedValue = int.Parse(to);
+            Assert.Contains("chitty_code|票数：3", pick.dv_grid.SummaryColumns);
+            Assert.Contains("chitty_pickmoney|150.00", pick.dv_grid.SummaryColumns);
         }
 
         [Fact]
