@@ -764,7 +764,8 @@ insert into p_area(areaname,fatherID,areastate) values('上城区',5,1)
 GO
 
 -- Company profile (c_id=1). No end date; the branch count c_yfs is 1 (DES of "1" with the key Login uses). FTP host: this machine.
-insert into p_company(c_name,c_ip,c_user,c_endtime,c_yfs) values('物流有限公司','127.0.0.1','telrania','','231d8f1lqi8=')
+-- c_database names this catalog, which the code treats as test data.
+insert into p_company(c_name,c_ip,c_user,c_database,c_endtime,c_yfs) values('物流有限公司','127.0.0.1','telrania','TELRANIA_SQL','','231d8f1lqi8=')
 
 -- System settings. Row 5 is read by zzyssignfrm for its SMS default.
 insert into p_sysset(sys_id,sys_fb,sys_sm,sys_bqfs,sys_smsuid,sys_smspwd,sys_stowagesms,sys_arsms,sys_picksms,sys_signsms,sys_zzyssignsms,sys_sxf,sys_chittyqz,sys_stowageqz,sys_deliverqz,sys_zzysqz,sys_codeyear,sys_codemonth,sys_codeday,sys_codeljfh,sys_codelsws)

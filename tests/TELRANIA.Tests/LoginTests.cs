@@ -75,5 +75,29 @@ namespace TELRANIA.Tests
             Assert.IsType<Ordertrance_listFrm>(Ui.Get<Control>(main, "Panelm").Controls.OfType<Form>().Single());
             main.Dispose();
         }
+
+        // The shipped catalog names itself in p_company.c_database, so the code's test-data checks refuse
+        [Fact]
+        public void OnTheTestDataCatalogAdminsPasswordAndTheBusinessCentreAreRefused()
+        {
+            var main = Main();
+            Ui.On("UpdatepwdFrm", f => f.Close());
+            Ui.On("about_netfrm", f => f.Close());
+            Ui.On("kftnetfrm", f => { Ui.Get<Button>(f, "btn_ok").PerformClick(); f.Close(); });   // 确定
+            foreach (string item in new[] { "sm_updatepwd", "sm_netpage", "sm_viewnet", "sm_goods", "sm_van", "sm_ktnet" })
+                Ui.Get<ToolStripMenuItem>(main, item).PerformClick();
+            Assert.Equal(new[] { "测试数据,请勿修改密码!" }.Concat(Enumerable.Repeat("亲，请开通软件后再使用，谢谢!", 5)), Ui.Messages);
+            main.Dispose();
+        }
+
+        // admin logged in through the Login form, and the main window as it opens on its start page
+        static MainFrm Main()
+        {
+            Ui.Login("admin", "admin");
+            var main = new MainFrm("admin");
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
     }
 }
