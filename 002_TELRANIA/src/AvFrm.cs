@@ -72,6 +72,8 @@ namespace TELRANIA
         private PictureBox pictureBox17;
         private KryptonLinkLabel lb_trance;
         private PictureBox btn_trance;
+        private KryptonLinkLabel kryptonLinkLabel2;
+        private KryptonLinkLabel kryptonLinkLabel3;
 
         public string myform;
 		public AvFrm()
@@ -111,6 +113,8 @@ namespace TELRANIA
             this.APanel1 = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
             this.lb_trance = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.btn_trance = new System.Windows.Forms.PictureBox();
+            this.kryptonLinkLabel2 = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.kryptonLinkLabel3 = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.pictureBox17 = new System.Windows.Forms.PictureBox();
             this.pictureBox16 = new System.Windows.Forms.PictureBox();
             this.lb_yc = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
@@ -207,6 +211,8 @@ namespace TELRANIA
             // 
             this.APanel1.Controls.Add(this.lb_trance);
             this.APanel1.Controls.Add(this.btn_trance);
+            this.APanel1.Controls.Add(this.kryptonLinkLabel2);
+            this.APanel1.Controls.Add(this.kryptonLinkLabel3);
             this.APanel1.Controls.Add(this.pictureBox17);
             this.APanel1.Controls.Add(this.pictureBox16);
             this.APanel1.Controls.Add(this.lb_yc);
@@ -285,6 +291,28 @@ namespace TELRANIA
             this.btn_trance.TabIndex = 221;
             this.btn_trance.TabStop = false;
             this.btn_trance.Click += new System.EventHandler(this.btn_trance_Click);
+            // 
+            // kryptonLinkLabel2
+            // 
+            this.kryptonLinkLabel2.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.TitlePanel;
+            this.kryptonLinkLabel2.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.kryptonLinkLabel2.Location = new System.Drawing.Point(71, 419);
+            this.kryptonLinkLabel2.Name = "kryptonLinkLabel2";
+            this.kryptonLinkLabel2.Size = new System.Drawing.Size(60, 20);
+            this.kryptonLinkLabel2.TabIndex = 223;
+            this.kryptonLinkLabel2.Values.Text = "运单折分";
+            this.kryptonLinkLabel2.LinkClicked += new System.EventHandler(this.kryptonLinkLabel2_LinkClicked);
+            // 
+            // kryptonLinkLabel3
+            // 
+            this.kryptonLinkLabel3.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.TitlePanel;
+            this.kryptonLinkLabel3.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.kryptonLinkLabel3.Location = new System.Drawing.Point(175, 419);
+            this.kryptonLinkLabel3.Name = "kryptonLinkLabel3";
+            this.kryptonLinkLabel3.Size = new System.Drawing.Size(60, 20);
+            this.kryptonLinkLabel3.TabIndex = 224;
+            this.kryptonLinkLabel3.Values.Text = "发布货源";
+            this.kryptonLinkLabel3.LinkClicked += new System.EventHandler(this.kryptonLinkLabel3_LinkClicked);
             // 
             // pictureBox17
             // 

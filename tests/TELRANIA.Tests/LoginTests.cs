@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using TELRANIA.API;
@@ -87,6 +88,20 @@ namespace TELRANIA.Tests
             foreach (string item in new[] { "sm_updatepwd", "sm_netpage", "sm_viewnet", "sm_goods", "sm_van", "sm_ktnet" })
                 Ui.Get<ToolStripMenuItem>(main, item).PerformClick();
             Assert.Equal(new[] { "测试数据,请勿修改密码!" }.Concat(Enumerable.Repeat("亲，请开通软件后再使用，谢谢!", 5)), Ui.Messages);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void TheStartPageOpensTheWaybillSplitAndPublishCargo()
+        {
+            var main = Main();
+            var opened = new List<string>();
+            Ui.On("zchittyfrm", f => { opened.Add(f.Text); f.Close(); });
+            Ui.On("ingoFrm", f => { opened.Add(f.Text); f.Close(); });
+            var start = Ui.Get<Control>(main, "Panelm").Controls.OfType<AvFrm>().Single();
+            foreach (string text in new[] { "运单折分", "发布货源" })
+                Ui.Call(Ui.Get<Control>(start, "APanel1").Controls.OfType<LinkLabel>().Single(l => l.Text == text), "OnClick", EventArgs.Empty);
+            Assert.Equal(new[] { "运单折分", "发布货源" }, opened);
             main.Dispose();
         }
 
