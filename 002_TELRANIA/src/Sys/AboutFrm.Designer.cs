@@ -41,7 +41,7 @@ namespace TELRANIA.Sys
             this.lb_name.Name = "lb_name";
             this.lb_name.Size = new System.Drawing.Size(300, 29);
             this.lb_name.TabIndex = 0;
-            this.lb_name.Values.Text = "智赢云物流管理系统";
+            this.lb_name.Values.Text = "物流管理系统";
             // 
             // lb_version
             // 
@@ -85,7 +85,7 @@ namespace TELRANIA.Sys
             this.Name = "AboutFrm";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "关于智赢物流通";
+            this.Text = "关于";
             this.Load += new System.EventHandler(this.AboutFrm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
