@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TELRANIA.API;
@@ -103,6 +106,28 @@ namespace TELRANIA.Tests
                 Ui.Call(Ui.Get<Control>(start, "APanel1").Controls.OfType<LinkLabel>().Single(l => l.Text == text), "OnClick", EventArgs.Empty);
             Assert.Equal(new[] { "运单折分", "发布货源" }, opened);
             main.Dispose();
+        }
+
+        // 在线升级 against an update list served as README says, naming the program's own version
+        [Fact]
+        public void OnlineUpdateFindsTheProgramUpToDateWithAListOfItsVersion()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(db.Folder, "update")).FullName;
+            File.WriteAllText(Path.Combine(dir, "update2.xml"), "<update><version>1.0.0.0</version><url>http://127.0.0.1/setup.zip</url></update>");
+            int port = new Uri(ConfigurationManager.AppSettings["UpdateUrl"]).Port;
+            using (var server = Process.Start(new ProcessStartInfo("python3", "-m http.server " + port + " --bind 127.0.0.1 --directory \"" + dir + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
+            {
+                server.OutputDataReceived += (s, e) => { };
+                server.ErrorDataReceived += (s, e) => { };
+                server.BeginOutputReadLine();
+                server.BeginErrorReadLine();
+                Stands.WaitForPort(port);
+                var main = Main();
+                Ui.Get<ToolStripMenuItem>(main, "sm_update").PerformClick();
+                main.Dispose();
+                server.Kill();
+            }
+            Assert.Equal(new[] { "当前已是最新版本 1.0.0.0" }, Ui.Messages);
         }
 
         // admin logged in through the Login form, and the main window as it opens on its start page
