@@ -1383,6 +1383,7 @@ namespace TELRANIA
                 this.Dispose();
                 System.Windows.Forms.Application.Exit();
             }
+            else e.Cancel = true;
         }
 
         private void sm_car_Click(object sender, EventArgs e)

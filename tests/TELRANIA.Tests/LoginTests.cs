@@ -130,6 +130,17 @@ namespace TELRANIA.Tests
             Assert.Equal(new[] { "当前已是最新版本 1.0.0.0" }, Ui.Messages);
         }
 
+        [Fact]
+        public void AnsweringCancelToTheClosingQuestionKeepsTheMainWindowOpen()
+        {
+            var main = Main();
+            Ui.Reply = DialogResult.Cancel;
+            main.Close();
+            Assert.Equal(new[] { "确定要关闭此系统吗？" }, Ui.Messages);
+            Assert.True(main.Visible);
+            main.Dispose();
+        }
+
         // admin logged in through the Login form, and the main window as it opens on its start page
         static MainFrm Main()
         {

@@ -28,7 +28,7 @@ namespace TELRANIA.Tests
 
         public void Dispose()
         {
-            Ui.Reply = DialogResult.No;   // "确定要关闭此系统吗？" answered No: the window closes without Application.Exit
+            Ui.Reply = DialogResult.No;   // "确定要关闭此系统吗？" answered No: the close is cancelled, and Dispose ends the window without Application.Exit
             main.Close();
             main.Dispose();
         }

@@ -439,15 +439,14 @@ namespace TELRANIA.Tests
             return code;
         }
 
-        // The login form as a user runs it; the main window it opens is closed again (answering 取消
-        // to its 确定要关闭此系统吗, so that it does not end the test run).
+        // The login form as a user runs it; the main window it opens is closed again (answering 确定
+        // to its 确定要关闭此系统吗, as Ui.Login does: 取消 keeps it open).
         void LogIn(string user, string pwd)
         {
             // btnLogin writes Sys.XML in the current folder: a copy in this test's folder takes it
             File.Copy(Path.Combine(Application.StartupPath, "Sys.XML"), Path.Combine(db.Folder, "Sys.XML"), true);
             string cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = db.Folder;
-            Ui.Reply = DialogResult.No;
             Form main = null;
             Ui.On("MainFrm", d => { main = d; d.Close(); });
             try
@@ -464,7 +463,6 @@ namespace TELRANIA.Tests
             finally
             {
                 Environment.CurrentDirectory = cwd;
-                Ui.Reply = DialogResult.Yes;
             }
         }
 
