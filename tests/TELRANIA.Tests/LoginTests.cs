@@ -68,10 +68,7 @@ namespace TELRANIA.Tests
         [Fact]
         public void ANavigationNodeOpensItsScreenInTheMainWindow()
         {
-            Ui.Login("admin", "admin");
-            var main = new MainFrm("admin");
-            main.Show();
-            Application.DoEvents();
+            var main = Main();
             var menu = (OrdermenuFrm)Ui.Get<VUI.NavigationPane.NavigateBarButton>(main, "nvorder").RelatedControl;
             var tree = Ui.Get<TreeView>(menu, "tree");
             TreeNode node = tree.Nodes["tn_ordertrance"];
