@@ -13,7 +13,11 @@ namespace TELRANIA
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Login());
+            // Under Mono, Application.Exit from MainFrm (shown by Login's ShowDialog) leaves this
+            // run waiting with no window: end the process once Login is gone and the loop is idle.
+            Login login = new Login();
+            login.Disposed += (s, e) => Application.Idle += (s2, e2) => Environment.Exit(0);
+            Application.Run(login);
         }
     }
 }

@@ -102,6 +102,7 @@ namespace TELRANIA
                 this.txtcarid.Text = dt.Rows[0]["car_id"].ToString();
                 this.txtdriver.Text = dt.Rows[0]["driver_name"].ToString();
                 this.txtdriverid.Text = dt.Rows[0]["smqh_driver"].ToString();
+                this.txtmobile.Text = dt.Rows[0]["smqh_mobile"].ToString();
                 // Converts only values longer than six characters. An empty or short stored time
                 // leaves the picker unchanged instead of failing in Convert.ToDateTime.
                 if (dt.Rows[0]["smqh_time"].ToString().Length > 6)

@@ -221,6 +221,7 @@ namespace TELRANIA.Tests
             Assert.Equal("1", Value("select count(*) from p_smqh where smqh_code='" + c + "'"));
             Assert.Equal(20m, Convert.ToDecimal(Value("select smqh_money from p_smqh where smqh_code='" + c + "'")));
             Assert.Equal(12m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_sort='smqhxf' and finance_code='" + c + "'")));
+            Assert.Equal("13800000000", Value("select smqh_mobile from p_smqh where smqh_code='" + c + "'"));
         }
 
         [Fact]
