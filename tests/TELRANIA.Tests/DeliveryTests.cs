@@ -292,16 +292,6 @@ namespace TELRANIA.Tests
             Ui.Call(f, "txtitemcode_KeyPress", null, new KeyPressEventArgs('\r'));
         }
 
-        void Driver(string name)
-        {
-            con.getExec("insert into p_driver(driver_name,driver_mobile,driver_state) values('" + name + "','13900000000','2')");
-        }
-
-        void Car(string carcode)
-        {
-            con.getExec("insert into p_car(car_code,car_mobile,car_driver,car_state) values('" + carcode + "','13800000000',(select max(driver_id) from p_driver),'2')");
-        }
-
         // A waybill as chittyfrm inserts it, arrived at its destination (the login network) for
         // delivery to the door, with its freight-collect and cash-on-delivery finance rows.
         string Waybill()

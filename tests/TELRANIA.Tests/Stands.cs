@@ -26,6 +26,17 @@ namespace TELRANIA.Tests
             return new DataBaseConn().getDT(sql).Rows[0];
         }
 
+        // An active driver, and an active car whose default driver is the newest one.
+        public static void Driver(string name)
+        {
+            new DataBaseConn().getExec("insert into p_driver(driver_name,driver_mobile,driver_state) values('" + name + "','13900000000','2')");
+        }
+
+        public static void Car(string carcode)
+        {
+            new DataBaseConn().getExec("insert into p_car(car_code,car_mobile,car_driver,car_state) values('" + carcode + "','13800000000',(select max(driver_id) from p_driver),'2')");
+        }
+
         public static DataGridViewCell FirstCell(DataGridView g)
         {
             return g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);

@@ -256,16 +256,6 @@ namespace TELRANIA.Tests
             return Value("select network_id from p_network where network_name='" + name + "'");
         }
 
-        void Driver(string name)
-        {
-            con.getExec("insert into p_driver(driver_name,driver_mobile,driver_state) values('" + name + "','13900000000','2')");
-        }
-
-        void Car(string carcode)
-        {
-            con.getExec("insert into p_car(car_code,car_mobile,car_driver,car_state) values('" + carcode + "','13800000000',(select max(driver_id) from p_driver),'2')");
-        }
-
         // A waybill as chittyfrm inserts it: taken in at `from` (current network, state 2), bound for `to`.
         string Waybill(string from, string to, int jj)
         {
