@@ -186,7 +186,8 @@ namespace myhtmlControl.UI
         {
             try
             {
-                FileStream inFile = new FileStream(fileName, FileMode.Create);
+                FileStream inFile = new FileStream(fileName, FileMode.OpenOrCreate);
+                inFile.Close();
                 FtpWebRequest requestdownload = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + ftpServerIP + "/" + filePath));
                 requestdownload.UseBinary = true;
                 requestdownload.Credentials = new NetworkCredential(ftpUserID, ftpPassword);
@@ -512,7 +513,7 @@ namespace myhtmlControl.UI
             }
             catch (Exception)
             {
-                return true;
+                return false;
             }
             finally
             {
