@@ -62,9 +62,8 @@ namespace TELRANIA.API
         public void listbox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (this.ListBox.SelectedItem == null) return;
-            // The chosen item is written to the control's Name, not its Text, so code that looks
-            // this control up by name will see the name change.
-            this.Name = this.ListBox.SelectedItem.ToString();
+            // The chosen item is written to the control's Text.
+            this.Text = this.ListBox.SelectedItem.ToString();
             
         }
 
