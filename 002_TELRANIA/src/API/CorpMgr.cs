@@ -26,6 +26,7 @@ namespace TELRANIA.API
         public DataTable getcorplist(string sort, string network, string key)
         {
             DataTable dt = new DataTable();
+            sql2 = "where 1=1";
             // A network of "0" adds no network filter, so every network is listed.
             if (network != "0")
             {
