@@ -398,6 +398,8 @@ namespace TELRANIA.API
 
 
                 sqlComm.Connection = sqlConn;
+                try
+                {
                 sqlComm.CommandText = "updateproinoutitem";
                 sqlComm.CommandType = CommandType.StoredProcedure;
                 sqlComm.UpdatedRowSource = System.Data.UpdateRowSource.None;
@@ -408,8 +410,6 @@ namespace TELRANIA.API
                 sqlComm.Parameters["@prostock"].Value = prostock;
                 sqlComm.Parameters["@time"].Value = time;
 
-                sqlComm.ExecuteNonQuery();
-
                 SqlDataAdapter DA = new SqlDataAdapter(sqlComm);
                 DataTable dt = new DataTable();
                 DataSet ds = new DataSet();
@@ -418,6 +418,11 @@ namespace TELRANIA.API
 
                 sqlComm.Parameters.Clear();
                 return dt;
+                }
+                finally
+                {
+                    sqlConn.Close();
+                }
 
          
 
@@ -437,6 +442,8 @@ namespace TELRANIA.API
 
 
                 sqlComm.Connection = sqlConn;
+                try
+                {
                 sqlComm.CommandText = spname;
                 sqlComm.CommandType = CommandType.StoredProcedure;
                 sqlComm.UpdatedRowSource = System.Data.UpdateRowSource.None;
@@ -444,8 +451,6 @@ namespace TELRANIA.API
                 sqlComm.Parameters.Add(new SqlParameter("@Query2", SqlDbType.VarChar, 30));
                 sqlComm.Parameters["@Query"].Value = Query;
                 sqlComm.Parameters["@Query2"].Value = Query2;
-
-                sqlComm.ExecuteNonQuery();
 
                 SqlDataAdapter DA = new SqlDataAdapter(sqlComm);
                  DataTable dt = new DataTable();
@@ -455,6 +460,11 @@ namespace TELRANIA.API
 
                 sqlComm.Parameters.Clear();
                 return dt;
+                }
+                finally
+                {
+                    sqlConn.Close();
+                }
 
             
 
@@ -489,6 +499,7 @@ namespace TELRANIA.API
                 catch (Exception)
                 {
                     sqlComm.Transaction.Rollback();
+                    throw;
                 }
                 finally
                 {
@@ -547,6 +558,7 @@ namespace TELRANIA.API
                      catch (Exception)
                      {
                          sqlComm.Transaction.Rollback();
+                         throw;
                      }
                      finally
                      {
@@ -618,11 +630,14 @@ namespace TELRANIA.API
         {
             try
             {
+                dr = null;
                 if (objConn.State != ConnectionState.Open)
                 {
                     OpenConnection();
+                }
+                {
                     sqlComm = new OleDbCommand(strsql, objConn);
-                    dr = sqlComm.ExecuteReader();
+                    dr = sqlComm.ExecuteReader(CommandBehavior.CloseConnection);
                     
                 }
                 return dr;
@@ -633,8 +648,9 @@ namespace TELRANIA.API
             }
             finally
             {
-                //close the connection
-                objConn.Close();
+                //close the connection unless the reader owns it
+                if (dr == null)
+                    objConn.Close();
             }
 
         }
