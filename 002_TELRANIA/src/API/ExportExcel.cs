@@ -68,7 +68,7 @@ namespace  TELRANIA.API
             }
 
             saveFileDialog = new System.Windows.Forms.SaveFileDialog();
-            saveFileDialog.Filter = "Excel files (*.xls)|*.xls|(*.xlsx)|*.xlsx";
+            saveFileDialog.Filter = "Excel files (*.xls)|*.xls";
             saveFileDialog.FileName = fileName;
             if (saveFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
 
