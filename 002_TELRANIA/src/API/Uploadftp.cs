@@ -178,7 +178,8 @@ namespace TELRANIA.API
         {
             try
             {
-                FileStream outputStream = new FileStream(fileName, FileMode.Create);
+                FileStream outputStream = new FileStream(fileName, FileMode.OpenOrCreate);
+                outputStream.Close();
                 FtpWebRequest reqFTP = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + ftpServerIP + "/" + filePath));
                 reqFTP.UseBinary = true;
                 reqFTP.Credentials = new NetworkCredential(ftpUserID, ftpPassword);
@@ -626,7 +627,7 @@ namespace TELRANIA.API
             }
             catch (Exception)
             {
-                return true;
+                return false;
             }
             finally
             {
