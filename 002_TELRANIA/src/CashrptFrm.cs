@@ -137,7 +137,7 @@ namespace TELRANIA
                 case "3":
                     // Monday-based, since DayOfWeek counts Sunday as 0. On a Wednesday (3) this is
                     // AddDays(-2), giving Monday to Sunday.
-                    this.txtbegintime.Value = now.AddDays((double)(1 - Convert.ToInt32(((Enum)now.DayOfWeek).ToString("d"))));
+                    this.txtbegintime.Value = now.AddDays((double)(-((Convert.ToInt32(((Enum)now.DayOfWeek).ToString("d")) + 6) % 7)));
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6.0);
                     break;
 
