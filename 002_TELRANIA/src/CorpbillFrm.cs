@@ -265,7 +265,7 @@ namespace TELRANIA
                     txtendtime.Value = Convert.ToDateTime(DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm"));
                     break;
                 case "3"://本周
-                    txtbegintime.Value = dt.AddDays(1 - Convert.ToInt32(dt.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
@@ -368,6 +368,7 @@ namespace TELRANIA
             {
                 e.Handled = true;
                 BindData();
+                BindData2();
             }
         }
 
