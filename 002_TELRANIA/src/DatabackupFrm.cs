@@ -29,12 +29,15 @@ namespace TELRANIA
             // "Data Source", "User ID" and "Password" exactly like this. A duplicate key or an entry without '='
             // throws, and a value containing '=' is cut at its first '='.
             Dictionary<string, string> con1 = par.ToDictionary(x => x.Split('=')[0], x => x.Split('=')[1]);
-            foreach (var item1 in con1)
+            this.Invoke((MethodInvoker)delegate
             {
-                progressBar1.Value = 0;
-            }
-            progressBar1.Maximum = 100;
-            progressBar1.Style = ProgressBarStyle.Blocks;
+                foreach (var item1 in con1)
+                {
+                    progressBar1.Value = 0;
+                }
+                progressBar1.Maximum = 100;
+                progressBar1.Style = ProgressBarStyle.Blocks;
+            });
 
             string k = con1["Initial Catalog"];
 
@@ -64,8 +67,17 @@ namespace TELRANIA
 
             // This blocks until the backup ends, so the success message appears only if it returns
             // without throwing.
-            bkup.SqlBackup(dbserver);
-            lbinfo.Text = "";
+            try
+            {
+                bkup.SqlBackup(dbserver);
+            }
+            catch (Exception ex)
+            {
+                this.Invoke((MethodInvoker)delegate { lbinfo.Text = ""; btn_ok.Enabled = true; });
+                MessageBox.Show(ex.Message);
+                return;
+            }
+            this.Invoke((MethodInvoker)delegate { lbinfo.Text = ""; });
             MessageBox.Show("备份成功!");
         }
 
