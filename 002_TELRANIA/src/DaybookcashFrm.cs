@@ -188,7 +188,7 @@ namespace TELRANIA
             this.memoryCache = new Cache(dr, 500);
             this.dv_grid.RowCount = dr.RowCount;
             //显示合计列
-            string sqlsum = "SELECT count(b.finance_id) as sumid,sum(CONVERT(decimal(18,2),b.finance_money)) as summoney,sum(CONVERT(decimal(18,2),(case b.finance_anction when '2' then REPLACE(CAST('-'+ b.finance_cashmoney AS varchar(50)), '--', '')  else b.finance_cashmoney end))) as sumcashmoney from p_finance b  where 1=1  " + filter;
+            string sqlsum = "SELECT count(b.finance_id) as sumid,sum(CONVERT(decimal(18,2),b.finance_money)) as summoney,sum(CONVERT(decimal(18,2),(" + (sotr == "0" ? "case b.finance_anction when '2' then REPLACE(CAST('-'+ b.finance_cashmoney AS varchar(50)), '--', '')  else b.finance_cashmoney end" : "b.finance_cashmoney") + "))) as sumcashmoney from p_finance b  where 1=1  " + filter;
             DataTable dtsum = con.getDT(sqlsum);
             if(dtsum.Rows.Count>0)
             {
@@ -256,7 +256,7 @@ namespace TELRANIA
                 // The "d" format yields the numeric day, Sunday 0 to Saturday 6. On a Wednesday i
                 // is 3, so the range runs from Monday (today - 2) to the Sunday six days later.
                 int i=System.Convert.ToInt32(dtp.DayOfWeek.ToString("d"));
-                    txtbegintime.Value = dtp.AddDays(1-i);
+                    txtbegintime.Value = dtp.AddDays(1-(i == 0 ? 7 : i));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
