@@ -312,6 +312,12 @@ namespace TELRANIA
                 if (this.dv_grid.Columns[e.ColumnIndex].Name == "item_del")
                 {
                     string c = Convert.ToString(this.dv_grid.CurrentCell.RowIndex);
+                    string billid = Convert.ToString(this.dv_grid.Rows[int.Parse(c)].Cells["chitty_code"].Value);
+                    if (con.getDT("select chitty_id from p_chitty where chitty_code=? and chitty_signstate=2", billid).Rows.Count > 0)
+                    {
+                        MessageBox.Show("此单已经签收,不能删除！");
+                        return;
+                    }
                     dv_grid.Rows.Remove(dv_grid.Rows[int.Parse(c)]);
                 }
             }
