@@ -403,6 +403,8 @@ namespace TELRANIA
                             this.objConn.Open();
                         }
                         cmd.Transaction = objConn.BeginTransaction();
+                        try
+                        {
                         //事务开始
 
                         string sql5 = "select item_chitty from p_deliveritem where item_code='" + CurrentID + "'";
@@ -432,6 +434,16 @@ namespace TELRANIA
 
                         //事务提交
                         cmd.Transaction.Commit();
+                        }
+                        catch
+                        {
+                            cmd.Transaction.Rollback();
+                            throw;
+                        }
+                        finally
+                        {
+                            objConn.Close();
+                        }
                         //事务提交
                         MessageBox.Show("操作成功!");
                         BindData();
@@ -575,7 +587,7 @@ namespace TELRANIA
                     txtendtime.Value = System.Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm"));
                     break;
                 case "3"://本周
-                    txtbegintime.Value = d.AddDays(1 - Convert.ToInt32(d.DayOfWeek.ToString("d")));//本周周一
+                    txtbegintime.Value = d.AddDays(-((Convert.ToInt32(d.DayOfWeek.ToString("d")) + 6) % 7));//本周周一
                     txtendtime.Value = txtbegintime.Value.AddDays(6);//本周周日
                     break;
                 case "4":
