@@ -254,7 +254,7 @@ namespace TELRANIA
 
                     break;
                 case "3"://本周
-                    txtbegintime.Value = today.AddDays(1 - Convert.ToInt32(today.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = today.AddDays(-((Convert.ToInt32(today.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4"://上周
@@ -283,6 +283,7 @@ namespace TELRANIA
                     break;
             }
             BindData();
+            BindData2();
         }
 
 
@@ -320,6 +321,7 @@ namespace TELRANIA
         private void btn_search_Click(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
             txtkey.Focus();
         }
         //关键字获取焦点
@@ -354,6 +356,7 @@ namespace TELRANIA
             {
                 e.Handled = true;
                 BindData();
+                BindData2();
             }
         }
         //列头面CellClick
@@ -472,6 +475,8 @@ namespace TELRANIA
                     }
                 }
                 System.Windows.Forms.MessageBox.Show("操作成功!");
+                BindData();
+                BindData2();
             }
         }
 
