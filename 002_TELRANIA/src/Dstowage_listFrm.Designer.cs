@@ -289,7 +289,7 @@ namespace TELRANIA
             this.dv_grid.RowCount = retriever.RowCount;
             getColumnsText();
             string lll = "SELECT count(aa.item_id) as sumid from p_stowage a left join p_stowageitem aa on aa.item_code=s_code where 1=1 " + sql2 + sql3 + sql4 + " and a.s_time between '" +
-                  this.txtbegintime.Value.ToString("yyyy-MM-dd HH:mm") + "' and '" + this.txtendtime.Value.ToString("yyyy-MM-dd HH:mm") + "'";
+                  this.txtbegintime.Value.ToString("yyyy-MM-dd 00:00") + "' and '" + this.txtendtime.Value.ToString("yyyy-MM-dd 24:00") + "'";
             DataTable dlll = con.getDT(lll);
             if (dlll.Rows.Count>0) {        
                 string _count_time = "票数：" + dlll.Rows[0]["sumid"].ToString();
@@ -541,6 +541,8 @@ namespace TELRANIA
                 objConn.Open();
             }
             objCmd.Transaction = objConn.BeginTransaction();
+            try
+            {
             string tonetwork = this.ddlnetwork.SelectedValue == null ? "0" : this.ddlnetwork.SelectedValue.ToString();
             string str = "select a.*,(select network_name from p_network where network_id=a.item_tonetwork) as tonetworkname from p_stowageitem a left join p_chitty b on a.item_chitty=b.chitty_code where a.item_chitty='" + SqlText(code) + "' and a.item_tonetwork='" + SqlText(tonetwork) + "'";
             DataTable dt = new DataTable();
@@ -579,6 +581,11 @@ namespace TELRANIA
                     objCmd.Transaction.Commit();
                 }
                this.txtsm.Text = "";
+            }
+            }
+            finally
+            {
+                objConn.Close();
             }
         }
 
@@ -622,12 +629,20 @@ namespace TELRANIA
                 if (corp_mobile != "")
                 {
                     string strSMS = mbcontent.Replace("$寄件人$", corp_name).Replace("$收件人$", corp_name2).Replace("$托运单号$", code).Replace("$货物名称$", pro_name).Replace("$目的地$", toarea_name).Replace("$发车网点$", fromnetwork_name).Replace("$到货网点$", toennetwork_name).Replace("$到货时间$", time);
-                    string postData = "CorpID=" + uid + "&Pwd=" + pwd + "&Mobile=" + corp_mobile + "&Content=" + strSMS;
+                    string postData = "CorpID=" + uid + "&Pwd=" + pwd + "&Mobile=" + corp_mobile + "&Content=" + Uri.EscapeDataString(strSMS);
                     byte[] postBytes = System.Text.Encoding.GetEncoding("UTF-8").GetBytes(postData);
                     string url = "http://203.0.113.10:8082/SendMT/SendMessage";
                     WebClient client = new WebClient();
                     client.Headers.Add("Content-Type", "application/x-www-form-urlencoded"); // 采取POST方式必须加的Header
-                    byte[] responseData = client.UploadData(url, "POST", postBytes);
+                    byte[] responseData;
+                    try
+                    {
+                        responseData = client.UploadData(url, "POST", postBytes);
+                    }
+                    catch (System.Net.WebException ex)
+                    {
+                        responseData = Encoding.GetEncoding("UTF-8").GetBytes(ex.Message);
+                    }
                     string result = System.Text.Encoding.GetEncoding("UTF-8").GetString(responseData).Trim(); //服务器返回的数据
                     if (result == "00")
                     {
@@ -756,7 +771,7 @@ namespace TELRANIA
                     txtendtime.Value = Convert.ToDateTime(DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
                     break;
                 case "3":
-                    txtbegintime.Value = nowDay.AddDays(1 - Convert.ToInt32(nowDay.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = nowDay.AddDays(-((Convert.ToInt32(nowDay.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
