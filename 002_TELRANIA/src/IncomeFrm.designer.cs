@@ -525,7 +525,7 @@ namespace TELRANIA
         }
         private void btnok()
         {
-            save();
+            this.Invoke(new MethodInvoker(save));
         }
 
         private void save()
@@ -574,28 +574,28 @@ namespace TELRANIA
             {
                 attrition = "1";
             }
-            string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+            string time = txttime.Value.ToString("yyyy-MM-dd HH:mm");
             if (id == 0)
             {
                 if (sort == "corp")
                 {
-                    strsql = "insert into p_finance(finance_other,finance_sort,finance_corp,finance_time,finance_money,finance_oper,finance_opertime,finance_anction,finance_network,finance_state,finance_remark)  values('other','other','" + SqlText(txtid.Text) + "','" + time + "','" + SqlText(money) + "','" + SqlText(Login.MainUname) + "','" + time + "','" + attrition + "','" + SqlText(network) + "','2','" + SqlText(txtxm.Text) + "')";
+                    strsql = "insert into p_finance(finance_other,finance_sort,finance_corp,finance_time,finance_money,finance_oper,finance_opertime,finance_anction,finance_network,finance_state,finance_remark)  values('other','other','" + SqlText(txtid.Text) + "','" + time + "','" + SqlText(money) + "','" + SqlText(Login.MainUname) + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','" + attrition + "','" + SqlText(network) + "','2','" + SqlText(txtxm.Text) + "')";
                 }
                 else if (sort == "driver")
                 {
-                    strsql = "insert into p_finance(finance_other,finance_sort,finance_driver,finance_time,finance_money,finance_oper,finance_opertime,finance_anction,finance_network,finance_state,finance_remark)  values('other','other','" + SqlText(txtid.Text) + "','" + time + "','" + SqlText(money) + "','" + SqlText(Login.MainUname) + "','" + time + "','" + attrition + "','" + SqlText(network) + "','2','" + SqlText(txtxm.Text) + "')";
+                    strsql = "insert into p_finance(finance_other,finance_sort,finance_driver,finance_time,finance_money,finance_oper,finance_opertime,finance_anction,finance_network,finance_state,finance_remark)  values('other','other','" + SqlText(txtid.Text) + "','" + time + "','" + SqlText(money) + "','" + SqlText(Login.MainUname) + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','" + attrition + "','" + SqlText(network) + "','2','" + SqlText(txtxm.Text) + "')";
                 }
                 else if (sort == "zcorp")
                 {
-                    strsql = "insert into p_finance(finance_other,finance_sort,finance_zcorp,finance_time,finance_money,finance_oper,finance_opertime,finance_anction,finance_network,finance_state,finance_remark)  values('other','other','" + SqlText(txtid.Text) + "','" + time + "','" + SqlText(money) + "','" + SqlText(Login.MainUname) + "','" + time + "','" + attrition + "','" + SqlText(network) + "','2','" + SqlText(txtxm.Text) + "')";
+                    strsql = "insert into p_finance(finance_other,finance_sort,finance_zcorp,finance_time,finance_money,finance_oper,finance_opertime,finance_anction,finance_network,finance_state,finance_remark)  values('other','other','" + SqlText(txtid.Text) + "','" + time + "','" + SqlText(money) + "','" + SqlText(Login.MainUname) + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','" + attrition + "','" + SqlText(network) + "','2','" + SqlText(txtxm.Text) + "')";
                 }
                 else if (sort == "network")
                 {
-                    strsql = "insert into p_finance(finance_other,finance_sort,finance_tonetwork,finance_time,finance_money,finance_oper,finance_opertime,finance_anction,finance_network,finance_state,finance_remark)  values('other','other','" + SqlText(tonetwork) + "','" + time + "','" + SqlText(money) + "','" + SqlText(Login.MainUname) + "','" + time + "','" + attrition + "','" + SqlText(network) + "',2,'" + SqlText(txtxm.Text) + "')";
+                    strsql = "insert into p_finance(finance_other,finance_sort,finance_tonetwork,finance_time,finance_money,finance_oper,finance_opertime,finance_anction,finance_network,finance_state,finance_remark)  values('other','other','" + SqlText(tonetwork) + "','" + time + "','" + SqlText(money) + "','" + SqlText(Login.MainUname) + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','" + attrition + "','" + SqlText(network) + "',2,'" + SqlText(txtxm.Text) + "')";
                 }
                 else
                 {
-                    strsql = "insert into p_finance(finance_other,finance_sort,finance_name,finance_time,finance_money,finance_oper,finance_opertime,finance_anction,finance_network,finance_state,finance_remark)  values('other','other','" + SqlText(txtname.Text) + "','" + time + "','" + SqlText(money) + "','" + SqlText(Login.MainUname) + "','" + time + "','" + attrition + "','" + SqlText(network) + "',2,'" + SqlText(txtxm.Text) + "')";
+                    strsql = "insert into p_finance(finance_other,finance_sort,finance_name,finance_time,finance_money,finance_oper,finance_opertime,finance_anction,finance_network,finance_state,finance_remark)  values('other','other','" + SqlText(txtname.Text) + "','" + time + "','" + SqlText(money) + "','" + SqlText(Login.MainUname) + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','" + attrition + "','" + SqlText(network) + "',2,'" + SqlText(txtxm.Text) + "')";
                 }
 
             }
@@ -608,6 +608,10 @@ namespace TELRANIA
                 else if (sort == "driver")
                 {
                     strsql = "update p_finance set finance_anction='" + attrition + "',finance_network='" + SqlText(network) + "',finance_driver='" + SqlText(txtid.Text) + "',finance_remark='" + SqlText(txtxm.Text) + "',finance_time='" + time + "' ,finance_money='" + SqlText(money) + "',finance_oper='" + SqlText(Login.MainUname) + "' where finance_id='" + id + "'";
+                }
+                else if (sort == "zcorp")
+                {
+                    strsql = "update p_finance set finance_anction='" + attrition + "',finance_network='" + SqlText(network) + "',finance_zcorp='" + SqlText(txtid.Text) + "',finance_remark='" + SqlText(txtxm.Text) + "',finance_time='" + time + "' ,finance_money='" + SqlText(money) + "',finance_oper='" + SqlText(Login.MainUname) + "' where finance_id='" + id + "'";
                 }
                 else if (sort == "network")
                 {
