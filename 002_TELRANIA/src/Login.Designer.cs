@@ -79,7 +79,6 @@ namespace TELRANIA
             this.lb_set.TabIndex = 38;
             this.lb_set.Values.Text = "连接设置";
             this.lb_set.LinkClicked += new System.EventHandler(this.lb_set_LinkClicked);
-            this.lb_set.Click += new System.EventHandler(this.lb_set_LinkClicked);
             // 
             // btncannel
             // 
