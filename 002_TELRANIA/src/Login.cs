@@ -180,7 +180,7 @@ namespace TELRANIA
                 System.Management.ManagementObjectCollection mocProcessors = mcProcessor.GetInstances();
                 foreach (System.Management.ManagementObject managementObject in mocProcessors)
                 {
-                    pcid = managementObject.Properties["ProcessorId"].Value.ToString();
+                    pcid = System.Convert.ToString(managementObject.Properties["ProcessorId"].Value);
                 }
                 string safeName = this.txtUserName.Text.Trim().Replace("'", "''");
                 string logsql = "insert into p_log(l_loginname,l_logintime,l_loginrole,l_loginmach,l_logincpu)  values('" +
