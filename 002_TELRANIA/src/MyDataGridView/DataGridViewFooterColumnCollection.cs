@@ -31,7 +31,22 @@ namespace MyDataGridView
             // Index is taken before removal so the matching name at the same position can be
             // dropped too.
             int index = List.IndexOf(colunm);
-            List.Remove (colunm);
+            InnerList.Remove (colunm);
+            if (index >= 0 && index < columnArr.Count)
+            {
+                columnArr.RemoveAt(index);
+            }
+        }
+
+        protected override void OnClearComplete()
+        {
+            base.OnClearComplete();
+            columnArr.Clear();
+        }
+
+        protected override void OnRemoveComplete(int index, object value)
+        {
+            base.OnRemoveComplete(index, value);
             if (index >= 0 && index < columnArr.Count)
             {
                 columnArr.RemoveAt(index);
