@@ -195,6 +195,10 @@ namespace TELRANIA
 
         private void dv_grid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+                if (!lb_update.Enabled)
+                {
+                    return;
+                }
            
                 if (dv_grid.CurrentCell == null)
                 {
@@ -242,17 +246,17 @@ namespace TELRANIA
         {
             // Ctrl shortcuts match the letters in the link labels; the handlers ignore sender and
             // e, so null is passed.
-            if (e.Control && e.KeyCode == Keys.N)
+            if (e.Control && e.KeyCode == Keys.N && lb_add.Enabled)
             {
                 lb_add_Clicked(null, null);
                 return;
             }
-            if (e.Control && e.KeyCode == Keys.E)
+            if (e.Control && e.KeyCode == Keys.E && lb_update.Enabled)
             {
                 lb_update_Clicked(null, null);
                 return;
             }
-            if (e.Control && e.KeyCode == Keys.D)
+            if (e.Control && e.KeyCode == Keys.D && lb_del.Enabled)
             {
                 lb_del_Clicked(null, null);
                 return;
