@@ -53,9 +53,8 @@ namespace TELRANIA
             dr["oilsort_name"] = "新增...";
             ddloilsort.DisplayMember = "oilsort_name";
             ddloilsort.ValueMember = "oilsort_id";
-            // The position is the combo's current item count. On the first bind that is 0, so the
-            // pseudo-row goes first. On a rebind it lands after the rows that were already shown.
-            ds.Tables["oilsort"].Rows.InsertAt(dr, ddloilsort.Items.Count);
+            // The position is the table's row count, so the pseudo-row always goes last.
+            ds.Tables["oilsort"].Rows.InsertAt(dr, ds.Tables["oilsort"].Rows.Count);
             ddloilsort.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.ddloilsort.DataSource = ds.Tables["oilsort"];
             // If the table holds only the pseudo-row, nothing is preselected.
@@ -77,7 +76,7 @@ namespace TELRANIA
             dr["oilstation_name"] = "新增...";
             ddloilstation.DisplayMember = "oilstation_name";
             ddloilstation.ValueMember = "oilstation_id";
-            ds.Tables["oilstation"].Rows.InsertAt(dr, ddloilstation.Items.Count);
+            ds.Tables["oilstation"].Rows.InsertAt(dr, ds.Tables["oilstation"].Rows.Count);
             ddloilstation.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.ddloilstation.DataSource = ds.Tables["oilstation"];
             if (ddloilstation.Items.Count <= 1)
