@@ -23,8 +23,8 @@ namespace TELRANIA
         private void Oil_listFrm_Load(object sender, EventArgs e)
         {
             Bindtime();
-            txtbegintime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
-            txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
+            txtbegintime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd 00:00"));
+            txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd 23:59"));
             BindData();
         }
 
@@ -62,7 +62,7 @@ namespace TELRANIA
             }
             sql = "select a.*,(select oilsort_name from p_oilsort where oilsort_id=a.o_oilsort) as oilsort_name,(select driver_name from p_driver where driver_id=a.o_driver) as driver_name,(select oilstation_name from p_oilstation where oilstation_id=a.o_oilstation) as oilstation_name,(select finance_id from p_finance where finance_oil=a.o_id and finance_sort='oil') as finance_id,(select finance_state from p_finance where finance_oil=a.o_id and finance_sort='oil') as finance_state from p_oil a where 1=1 "
             +sql2
-                +"  and a.o_time between '"+ txtbegintime.Value.ToString("yyyy-MM-dd HH:mm") + "' and '" + txtendtime.Value.ToString("yyyy-MM-dd HH:mm") + "'  order by a.o_id desc";
+                +"  and a.o_time between '"+ txtbegintime.Value.ToString("yyyy-MM-dd 00:00") + "' and '" + txtendtime.Value.ToString("yyyy-MM-dd 24:00") + "'  order by a.o_id desc";
             dt = con.getDT(sql);
             this.dv_grid.DataSource = dt;
             dv_grid.SummaryColumns = new string[] { "o_amount", "o_money" };
@@ -204,24 +204,24 @@ namespace TELRANIA
             switch (stime)
             {
                 case "1":
-                    txtbegintime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
-                    txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
+                    txtbegintime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd 00:00"));
+                    txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd 23:59"));
                     break;
                 case "2":
-                    txtbegintime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm"));
-                    txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm"));
+                    txtbegintime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 00:00"));
+                    txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 23:59"));
                     break;
                 case "3":
                     //本周
-                    txtbegintime.Value = now.AddDays(1 - Convert.ToInt32(now.DayOfWeek.ToString("d")));  
+                    txtbegintime.Value = now.AddDays(-((Convert.ToInt32(now.DayOfWeek.ToString("d")) + 6) % 7));  
                         //本周周一  
                     txtendtime.Value = txtbegintime.Value.AddDays(6);  
                         //本周周日
                     break;
                 case "4":
                         //上周
-                        txtbegintime.Value = now.AddDays(Convert.ToDouble(-Convert.ToInt16(now.DayOfWeek)) - 7);  //上周周一  
-                    txtendtime.Value = now.AddDays(Convert.ToDouble(6 - Convert.ToInt16(now.DayOfWeek)) - 7);  //上周周日
+                        txtbegintime.Value = now.AddDays(Convert.ToDouble(-((Convert.ToInt16(now.DayOfWeek) + 6) % 7)) - 7);  //上周周一  
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);  //上周周日
                     break;
                 case "5":
                     //本月
