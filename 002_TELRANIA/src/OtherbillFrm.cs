@@ -299,7 +299,7 @@ namespace TELRANIA
                 case "3": //显示本周   
                     // The week starts on Monday. On a Wednesday (DayOfWeek 3) this steps back 2
                     // days.
-                    txtbegintime.Value = dt.AddDays(1 - Convert.ToInt32(dt.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4": //显示上周  
@@ -333,8 +333,9 @@ namespace TELRANIA
 
                     break;
             }
-            // Only BindData runs here, so dcheck keeps its earlier rows.
+            // BindData2 follows BindData, so dcheck is rebuilt for the new rows.
             BindData();
+            BindData2();
         }
         #region 导出
         private void lb_export_Clicked(object sender, EventArgs e)
@@ -375,6 +376,7 @@ namespace TELRANIA
         private void btn_search_Click(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
             this.txtkey.Focus();
         }
         #endregion
@@ -394,7 +396,7 @@ namespace TELRANIA
         #region 表格事件
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 dv_grid.ClearSelection();
                 dv_grid.Rows[e.RowIndex].Selected = true;
@@ -407,6 +409,7 @@ namespace TELRANIA
         private void ddlstate_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
         }
         #endregion
         #region 关键字
@@ -416,6 +419,7 @@ namespace TELRANIA
             {
                 e.Handled = true;
                 BindData();
+                BindData2();
             }
         }
         #endregion
@@ -447,6 +451,7 @@ namespace TELRANIA
         private void ddlanction_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
         }
         #endregion
         private void DriverbillFrm_KeyDown(object sender, KeyEventArgs e)
