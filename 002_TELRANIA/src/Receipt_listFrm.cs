@@ -279,6 +279,7 @@ namespace TELRANIA
         private void btn_search_Click(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
             this.txtkey.Focus();
         }
 
@@ -359,6 +360,7 @@ namespace TELRANIA
                 // Handling the key keeps the Enter character out of the text box.
                 e.Handled = true;
                 BindData();
+                BindData2();
             }
         }
 
@@ -376,7 +378,7 @@ namespace TELRANIA
             {
                 e.Value = memoryCache.RetrieveElement(e.RowIndex, field);
             }
-            else if (dcheck.Rows.Count > 0 && dcheck.Rows[e.RowIndex][0].ToString() != "")
+            else if (dcheck.Rows.Count > e.RowIndex && dcheck.Rows[e.RowIndex][0].ToString() != "")
             {
                 e.Value = dcheck.Rows[e.RowIndex][0].ToString();
             }
@@ -405,10 +407,10 @@ namespace TELRANIA
                         // time, person and path.
                         sql1 = "update p_chitty set chitty_receiptstate='1',chitty_receipttime='',chitty_receiptman='',chitty_path='' where chitty_code='" + ids.Replace("'", "''") + "'";
                         con.getExec(sql1);
-                        BindData();
-                        BindData2();
                     }
                 }
+                BindData();
+                BindData2();
             }
             else    
             {
