@@ -186,6 +186,7 @@ namespace TELRANIA
         private void btn_search_Click(object sender, System.EventArgs e)
         {
             BindData();
+            BindData2();
             this.txtkey.Focus();
         }
         private void txtkey_Enter(object sender, System.EventArgs e)
@@ -263,6 +264,7 @@ namespace TELRANIA
             {
                 e.Handled = true;
                 this.BindData();
+                BindData2();
             }
         }
 
@@ -379,6 +381,7 @@ namespace TELRANIA
                     return;
             
                 string scode = txtsmcode.Text.Replace("'", "''");
+                txtsmcode.Clear();
                 DateTime t = System.DateTime.Now;
                 string stime = t.ToString("yyyy-MM-dd HH:mm");
 
@@ -386,9 +389,6 @@ namespace TELRANIA
                 {
                     sql1 = "update p_chitty set chitty_receiptstate='4',chitty_receiptystime='" + stime + "',chitty_receiptysman='" + SqlText(Login.MainUname) + "' where chitty_code='" + scode + "'";
                     con.getExec(sql1);
-                    // Flipping the radio also fires both CheckedChanged handlers, which rebind on
-                    // their own.
-                    rbyes.Checked = true;
                     this.BindData();
                     BindData2();
                     MessageBox.Show("操作成功!");
@@ -397,7 +397,6 @@ namespace TELRANIA
 
                 sql1 = "update p_chitty set chitty_receiptstate='3',chitty_receiptystime='',chitty_receiptysman='' where chitty_code='" + scode + "'";
                 con.getExec(sql1);
-                rbno.Checked = true;
                 this.BindData();
                 BindData2();
                 MessageBox.Show("操作成功!");
