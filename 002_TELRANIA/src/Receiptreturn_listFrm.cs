@@ -256,6 +256,7 @@ namespace TELRANIA
         private void btn_search_Click(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
             txtkey.Focus();
         }
         #endregion
@@ -465,7 +466,7 @@ namespace TELRANIA
                     sql1 = "update p_chitty set chitty_receiptreturnnetwork=0,chitty_receiptstate='2',chitty_receiptreturnsort='1',"
                                 + "chitty_receiptreturntime='',chitty_receiptreturnman='',chitty_receiptreturnmoney='0',chitty_receiptreturndcom='',"
                                  + "chitty_receiptreturndcode=''"
-                                + " where chitty_code='" + codesql + "' and chitty_receiptstate=2";
+                                + " where chitty_code='" + codesql + "' and chitty_receiptstate=3";
                     //退回已签收记录记录
                     sql2 = "delete p_finance "
                         + " where finance_code='" + codesql + "' and finance_sort='receiptreturn'";
