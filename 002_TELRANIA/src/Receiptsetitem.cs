@@ -386,6 +386,7 @@ namespace TELRANIA
                 if (!upftp.UPloadFile(this.txtpath.Text, progressBar1))
                 {
                     MessageBox.Show("上传附件失败!");
+                    objConn.Close();
                     return;
                 }
             }
@@ -413,6 +414,7 @@ namespace TELRANIA
                     con.getExec(sql1);
                 }
             }
+            objConn.Close();
             MessageBox.Show("保存数据成功!");
             progressBar1.Visible = false;
             // Setting DialogResult closes the modal dialog.
