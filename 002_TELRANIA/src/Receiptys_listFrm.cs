@@ -923,6 +923,7 @@ namespace TELRANIA
         private void btn_search_Click(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
             this.txtkey.Focus();
 
         }
@@ -1097,15 +1098,14 @@ namespace TELRANIA
                 return;
             }
             string sid = this.txtsmcode.Text;
+            this.txtsmcode.Clear();
             string stime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm");
 
             if (rbno.Checked == true)
             {
                 sql1 = "update p_chitty set chitty_receiptstate='4',chitty_receiptystime='" + stime + "',chitty_receiptysman='" + SqlEscape(Login.MainUname) + "' where chitty_code='" + SqlEscape(sid) + "'";
                 con.getExec(sql1);
-                // Setting the other radio button switches the screen mode, so scans alternate. A
-                // code scanned after a receive is handled as an undo, and the reverse.
-                rbyes.Checked = true;
+                // The screen mode is left as it is, so each scan follows the selected view.
                 BindData();
                 BindData2();
                 MessageBox.Show("操作成功!");
@@ -1114,7 +1114,6 @@ namespace TELRANIA
             {
                 sql1 = "update p_chitty set chitty_receiptstate='3',chitty_receiptystime='',chitty_receiptysman='' where chitty_code='" + SqlEscape(sid) + "'";
                 con.getExec(sql1);
-                rbno.Checked = true;
                 BindData();
                 BindData2();
                 MessageBox.Show("操作成功!");
