@@ -26,8 +26,8 @@ namespace TELRANIA
             Bindtime();
             // The round trip through the string drops the seconds, giving the same minute
             // precision the query uses.
-            this.txtbegintime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
-            this.txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
+            this.txtbegintime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd 00:00"));
+            this.txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd 23:59"));
             BindData();
         }
         private void Bindtime()
@@ -66,7 +66,7 @@ namespace TELRANIA
                 sql2 = "";
             }
             // Both bounds are sent to the minute, and BETWEEN includes them.
-            sql = "select a.*,(select repairstation_name from p_repairstation where repairstation_id=a.r_repairstation) as repairstation_name,(select driver_name from p_driver where driver_id=a.r_driver) as driver_name,(select finance_id from p_finance where finance_repair=a.r_id and finance_sort='repair') as finance_id,(select finance_state from p_finance where finance_repair=a.r_id and finance_sort='repair') as finance_state from p_repair a where 1=1 " + sql2 + "  and a.r_time between '" + txtbegintime.Value.ToString("yyyy-MM-dd HH:mm") + "' and '" + txtendtime.Value.ToString("yyyy-MM-dd HH:mm") + "'  order by a.r_id desc";
+            sql = "select a.*,(select repairstation_name from p_repairstation where repairstation_id=a.r_repairstation) as repairstation_name,(select driver_name from p_driver where driver_id=a.r_driver) as driver_name,(select finance_id from p_finance where finance_repair=a.r_id and finance_sort='repair') as finance_id,(select finance_state from p_finance where finance_repair=a.r_id and finance_sort='repair') as finance_state from p_repair a where 1=1 " + sql2 + "  and a.r_time between '" + txtbegintime.Value.ToString("yyyy-MM-dd 00:00") + "' and '" + txtendtime.Value.ToString("yyyy-MM-dd 24:00") + "'  order by a.r_id desc";
             dt = con.getDT(sql);
 
             this.dv_grid.DataSource = dt;
@@ -223,19 +223,19 @@ namespace TELRANIA
             {
                 case "1":
                     
-                    this.txtbegintime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
-                    this.txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
+                    this.txtbegintime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd 00:00"));
+                    this.txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd 23:59"));
                     break;
                 case "2":
                     
-                    this.txtbegintime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm"));
-                    this.txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm"));
+                    this.txtbegintime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 00:00"));
+                    this.txtendtime.Value = Convert.ToDateTime(System.DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 23:59"));
                     break;
                 case "3":
                     
                     // The week runs Monday to Sunday and keeps the current time of day. On a
                     // Wednesday, DayOfWeek is 3, so begin is two days back.
-                    txtbegintime.Value = dt.AddDays(1 - Convert.ToInt32(dt.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
@@ -247,27 +247,27 @@ namespace TELRANIA
                     break;
                 case "5":
                     
-                    // On 15 March, begin is 1 March and end is 1 April minus one day, which is 31
-                    // March.
-                    txtbegintime.Value = dt.AddDays(1 - dt.Day);
-                    this.txtendtime.Value = txtbegintime.Value.AddMonths(1).AddDays(-1);
+                    // On 15 March, begin is 1 March at midnight and end is 1 April minus one
+                    // minute, which is 23:59 on 31 March.
+                    txtbegintime.Value = dt.Date.AddDays(1 - dt.Day);
+                    this.txtendtime.Value = txtbegintime.Value.AddMonths(1).AddMinutes(-1);
                     break;
                 case "6":
                    
                     // Parsing "yyyy-MM-01" gives midnight on the first, so last month runs from
-                    // the first at midnight to the last day at midnight.
+                    // the first at midnight to 23:59 on the last day.
                     txtbegintime.Value = DateTime.Parse(dt.ToString("yyyy-MM-01")).AddMonths(-1);
-                    this.txtendtime.Value = DateTime.Parse(dt.ToString("yyyy-MM-01")).AddDays(-1);
+                    this.txtendtime.Value = DateTime.Parse(dt.ToString("yyyy-MM-01")).AddMinutes(-1);
                     break;
                 case "7":
                    
                     txtbegintime.Value = new DateTime(dt.Year, 1, 1);
-                    this.txtendtime.Value = new DateTime(dt.Year, 12, 31);
+                    this.txtendtime.Value = new DateTime(dt.Year, 12, 31, 23, 59, 0);
                     break;
                 case "8":
                     
                     txtbegintime.Value = DateTime.Parse(dt.ToString("yyyy-01-01")).AddYears(-1);
-                    this.txtendtime.Value = DateTime.Parse(dt.ToString("yyyy-01-01")).AddDays(-1);
+                    this.txtendtime.Value = DateTime.Parse(dt.ToString("yyyy-01-01")).AddMinutes(-1);
                     break;
                 case "9":
                     
