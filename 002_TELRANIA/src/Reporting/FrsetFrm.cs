@@ -109,6 +109,13 @@ namespace TELRANIA.Reporting
 			}
 		}
 
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			Config.DesignerSettings.CustomSaveDialog -=new FastReport.Design.OpenSaveDialogEventHandler(DesignerSettings_CustomSaveDialog);
+			Config.DesignerSettings.CustomSaveReport -=new FastReport.Design.OpenSaveReportEventHandler(DesignerSettings_CustomSaveReport);
+			base.OnFormClosed(e);
+		}
+
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
