@@ -151,6 +151,7 @@ namespace TELRANIA
         { 
             // Each selected row is sent on its own, with one gateway call and one new p_sms row
             // per row.
+            bool sent = false;
             for (int j = 0; j < dv_grid.Rows.Count; j++)
             {
                 DataGridViewRow dr = dv_grid.Rows[j];
@@ -187,7 +188,15 @@ namespace TELRANIA
                         byte[] bytedata = Encoding.GetEncoding("UTF-8").GetBytes(postdata);
                         string url = "http://203.0.113.10:8082/SendMT/SendMessage"; //这里url是服务器的地址。       
                         System.Net.WebClient MyWebClient = new System.Net.WebClient();       MyWebClient.Headers.Add("Content-Type", "application/x-www-form-urlencoded");       
-                        byte[] responseArray = MyWebClient.UploadData(url, "POST", bytedata);       
+                        byte[] responseArray;
+                        try
+                        {
+                            responseArray = MyWebClient.UploadData(url, "POST", bytedata);
+                        }
+                        catch (System.Net.WebException ex)
+                        {
+                            responseArray = Encoding.GetEncoding("UTF-8").GetBytes(ex.Message);
+                        }
                         string s = Encoding.GetEncoding("UTF-8").GetString(responseArray).Trim();
 
                         // Any reply not listed here is stored as returned.
@@ -210,13 +219,17 @@ namespace TELRANIA
                         // A resend adds a new record and leaves the original row as it was.
                         strsql = "insert into p_sms(sms_time,sms_mobile,sms_state,sms_content,sms_network,sms_sort)  values('" + time1 + "','" + mobile + "','" + state.Replace("'", "''") + "','" + content.Replace("'", "''") + "','" + Login.Mainnetwork + "','" + sort1.Replace("'", "''") + "')";
                         con.getExec(strsql);
-                        BindData();
+                        sent = true;
                     }
                     else
                     {
                         MessageBox.Show("手机不合法！");
                     }
                 }
+            }
+            if (sent)
+            {
+                BindData();
             }
         }
  
