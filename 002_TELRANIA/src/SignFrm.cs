@@ -205,13 +205,21 @@ namespace TELRANIA
                     .Replace("$货物名称$", proname).Replace("$目的地$", toareaname).Replace("$网点名称$", tonetworkname)
                     .Replace("$网点电话$", tonetworktel).Replace("$签收时间$", smstime);
                 string Msg;
-                Msg = "CorpID=" + uid + "&Pwd=" + pwd + "&Mobile=" + corpmobile + "&Content=" + content;
+                Msg = "CorpID=" + uid + "&Pwd=" + pwd + "&Mobile=" + corpmobile + "&Content=" + Uri.EscapeDataString(content);
 
                 byte[] bytes = Encoding.GetEncoding("UTF-8").GetBytes(Msg);
                 string UploadUrl = "http://203.0.113.10:8082/SendMT/SendMessage";
                 System.Net.WebClient webClient = new System.Net.WebClient();
                 webClient.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-                byte[] responseData = webClient.UploadData(UploadUrl, "POST", bytes);
+                byte[] responseData;
+                try
+                {
+                    responseData = webClient.UploadData(UploadUrl, "POST", bytes);
+                }
+                catch (System.Net.WebException ex)
+                {
+                    responseData = Encoding.GetEncoding("UTF-8").GetBytes(ex.Message);
+                }
                 string returnValue;
                 returnValue = Encoding.GetEncoding("UTF-8").GetString(responseData).Trim();
                 // Gateway reply codes are turned into readable status text for the log row. Any
@@ -533,7 +541,9 @@ namespace TELRANIA
             {
                 bgfmoney = txtbgfmoney.Text.Trim().Replace(",", "");
             }
-            txtmoney.Text = (decimal.Parse(pickmoney) + decimal.Parse(dsmoney) + decimal.Parse(bgfmoney)).ToString("N2");
+            decimal bgf;
+            decimal.TryParse(bgfmoney, out bgf);
+            txtmoney.Text = (decimal.Parse(pickmoney) + decimal.Parse(dsmoney) + bgf).ToString("N2");
         }
         private void txtpickxfmoney_Leave(object sender, EventArgs e)
         {
