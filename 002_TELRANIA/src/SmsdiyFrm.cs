@@ -99,8 +99,17 @@ namespace TELRANIA
 				string url = "http://203.0.113.10:8082/SendMT/SendMessage";
 				WebClient webClientPost = new WebClient();
 				webClientPost.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-				byte[] responseData = webClientPost.UploadData(url, "POST", postData);
-				string srcString = Encoding.GetEncoding("UTF-8").GetString(responseData).Trim();
+				string srcString;
+				try
+				{
+					byte[] responseData = webClientPost.UploadData(url, "POST", postData);
+					srcString = Encoding.GetEncoding("UTF-8").GetString(responseData).Trim();
+				}
+				catch (WebException ex)
+				{
+					srcString = ex.Message;
+					MessageBox.Show(ex.Message);
+				}
 
 				if (srcString == "00")
 				{
