@@ -243,6 +243,15 @@ namespace TELRANIA
 			}else{
 				sort="1";
 			}
+			decimal chk;
+			foreach (string m in new string[]{money,xfmoney,dfmoney,hfmoney,monthmoney,zxmoney,zxxfmoney,zxdfmoney,zxhfmoney,zxmonthmoney,wxmoney,wxxfmoney,wxdfmoney,wxhfmoney,wxmonthmoney,othermoney,otherxfmoney,otherdfmoney,otherhfmoney,othermonthmoney})
+			{
+				if (!decimal.TryParse(m, out chk))
+				{
+					MessageBox.Show("金额格式不正确！");
+					return;
+				}
+			}
 			decimal zzfje=decimal.Parse(money);
 			string zzfje1=zzfje.ToString("N2");
 			decimal zfje=decimal.Parse(xfmoney)+decimal.Parse(dfmoney)+decimal.Parse(hfmoney)+decimal.Parse(monthmoney);
@@ -403,6 +412,9 @@ namespace TELRANIA
 		            if(dtcheck.Rows.Count>0)
 		            {
 		                MessageBox.Show("有"+con.getDT(sql302).Rows.Count.ToString()+"票已到货，不能修改！");
+		                Command.Transaction.Rollback();
+		                objConn.Close();
+		                btn_save.Enabled=true;
 		                return;
 		            }
 					
@@ -465,7 +477,7 @@ namespace TELRANIA
 							sql8="update p_finance set finance_network='"+fromnetwork+"',finance_carcode='"+txtcarcode.Text+"',finance_driver='"+txtdriverid.Text+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+monthmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowagemonth'";
 						}else{
 							sql8="insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+txtcarcode.Text.Trim()+"','"+txtdriverid.Text.Trim()+"','stowagemonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text.Trim()+"','"+monthmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";
+							  "values('2','"+txtcarcode.Text.Trim()+"','"+txtdriverid.Text.Trim()+"','stowagemonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text.Trim()+"','"+monthmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";
 						}
 					}else{sql8="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagemonth'";}
 			
@@ -612,6 +624,8 @@ namespace TELRANIA
             }
             catch
             {
+				if(Command.Transaction.Connection!=null){Command.Transaction.Rollback();}
+				objConn.Close();
                 MessageBox.Show("操作失败!");
 				btn_save.Enabled=true;
                 return;
