@@ -388,6 +388,8 @@ namespace TELRANIA
                 objConn = new OleDbConnection(con.GetConnectionString());
                 OleDbCommand myCmd = new OleDbCommand();
                 myCmd.Connection = objConn;
+                try
+                {
                 if (objConn.State != ConnectionState.Open)
                 {
                     objConn.Open();
@@ -427,6 +429,16 @@ namespace TELRANIA
                 }
 
                 myCmd.Transaction.Commit();
+                }
+                catch
+                {
+                    if (myCmd.Transaction != null && myCmd.Transaction.Connection != null) { myCmd.Transaction.Rollback(); }
+                    throw;
+                }
+                finally
+                {
+                    objConn.Close();
+                }
                 MessageBox.Show("操作成功!");
                 BindData();
                 // The lower grid is cleared first, then refilled for whichever row is current
@@ -488,7 +500,7 @@ namespace TELRANIA
             {
                 dv_grid.ClearSelection();
                 dv_grid.Rows[e.RowIndex].Selected = true;
-                dv_grid.CurrentCell = dv_grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                dv_grid.CurrentCell = dv_grid.Rows[e.RowIndex].Cells[e.ColumnIndex >= 0 ? e.ColumnIndex : dv_grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index];
                 dv_grid_CellClick(null, null);
             }
         }
@@ -587,7 +599,7 @@ namespace TELRANIA
                     DateTime time = DateTime.Now;
                     // The week runs Monday to Sunday. On a Wednesday (DayOfWeek 3) begin moves
                     // back 2 days to Monday, and end is 6 days after that.
-                    txtbegintime.Value = time.AddDays(1 - Convert.ToInt32(time.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = time.AddDays(1 - (time.DayOfWeek == DayOfWeek.Sunday ? 7 : Convert.ToInt32(time.DayOfWeek.ToString("d"))));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
 
