@@ -161,6 +161,7 @@ namespace TELRANIA
             System.Windows.Forms.TreeNode treeNode5 = new System.Windows.Forms.TreeNode("公司信息", 2, 2);
             System.Windows.Forms.TreeNode treeNode6 = new System.Windows.Forms.TreeNode("系统初始化");
             System.Windows.Forms.TreeNode treeNode7 = new System.Windows.Forms.TreeNode("数据备份");
+            System.Windows.Forms.TreeNode treeNode8 = new System.Windows.Forms.TreeNode("数据恢复");
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SysmenuFrm));
             this.tree = new System.Windows.Forms.TreeView();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
@@ -206,6 +207,8 @@ namespace TELRANIA
             treeNode6.Text = "系统初始化";
             treeNode7.Name = "tn_backup";
             treeNode7.Text = "数据备份";
+            treeNode8.Name = "tn_restore";
+            treeNode8.Text = "数据恢复";
             this.tree.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             treeNode1,
             treeNode2,
@@ -213,7 +216,8 @@ namespace TELRANIA
             treeNode4,
             treeNode5,
             treeNode6,
-            treeNode7});
+            treeNode7,
+            treeNode8});
             this.tree.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.tree.SelectedImageIndex = 0;
             this.tree.Size = new System.Drawing.Size(150, 219);
