@@ -166,7 +166,16 @@ namespace TELRANIA
 
             WebClient client = new WebClient();
             client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-            byte[] srcString = client.UploadData(url, "POST", postData);
+            byte[] srcString;
+            try
+            {
+                srcString = client.UploadData(url, "POST", postData);
+            }
+            catch (WebException)
+            {
+                lbamount.Text = "0";
+                return;
+            }
 
             string result = Encoding.GetEncoding("UTF-8").GetString(srcString);
 
