@@ -248,7 +248,7 @@ namespace TELRANIA
                     txtendtime.Value = Convert.ToDateTime(DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm"));
                     break;
                 case "3":
-                    txtbegintime.Value = today.AddDays(1 - Convert.ToInt32(today.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = today.AddDays(-((Convert.ToInt32(today.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
@@ -507,6 +507,8 @@ namespace TELRANIA
                     }
                 }
                 MessageBox.Show("操作成功!");
+                BindData();
+                BindData2();
             }
         }
 
