@@ -395,7 +395,7 @@ namespace TELRANIA
 
         /// <summary>
         /// Sums item_money over all grid rows into txtmoney. A null cell counts as 0. A DBNull
-        /// value turns into an empty string, which decimal.Parse rejects.
+        /// value also counts as 0.
         /// </summary>
         private void getsum()
         {
@@ -403,7 +403,7 @@ namespace TELRANIA
             for (int i = 0; i < this.dv_grid.Rows.Count; i++)
             {
                 object obj2 = this.dv_grid.Rows[i].Cells["item_money"].Value;
-                string str = (obj2 == null) ? "0" : this.dv_grid.Rows[i].Cells["item_money"].Value.ToString();
+                string str = (obj2 == null || obj2 is DBNull) ? "0" : this.dv_grid.Rows[i].Cells["item_money"].Value.ToString();
                 decimal num = decimal.Parse(str);
                 num2 += num;
             }
