@@ -518,11 +518,12 @@ namespace TELRANIA
             {
                 FastReport.Report f = new FastReport.Report();
                 f.Load(file);
-                // Direct printing registers only main, item and comp. The network set is passed
-                // only to the preview form.
+                // Direct printing registers main, item, comp and network, the same sets the
+                // preview form receives.
                 f.RegisterData(ds1);
                 f.RegisterData(ds2);
                 f.RegisterData(ds3);
+                f.RegisterData(ds4);
                 // No print dialog is shown, so output goes to the report's configured printer.
                 f.PrintSettings.ShowDialog = false;
                 f.Print();
