@@ -364,8 +364,8 @@ namespace TELRANIA
       string indexname = dv_grid.Columns[index].Name;
       string chitty_pickmoney = dv_grid.Rows[e.RowIndex].Cells["chitty_pickmoney"].Value == null ? "0" : dv_grid.Rows[e.RowIndex].Cells["chitty_pickmoney"].Value.ToString();
       string chitty_dsmoney = dv_grid.Rows[e.RowIndex].Cells["chitty_dsmoney"].Value == null ? "0" : dv_grid.Rows[e.RowIndex].Cells["chitty_dsmoney"].Value.ToString();
-      string item_zzfmoney = dv_grid.Rows[e.RowIndex].Cells["item_zzfmoney"].Value == null ? "0" : dv_grid.Rows[e.RowIndex].Cells["item_zzfmoney"].Value.ToString();
-      string item_money = dv_grid.Rows[e.RowIndex].Cells["item_money"].Value == null ? "0" : dv_grid.Rows[e.RowIndex].Cells["item_money"].Value.ToString();
+      string item_zzfmoney = Convert.ToString(dv_grid.Rows[e.RowIndex].Cells["item_zzfmoney"].Value).Trim() == "" ? "0" : dv_grid.Rows[e.RowIndex].Cells["item_zzfmoney"].Value.ToString();
+      string item_money = Convert.ToString(dv_grid.Rows[e.RowIndex].Cells["item_money"].Value).Trim() == "" ? "0" : dv_grid.Rows[e.RowIndex].Cells["item_money"].Value.ToString();
       if (dv_grid.Rows[e.RowIndex].Cells["item_zzfmoney"].IsInEditMode)
       {
         // Editing the fee derives the amount so that amount + fee = pick money + collected money.
