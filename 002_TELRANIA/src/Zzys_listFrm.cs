@@ -1267,7 +1267,7 @@ namespace TELRANIA
                     {
                         // DayOfWeek counts from Sunday = 0. On a Wednesday (3) this moves back 2
                         // days to Monday, and the end is that Monday + 6, a Sunday.
-                        this.txtbegintime.Value = now.AddDays((double)(1.0 - Convert.ToInt32(now.DayOfWeek.ToString("d"))));
+                        this.txtbegintime.Value = now.AddDays((double)(1.0 - (now.DayOfWeek == DayOfWeek.Sunday ? 7 : Convert.ToInt32(now.DayOfWeek.ToString("d")))));
                         this.txtendtime.Value = this.txtbegintime.Value.AddDays(6.0);
                         break;
                     }
@@ -1585,6 +1585,7 @@ namespace TELRANIA
                     }
                     this.strsql1 = "";
                     this.strsql = "";
+                    this.strsql3 = "";
                     str = Convert.ToString(this.dv_grid.CurrentRow.Cells["z_code"].Value).Replace("'", "''");
                     if (str != "")
                     {
@@ -1607,6 +1608,8 @@ namespace TELRANIA
                                 this.objConn.Open();
                             }
                             command.Transaction = this.objConn.BeginTransaction();
+                            try
+                            {
                             // The waybill codes are read before any delete runs, because the
                             // p_zzysitem rows they come from are removed below.
                             DataTable dataTable = this.con.getDT("select item_chitty from p_zzysitem where item_code='" + str + "'");
@@ -1640,6 +1643,16 @@ namespace TELRANIA
                                 command.ExecuteNonQuery();
                             }
                             command.Transaction.Commit();
+                            }
+                            catch
+                            {
+                                command.Transaction.Rollback();
+                                throw;
+                            }
+                            finally
+                            {
+                                this.objConn.Close();
+                            }
                             MessageBox.Show("操作成功!");
                             this.BindData();
                             this.Binditem("");
