@@ -76,8 +76,8 @@ namespace TELRANIA
                 txtbillreceiptmoney.Text = dt.Rows[0]["z_billreceiptmoney"].ToString();
                 txtbillmoney.Text = dt.Rows[0]["z_billmoney"].ToString();
                 // z_isbill "2" means settled and checks rbyes; any other value unchecks it.
-                // Setting Checked raises CheckedChanged, so rbyes_Click runs and overwrites the
-                // actual amounts just loaded with the listed fees.
+                // Setting Checked raises no Click, so rbyes_Click does not run and the actual
+                // amounts just loaded are kept.
                 if (dt.Rows[0]["z_isbill"].ToString() == "2")
                 {
                     rbyes.Checked = true;
@@ -196,9 +196,10 @@ namespace TELRANIA
         private void txtbillrepaymoney_Leave(object sender, EventArgs e)
         {
             // An emptied box shows "0.00" again, the same text the Enter handler clears.
-            if (txtbillrepaymoney.Text == "")
+            if (txtbillrepaymoney.Text == "" || txtbillrepaymoney.Text == ".")
             {
                 txtbillrepaymoney.Text = "0.00";
+                txtbillmoney.Text = (decimal.Parse(txtbillrepaymoney.Text.Trim()) + decimal.Parse(txtbillpickmoney.Text.Trim()) + decimal.Parse(txtbillreceiptmoney.Text.Trim())).ToString();
 
 
             }
@@ -268,9 +269,10 @@ namespace TELRANIA
 
         private void txtbillpickmoney_Leave(object sender, EventArgs e)
         {
-            if (txtbillpickmoney.Text == "")
+            if (txtbillpickmoney.Text == "" || txtbillpickmoney.Text == ".")
             {
                 txtbillpickmoney.Text = "0.00";
+                txtbillmoney.Text = (decimal.Parse(txtbillrepaymoney.Text.Trim()) + decimal.Parse(txtbillpickmoney.Text.Trim()) + decimal.Parse(txtbillreceiptmoney.Text.Trim())).ToString();
 
 
             }
@@ -338,9 +340,10 @@ namespace TELRANIA
 
         private void txtbillreceiptmoney_Leave(object sender, EventArgs e)
         {
-            if (txtbillreceiptmoney.Text == "")
+            if (txtbillreceiptmoney.Text == "" || txtbillreceiptmoney.Text == ".")
             {
                 txtbillreceiptmoney.Text = "0.00";
+                txtbillmoney.Text = (decimal.Parse(txtbillrepaymoney.Text.Trim()) + decimal.Parse(txtbillpickmoney.Text.Trim()) + decimal.Parse(txtbillreceiptmoney.Text.Trim())).ToString();
 
 
             }
@@ -356,9 +359,9 @@ namespace TELRANIA
         }
 
         /// <summary>
-        /// Wired to rbyes.CheckedChanged, so this runs on every change of state, unchecking
-        /// included (choosing rbno), and each time copies the listed fees into the actual-amount
-        /// boxes.
+        /// Wired to rbyes.Click, so this runs only when the user chooses rbyes, not when the
+        /// state is set in code or rbno is chosen, and each time copies the listed fees into the
+        /// actual-amount boxes.
         /// </summary>
         private void rbyes_Click(object sender, EventArgs e)
         {
@@ -605,7 +608,7 @@ namespace TELRANIA
             this.rbyes.Size = new Size(36, 20);
             this.rbyes.TabIndex = 235;
             this.rbyes.Values.Text = "是";
-            this.rbyes.CheckedChanged += new EventHandler(this.rbyes_Click);
+            this.rbyes.Click += new EventHandler(this.rbyes_Click);
             // 
             // kryptonLabel12
             // 

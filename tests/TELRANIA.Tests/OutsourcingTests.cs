@@ -126,7 +126,7 @@ namespace TELRANIA.Tests
             Ui.On("ZzysbillsetFrm", d =>
             {
                 listed = new[] { "txtrepaymoney", "txtpickmoney", "txtreceiptmoney", "txtmoney" }.Select(n => decimal.Parse(Ui.Get<TextBox>(d, n).Text).ToString("0.00")).ToArray();
-                Ui.Get<RadioButton>(d, "rbyes").Checked = true;   // 结清: copies the listed fees
+                Ui.Get<RadioButton>(d, "rbyes").PerformClick();   // 结清: copies the listed fees
                 Ui.Get<Button>(d, "btn_ok").PerformClick();
             });
             Ui.Get<MenuStrip>(f, "menuStrip1").Items["tm_bill"].PerformClick();
