@@ -331,6 +331,7 @@ namespace TELRANIA
             this.btn_exit.Size = new Size(90, 0x19);
             this.btn_exit.TabIndex = 0x3f0;
             this.btn_exit.Values.Text = "退出";
+            this.btn_exit.Click += new EventHandler(this.btn_exit_Click);
             this.btn_ok.Location = new Point(0x20, 6);
             this.btn_ok.Name = "btn_ok";
             this.btn_ok.Size = new Size(90, 0x19);
@@ -412,6 +413,11 @@ namespace TELRANIA
             this.kryptonPanel3.ResumeLayout(false);
             this.dv_grid.EndInit();
             base.ResumeLayout(false);
+        }
+
+        private void btn_exit_Click(object sender, EventArgs e)
+        {
+            base.Close();
         }
 
         private void txtkey_Enter(object sender, EventArgs e)
