@@ -70,8 +70,7 @@ namespace TELRANIA
 
         private void bzprice_listfrm_Load(object sender, System.EventArgs e)
         {
-            // Turned off so myThreadMethod, which runs on its own thread, can read dv_grid and
-            // rebind it without the cross-thread check throwing.
+            // Turned off so that control access from another thread does not throw.
             CheckForIllegalCrossThreadCalls = false;
             columncb.HeaderText = "选择";
             dv_grid.Columns[0].MinimumWidth = 100;
@@ -369,6 +368,12 @@ namespace TELRANIA
 
         public void myThreadMethod()
         {
+            // The grid, cache and dcheck are only touched on the UI thread.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(myThreadMethod));
+                return;
+            }
             // An empty grid returns before the confirmation prompt appears.
             if (this.dv_grid.Rows.Count <= 0)
             {
