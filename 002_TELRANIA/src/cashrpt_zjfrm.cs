@@ -266,7 +266,7 @@ namespace TELRANIA
                 case "3":
                     // The "d" format gives the weekday as a number with Sunday as 0. On a
                     // Wednesday (3) this goes back 2 days, to Monday, and the end is 6 days later.
-                    txtbegintime.Value = theme.AddDays(1 - Convert.ToInt32(theme.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = theme.AddDays(-((Convert.ToInt32(theme.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
