@@ -148,10 +148,17 @@ namespace TELRANIA
             // ticked.
             print(1);
             if (cbbq.Checked) {
-                // One label is printed per copy, numbered 1 to the entered count, and the count is
-                // read again on each pass of the loop. A count of 0 or less prints no labels. A
-                // non-numeric count throws, but only after the waybill has already printed.
-                for (int i = 1; i <= (int.Parse(txtbqfs.Text.Trim())); i++)
+                // One label is printed per copy, numbered 1 to the entered count. A count of 0 or
+                // less prints no labels. A blank or non-numeric count shows a message and prints no
+                // labels, but only after the waybill has already printed.
+                int bqCount;
+                if (!int.TryParse(txtbqfs.Text.Trim(), out bqCount))
+                {
+                    MessageBox.Show("请输入标签份数！");
+                    txtbqfs.Focus();
+                    return;
+                }
+                for (int i = 1; i <= bqCount; i++)
                 {
                     printbq(1,i);
                 }
