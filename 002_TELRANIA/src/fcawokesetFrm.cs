@@ -203,6 +203,7 @@ namespace TELRANIA
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "发车短信设置";
             this.Load += new EventHandler(this.fcawokesetFrm_Load);
+            this.FormClosing += new FormClosingEventHandler(this.PickupawokesetFrm_FormClosing);
             this.kryptonGroupBox4.Panel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.kryptonGroupBox4)).EndInit();
             this.kryptonGroupBox4.ResumeLayout(false);
