@@ -157,14 +157,21 @@ namespace TELRANIA
             }
             System.Net.WebClient TheWebClient = new System.Net.WebClient();
             //获取数据
+            if (ddlmb.SelectedValue == null) return;
             btn_ok.Enabled =false;
+            try
+            {
             // The call runs on the UI thread, and the button stays disabled until it returns. The
             // response bytes are not read, so the success message follows whenever the download
             // does not throw.
             Byte[] RetData = TheWebClient.DownloadData("http://"+Login.serviceip+":1010/ktnet.ashx?dbsql=" + Login.ktcode + "&mb="+ ddlmb.SelectedValue.ToString()+"&user="+Login.serviceuser);            
             
             MessageBox.Show("开通成功，请在页面设置里进行网站内容的的设置！");
-            btn_ok.Enabled =true;
+            }
+            finally
+            {
+                btn_ok.Enabled =true;
+            }
 
         }
         void btnview_Click(object sender, EventArgs e)
