@@ -189,7 +189,7 @@ namespace TELRANIA
                 string sumyfmoney = dt1.Rows[0]["sumyfmoney"].ToString();
                 string sumysmoney = dt1.Rows[0]["sumysmoney"].ToString();
                 // Each entry is written as "column|text".
-                this.dv_grid.SummaryColumns = new string[] { "chitty_code|" + sumid, "chitty_yfmoney|" + sumyfmoney, "chitty_ysmoney|" + sumysmoney };
+                this.dv_grid.SummaryColumns = new string[] { "yc_chitty|" + sumid, "yc_yfmoney|" + sumyfmoney, "yc_ysmoney|" + sumysmoney };
             }
 
         }
@@ -311,7 +311,7 @@ namespace TELRANIA
                 case "3":
                     // DayOfWeek formatted with "d" is its number, with Sunday as 0. On a Wednesday
                     // (3) this moves back 2 days, to Monday.
-                    this.txtbegintime.Value = ddd.AddDays(1 - Convert.ToInt32(ddd.DayOfWeek.ToString("d")));
+                    this.txtbegintime.Value = ddd.AddDays(-((Convert.ToInt32(ddd.DayOfWeek.ToString("d")) + 6) % 7));
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
