@@ -120,6 +120,12 @@ namespace TELRANIA
             return value == null ? "" : value.Replace("'", "''");
         }
 
+        private static decimal ParseMoney(string value)
+        {
+            decimal result;
+            return decimal.TryParse(value, out result) ? result : 0m;
+        }
+
         private void zjfrm_Load(object sender, EventArgs e)
         {
             // The picker starts in Custom format. Saving keeps a date only after txttime_Click has
@@ -197,8 +203,8 @@ namespace TELRANIA
                     this.Close();
                     return;
                 }
-                // This insert keys p_zj by id, while both ledger rows below use code.
-                this.sql = "insert into p_zj(zj_code,zj_name,zj_money,zj_xfmoney,zj_qfmoney,zj_time,zj_remark)  values('" + this.id + "','" + SqlText(this.name) + "','" + SqlText(this.money) + "','" + SqlText(this.xfmoney) + "','" + SqlText(this.qfmoney) + "','" + this.time + "','" + SqlText(this.remark) + "')";
+                // This insert keys p_zj by code, as do both ledger rows below.
+                this.sql = "insert into p_zj(zj_code,zj_name,zj_money,zj_xfmoney,zj_qfmoney,zj_time,zj_remark)  values('" + SqlText(this.code) + "','" + SqlText(this.name) + "','" + SqlText(this.money) + "','" + SqlText(this.xfmoney) + "','" + SqlText(this.qfmoney) + "','" + this.time + "','" + SqlText(this.remark) + "')";
                 // The two ledger inserts differ only in finance_sort, the amount and the
                 // finance_anction value. Both take finance_opertime from the current clock.
                 this.sqla = "insert into p_finance(finance_name,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_anction,finance_network)  values('" + SqlText(this.name) + "','zjxf','" + this.time + "','" + SqlText(this.code) + "','" + SqlText(this.xfmoney) + "','" + SqlText(Login.MainUname) + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','2','" + SqlText(Login.Mainnetwork) + "')";
@@ -284,8 +290,8 @@ namespace TELRANIA
                 str3 = "0";
             else
                 str3 = this.txtqfmoney.Text.Trim().Replace(",", "");
-            // Text that decimal.Parse rejects, such as a lone '.', throws here.
-            this.txtxfmoney.Text = (decimal.Parse(str1) - decimal.Parse(str3)).ToString("N2");
+            // Text that decimal.TryParse rejects, such as a lone '.', counts as 0 here.
+            this.txtxfmoney.Text = (ParseMoney(str1) - ParseMoney(str3)).ToString("N2");
         }
 
         /// <summary>
@@ -338,7 +344,7 @@ namespace TELRANIA
                 str3 = "0";
             else
                 str3 = this.txtxfmoney.Text.Trim().Replace(",", "");
-            this.txtqfmoney.Text = (decimal.Parse(str1) - decimal.Parse(str3)).ToString("N2");
+            this.txtqfmoney.Text = (ParseMoney(str1) - ParseMoney(str3)).ToString("N2");
         }
 
         /// <summary>
