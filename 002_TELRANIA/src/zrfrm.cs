@@ -175,7 +175,7 @@ namespace TELRANIA
                 }
                 else
                 {
-                    sql = "insert into p_zr(zr_code,zr_name,zr_money,zr_xfmoney,zr_qfmoney,zr_time,zr_remark)  values('" + id + "','" + EscapeSql(name) + "','" + EscapeSql(money) + "','" + EscapeSql(xfmoney) + "','" + EscapeSql(qfmoney) + "','" + time + "','" + EscapeSql(remark) + "')";
+                    sql = "insert into p_zr(zr_code,zr_name,zr_money,zr_xfmoney,zr_qfmoney,zr_time,zr_remark)  values('" + EscapeSql(code) + "','" + EscapeSql(name) + "','" + EscapeSql(money) + "','" + EscapeSql(xfmoney) + "','" + EscapeSql(qfmoney) + "','" + time + "','" + EscapeSql(remark) + "')";
                     // The settled part is tagged 'zrxf' with finance_anction '2' and the
                     // outstanding part 'zrqf' with '1'. Both rows carry the same code, name and
                     // time.
