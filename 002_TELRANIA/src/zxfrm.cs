@@ -183,7 +183,7 @@ namespace TELRANIA
                     {
                         // With no existing row, the charge is inserted with both finance entries.
                         // The two entries differ only in finance_sort, amount and finance_anction.
-                        sql = "insert into p_zx(zx_code,zx_name,zx_money,zx_xfmoney,zx_qfmoney,zx_time,zx_remark)  values('" + id + "','" + SqlStr(name) + "','" + SqlStr(money) + "','" + SqlStr(xfmoney) + "','" + SqlStr(qfmoney) + "','" + SqlStr(time) + "','" + SqlStr(remark) + "')";
+                        sql = "insert into p_zx(zx_code,zx_name,zx_money,zx_xfmoney,zx_qfmoney,zx_time,zx_remark)  values('" + SqlStr(code) + "','" + SqlStr(name) + "','" + SqlStr(money) + "','" + SqlStr(xfmoney) + "','" + SqlStr(qfmoney) + "','" + SqlStr(time) + "','" + SqlStr(remark) + "')";
                         sqla = "insert into p_finance(finance_name,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_anction,finance_network)  values('" + SqlStr(name) + "','zxxf','" + SqlStr(time) + "','" + SqlStr(code) + "','" + SqlStr(xfmoney) + "','" + SqlStr(Login.MainUname) + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','2','" + SqlStr(Login.Mainnetwork) + "')";
                         sqlb = "insert into p_finance(finance_name,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_anction,finance_network)  values('" + SqlStr(name) + "','zxqf','" + SqlStr(time) + "','" + SqlStr(code) + "','" + SqlStr(qfmoney) + "','" + SqlStr(Login.MainUname) + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','1','" + SqlStr(Login.Mainnetwork) + "')";
                         con.getExec(sql + sqla + sqlb);
@@ -319,7 +319,11 @@ namespace TELRANIA
             }
             // "N2" adds group separators and two decimals, which btn_save_Click strips again
             // before saving.
-            txtxfmoney.Text = (decimal.Parse(txtlmoney) - decimal.Parse(txtlqfmoney)).ToString("N2");
+            decimal lmoney, lqfmoney;
+            if (decimal.TryParse(txtlmoney, out lmoney) && decimal.TryParse(txtlqfmoney, out lqfmoney))
+            {
+                txtxfmoney.Text = (lmoney - lqfmoney).ToString("N2");
+            }
     
         }
 
