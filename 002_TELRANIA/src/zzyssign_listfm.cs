@@ -31,6 +31,7 @@ namespace TELRANIA
         private string strsql1;
         private string strsql2;
         private string yess;
+        private string signcode = "";
         DataSet ds1;
         DataSet ds2;
         DataSet ds3;
@@ -145,7 +146,7 @@ namespace TELRANIA
             dv_grid.RowCount = rt.RowCount;
             getColumnsText();
 
-            string countsql1 = "SELECT count(a.chitty_id) as sumid,sum(a.chitty_pickmoney) as sumpickmoney,sum(a.chitty_dsmoney) as sumdsmoney,sum(a.chitty_pickmoney)+sum(a.chitty_dsmoney) as sumbillmoney from p_chitty a where 1=1  " + whwrwhere;
+            string countsql1 = "SELECT count(a.chitty_id) as sumid,sum(a.chitty_pickmoney) as sumpickmoney,sum(a.chitty_dsmoney) as sumdsmoney,sum(a.chitty_pickmoney)+sum(a.chitty_dsmoney) as sumbillmoney from p_chitty a where 1=1  " + sql2 + sql3 + sql4 + "  and a.chitty_currentstate=2 and a.chitty_zzysstate=2";
             DataTable dt1 = con.getDT(countsql1);
             if (dt1.Rows.Count > 0)
             {
@@ -361,7 +362,7 @@ namespace TELRANIA
 
         private void dv_grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (dv_grid.CurrentCell == null) return;
+            if (dv_grid.CurrentCell == null || e.ColumnIndex < 0) return;
             int chitty_id = int.Parse(Convert.ToString(dv_grid.CurrentRow.Cells["chitty_id"].Value));
             if (dv_grid.Columns[e.ColumnIndex].Name == "chitty_code")
             {
@@ -549,9 +550,13 @@ namespace TELRANIA
                             strsql = "update p_chitty set  chitty_signstate=2,chitty_signds='1',chitty_signbillsort='1',chitty_signoper='" + SqlText(Login.MainUname) + "',chitty_signtime='" + sessiontime + "' where chitty_code='" + code + "'";
                             sql2 = "insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('" + code + "','sign','" + sessiontime + "','已签收','" + SqlText(tonetwork) + "','" + SqlText(Login.MainUname) + "')";
                             con.getExecS(strsql, sql2, "", "", "", "", "", "", "", "", "", "");
+                            signcode = code;
                             rbyes.Checked = true;
                             MessageBox.Show("操作成功！");
-                            send();
+                            if (cbsms.Enabled && cbsms.Checked)
+                            {
+                                send();
+                            }
                             BindData();
                             return;
                         }
@@ -576,26 +581,37 @@ namespace TELRANIA
                 smscontent = dt.Rows[0]["smsmb_content"].ToString(); //短信内容
             }
            
-            string scode = Convert.ToString(dv_grid.CurrentRow.Cells["chitty_code"].Value);
-            string sdaddr = Convert.ToString(dv_grid.CurrentRow.Cells["toarea_name"].Value);
-            string corp = Convert.ToString(dv_grid.CurrentRow.Cells["corp_name"].Value);
-            string corp2 = Convert.ToString(dv_grid.CurrentRow.Cells["corp_name2"].Value);
-            string mobile2 = Convert.ToString(dv_grid.CurrentRow.Cells["chitty_mobile2"].Value);
-            string pro_name = Convert.ToString(dv_grid.CurrentRow.Cells["pro_name"].Value);
+            string sqls = "select a.chitty_code,a.chitty_mobile2,(select provincename from p_province where provinceid=a.chitty_province)+(select cityname from p_city where cityid=a.chitty_city)+(select areaname from p_area where areaid=a.chitty_area) as toarea_name,(select corp_name from p_corp where corp_id=a.chitty_corp)as corp_name,(select corp_name from p_corp where corp_id=a.chitty_corp2)as corp_name2,(select top 1 item_name = dbo.f_str(a.chitty_code)) as pro_name,(select network_mobile from p_network where network_id=a.chitty_currentnetwork)as networkmobile from p_chitty a where a.chitty_code=?";
+            DataTable dts = con.getDT(sqls, signcode);
+            if (dts.Rows.Count == 0) return;
+            string scode = Convert.ToString(dts.Rows[0]["chitty_code"]);
+            string sdaddr = Convert.ToString(dts.Rows[0]["toarea_name"]);
+            string corp = Convert.ToString(dts.Rows[0]["corp_name"]);
+            string corp2 = Convert.ToString(dts.Rows[0]["corp_name2"]);
+            string mobile2 = Convert.ToString(dts.Rows[0]["chitty_mobile2"]);
+            string pro_name = Convert.ToString(dts.Rows[0]["pro_name"]);
             string networkname = Login.Mainnetworkname; //网点名称
-            string networkmobile = Convert.ToString(dv_grid.CurrentRow.Cells["networkmobile"].Value); //网点电话
+            string networkmobile = Convert.ToString(dts.Rows[0]["networkmobile"]); //网点电话
             string sendtime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm");
             if (mobile2 != "")
             {
                 content = smscontent.Replace("$寄件人$", corp).Replace("$收件人$", corp2).Replace("$托运单号$", scode).Replace("$货物名称$", pro_name).Replace("$网点名称$", networkname).Replace("$网点电话$", networkmobile).Replace("$目的地$", sdaddr).Replace("$签收时间$", sendtime);
 
-                string postdata = "CorpID=" + Login.Mainsmsuid + "&Pwd=" + Login.Mainsmspwd + "&Mobile=" + mobile2 + "&Content=" + content;
+                string postdata = "CorpID=" + Login.Mainsmsuid + "&Pwd=" + Login.Mainsmspwd + "&Mobile=" + mobile2 + "&Content=" + Uri.EscapeDataString(content);
                 byte[] postbytes = Encoding.GetEncoding("UTF-8").GetBytes(postdata);
                 string url = "http://203.0.113.10:8082/SendMT/SendMessage";
                 System.Net.WebClient client = new System.Net.WebClient();
                 client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-                byte[] responsebytes = client.UploadData(url, "POST", postbytes);
-                string result = Encoding.GetEncoding("UTF-8").GetString(responsebytes).Trim();
+                string result;
+                try
+                {
+                    byte[] responsebytes = client.UploadData(url, "POST", postbytes);
+                    result = Encoding.GetEncoding("UTF-8").GetString(responsebytes).Trim();
+                }
+                catch (System.Net.WebException ex)
+                {
+                    result = ex.Message;
+                }
 
                 switch (result)
                 {
