@@ -205,14 +205,22 @@ namespace TELRANIA
                 // $托运单号$ takes the form's code, not the chitty_code read above.
                 content = mbcontent.Replace("$寄件人$", corpname).Replace("$收件人$", xiaoer).Replace("$托运单号$", code).Replace("$货物名称$", proname).Replace("$目的地$", toareaname).Replace("$网点名称$", tonetworkname).Replace("$网点电话$", tonetworktel).Replace("$签收时间$",time);
 
-                string str = "CorpID=" + uid + "&Pwd=" + pwd + "&Mobile=" + corpmobile + "&Content=" + content + "";
+                string str = "CorpID=" + uid + "&Pwd=" + pwd + "&Mobile=" + corpmobile + "&Content=" + Uri.EscapeDataString(content) + "";
 
                 byte[] postData = System.Text.Encoding.GetEncoding("UTF-8").GetBytes(str);
                 string url = "http://203.0.113.10:8082/SendMT/SendMessage";
                 WebClient wc = new WebClient();
                 wc.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-                byte[] responseData = wc.UploadData(url, "POST", postData);
-                string srcString = System.Text.Encoding.GetEncoding("UTF-8").GetString(responseData).Trim();
+                string srcString;
+                try
+                {
+                    byte[] responseData = wc.UploadData(url, "POST", postData);
+                    srcString = System.Text.Encoding.GetEncoding("UTF-8").GetString(responseData).Trim();
+                }
+                catch (WebException ex)
+                {
+                    srcString = ex.Message;
+                }
                 // The service reply is mapped to status text for the log. 02 and 05 both map to an
                 // IP limit, and any unlisted reply is stored as it came.
                 if (srcString == "00")
@@ -292,7 +300,7 @@ namespace TELRANIA
         private void btnok()
         {
 
-            ok();
+            this.Invoke(new MethodInvoker(ok));
         }
 
 
