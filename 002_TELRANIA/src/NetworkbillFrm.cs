@@ -270,8 +270,8 @@ namespace TELRANIA
                     break;
                 case "3": //本周 
                     // DayOfWeek counts Sunday as 0. On a Wednesday (3) this goes back 2 days to
-                    // Monday. On a Sunday it goes forward 1 day to the next Monday.
-                    txtbegintime.Value = dDate.AddDays(Convert.ToInt32((1 - Convert.ToInt32(dDate.DayOfWeek.ToString("d")))));    //this Mon  
+                    // Monday. On a Sunday it goes back 6 days to this Monday.
+                    txtbegintime.Value = dDate.AddDays(-((Convert.ToInt32(dDate.DayOfWeek.ToString("d")) + 6) % 7));    //this Mon  
                     txtendtime.Value = txtbegintime.Value.AddDays(6);                                //this Sun  
                     break;
                 case "4": //上周 

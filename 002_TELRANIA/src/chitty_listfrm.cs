@@ -328,7 +328,7 @@ namespace TELRANIA
                     txtendtime.Value = d.AddDays(-1);
                     break;
                 case "3"://本周
-                    txtbegintime.Value = d.AddDays(1 - Convert.ToInt32(d.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = d.AddDays(-((Convert.ToInt32(d.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4"://上周

@@ -103,9 +103,9 @@ namespace TELRANIA
                     txtendtime.Value = Convert.ToDateTime(DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"));
                     break;
                 case "3":
-                    // DayOfWeek counts Sunday as 0. On Wednesday the 17th (3) this gives 17 - 3 +
-                    // 1 = Monday the 15th, ending Sunday the 21st.
-                    txtbegintime.Value = DT.AddDays(Convert.ToInt32(DT.DayOfWeek.ToString("d")) * (-1) + 1);
+                    // DayOfWeek counts Sunday as 0. On Wednesday the 17th (3) this goes back 2 days
+                    // to Monday the 15th, ending Sunday the 21st; a Sunday goes back 6 days.
+                    txtbegintime.Value = DT.AddDays(-((Convert.ToInt32(DT.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":

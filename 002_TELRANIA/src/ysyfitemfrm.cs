@@ -223,7 +223,7 @@ namespace TELRANIA
                     this.txtendtime.Value = Convert.ToDateTime(DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm"));
                     break;
                 case "3":
-                    this.txtbegintime.Value = currentTime.AddDays(1 - Convert.ToInt32(currentTime.DayOfWeek.ToString("d")));
+                    this.txtbegintime.Value = currentTime.AddDays(-((Convert.ToInt32(currentTime.DayOfWeek.ToString("d")) + 6) % 7));
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
