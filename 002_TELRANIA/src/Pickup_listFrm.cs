@@ -715,14 +715,22 @@ namespace TELRANIA
 
                 Content2 = Content2.Replace("$寄件人$", corp_name).Replace("$收件人$", corp_name2).Replace("$托运单号$", orderno).Replace("$货物名称$", item_name).Replace("$网点名称$", network_name).Replace("$网点电话$", network_mobile).Replace("$目的地$", area_name2).Replace("$到货时间$", delivertime);
 
-                string PostStrTpl = "CorpID=" + Login.Mainsmsuid + "&Pwd=" + Login.Mainsmspwd + "&Mobile=" + chitty_mobile2 + "&Content=" + Content2;
+                string PostStrTpl = "CorpID=" + Login.Mainsmsuid + "&Pwd=" + Login.Mainsmspwd + "&Mobile=" + chitty_mobile2 + "&Content=" + Uri.EscapeDataString(Content2);
 
                 UTF8Encoding encoding = new UTF8Encoding();
                 byte[] postData = encoding.GetBytes(PostStrTpl);
                 URL = "http://203.0.113.10:8082/SendMT/SendMessage";
                 System.Net.WebClient webClient = new WebClient();
                 webClient.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-                byte[] responseData = webClient.UploadData(URL, "POST", postData);
+                byte[] responseData;
+                try
+                {
+                    responseData = webClient.UploadData(URL, "POST", postData);
+                }
+                catch (System.Net.WebException ex)
+                {
+                    responseData = Encoding.GetEncoding("UTF-8").GetBytes(ex.Message);
+                }
                 string result3 = encoding.GetString(responseData);
                 result3 = result3.Trim();
                 if (result3 == "00")
@@ -838,14 +846,22 @@ namespace TELRANIA
 
                 Content2 = Content2.Replace("$寄件人$", corp_name).Replace("$收件人$", corp_name2).Replace("$托运单号$", orderno).Replace("$货物名称$", item_name).Replace("$网点名称$", network_name).Replace("$网点电话$", network_mobile).Replace("$目的地$", area_name2).Replace("$签收时间$", delivertime);
 
-                string PostStrTpl = "CorpID=" + Login.Mainsmsuid + "&Pwd=" + Login.Mainsmspwd + "&Mobile=" + chitty_mobile2 + "&Content=" + Content2;
+                string PostStrTpl = "CorpID=" + Login.Mainsmsuid + "&Pwd=" + Login.Mainsmspwd + "&Mobile=" + chitty_mobile2 + "&Content=" + Uri.EscapeDataString(Content2);
 
                 UTF8Encoding encoding = new UTF8Encoding();
                 byte[] postData = encoding.GetBytes(PostStrTpl);
                 URL = "http://203.0.113.10:8082/SendMT/SendMessage";
                 System.Net.WebClient webClient = new WebClient();
                 webClient.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-                byte[] responseData = webClient.UploadData(URL, "POST", postData);
+                byte[] responseData;
+                try
+                {
+                    responseData = webClient.UploadData(URL, "POST", postData);
+                }
+                catch (System.Net.WebException ex)
+                {
+                    responseData = Encoding.GetEncoding("UTF-8").GetBytes(ex.Message);
+                }
                 string result3 = encoding.GetString(responseData);
                 result3 = result3.Trim();
                 if (result3 == "00")

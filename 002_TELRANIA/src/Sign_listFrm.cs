@@ -580,12 +580,20 @@ namespace TELRANIA
                     Replace("$目的地$", areaname).
                     Replace("$签收时间$", dotime);
 
-                string contentData = "CorpID=" + Login.Mainsmsuid + "&Pwd=" + Login.Mainsmspwd + "&Mobile=" + mobile2 + "&Content=" + Msg;
+                string contentData = "CorpID=" + Login.Mainsmsuid + "&Pwd=" + Login.Mainsmspwd + "&Mobile=" + mobile2 + "&Content=" + Uri.EscapeDataString(Msg);
                 byte[] bs = Encoding.GetEncoding("UTF-8").GetBytes(contentData);
                 string uri = "http://203.0.113.10:8082/SendMT/SendMessage";
                 WebClient wc = new WebClient();
                 wc.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-                byte[] ansData = wc.UploadData(uri, "POST", bs);
+                byte[] ansData;
+                try
+                {
+                    ansData = wc.UploadData(uri, "POST", bs);
+                }
+                catch (System.Net.WebException ex)
+                {
+                    ansData = Encoding.GetEncoding("UTF-8").GetBytes(ex.Message);
+                }
                 string result = Encoding.GetEncoding("UTF-8").GetString(ansData).Trim();
                 if (result == "00")
                 {

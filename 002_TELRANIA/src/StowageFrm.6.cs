@@ -807,7 +807,15 @@ namespace TELRANIA
 					string requestUri = "http://203.0.113.10:8082/SendMT/SendMessage";
 					WebClient webClient = new WebClient();
 					webClient.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-					byte[] bytes2 = webClient.UploadData(requestUri, "POST", bytes);
+					byte[] bytes2;
+					try
+					{
+						bytes2 = webClient.UploadData(requestUri, "POST", bytes);
+					}
+					catch (System.Net.WebException ex)
+					{
+						bytes2 = System.Text.Encoding.GetEncoding("UTF-8").GetBytes(ex.Message);
+					}
 					string text7 = System.Text.Encoding.GetEncoding("UTF-8").GetString(bytes2).Trim();
 					if (text7 == "00")
 					{
