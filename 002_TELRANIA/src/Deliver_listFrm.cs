@@ -337,7 +337,7 @@ namespace TELRANIA
         {
             // A right-click first moves selection to the clicked row, so context actions apply to
             // that row rather than the previous one.
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 dv_grid.ClearSelection();
                 dv_grid.Rows[e.RowIndex].Selected = true;

@@ -335,7 +335,7 @@ namespace TELRANIA
         //鼠标右击选中选择所在行
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 dv_grid.ClearSelection();//清空所有选中的单元格
                 dv_grid.Rows[e.RowIndex].Selected = true;

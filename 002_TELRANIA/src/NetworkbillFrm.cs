@@ -351,7 +351,7 @@ namespace TELRANIA
 
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 // A right click selects the row under the pointer first, so a context menu acts on
                 // that row.

@@ -353,7 +353,7 @@ namespace TELRANIA
 
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 this.dv_grid.ClearSelection();
                 this.dv_grid.Rows[e.RowIndex].Selected = true;

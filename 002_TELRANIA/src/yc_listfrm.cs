@@ -236,7 +236,7 @@ namespace TELRANIA
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             //如果是右键单击，并且当前不是行首标题
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 dv_grid.ClearSelection();
                 // A right-click selects the row under the cursor, so menu actions apply to that
