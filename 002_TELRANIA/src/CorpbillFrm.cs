@@ -294,6 +294,7 @@ namespace TELRANIA
                     break;
             }
             BindData();
+            BindData2();
 		}
 		
 		//导出

@@ -306,6 +306,7 @@ namespace TELRANIA
                     break;
             }
             BindData();
+            BindData2();
         }
         private void lb_export_Clicked(object sender, EventArgs e)
         {        
@@ -338,6 +339,7 @@ namespace TELRANIA
         private void btn_search_Click(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
             txtkey.Focus();
         }
 
@@ -364,6 +366,7 @@ namespace TELRANIA
         private void ddlstate_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
         }
                
         private void txtkey_KeyPress(object sender, KeyPressEventArgs e)
@@ -373,6 +376,7 @@ namespace TELRANIA
             {
                 e.Handled = true;
                 BindData();
+                BindData2();
             }
         }
 
@@ -438,6 +442,7 @@ namespace TELRANIA
         private void ddlanction_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
         }
 
         private void networkbillFrm_KeyDown(object sender, KeyEventArgs e)
@@ -580,6 +585,7 @@ namespace TELRANIA
         private void ddlnetwork_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
             // BindData2 follows BindData so that the tick store is rebuilt for the new set of
             // rows.
             BindData2();

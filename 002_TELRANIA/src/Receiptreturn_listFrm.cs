@@ -329,6 +329,7 @@ namespace TELRANIA
                 // Handled stops Enter from reaching the text box as a keystroke.
                 e.Handled = true;
                 BindData();
+                BindData2();
             }
         }
 

@@ -998,6 +998,7 @@ namespace TELRANIA
                 e.Handled = true;
 
                 BindData();
+                BindData2();
             }
         }
 

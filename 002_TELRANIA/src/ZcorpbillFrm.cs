@@ -278,6 +278,7 @@ namespace TELRANIA
             }
 
             BindData();
+            BindData2();
         }
 
         /// 导出EXCEL
@@ -316,6 +317,7 @@ namespace TELRANIA
         private void btn_search_Click(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
             txtkey.Focus();
         }
 
@@ -341,6 +343,7 @@ namespace TELRANIA
         private void ddlstate_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
         }
 
         private void txtkey_KeyPress(object sender, KeyPressEventArgs e)
@@ -349,6 +352,7 @@ namespace TELRANIA
             {
                 e.Handled = true;
                 BindData();
+                BindData2();
             }
         }
 
@@ -399,6 +403,7 @@ namespace TELRANIA
         private void ddlanction_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
         }
 
         private void ZcorpbillFrm_KeyDown(object sender, KeyEventArgs e)

@@ -434,6 +434,7 @@ namespace TELRANIA
             {
                 e.Handled = true;
                 this.BindData();
+                BindData2();
             }
         }
 

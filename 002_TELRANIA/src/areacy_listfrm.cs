@@ -295,6 +295,7 @@ namespace TELRANIA
                     rbno.Checked = true;
                 }
                 BindData();
+                BindData2();
             }
         }
 

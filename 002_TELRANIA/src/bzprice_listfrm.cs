@@ -252,6 +252,7 @@ namespace TELRANIA
                 // runs here, not BindData2.
                 e.Handled = true;
                 BindData();
+                BindData2();
                
             }
         }

@@ -679,6 +679,7 @@ namespace TELRANIA
 			{
                 e.Handled = true; 
 				BindData();
+				BindData2();
 			}
 		}
 
