@@ -660,14 +660,14 @@ namespace TELRANIA.API
         {
             try
             {
-                // The reader is only created when the connection was not already open. Otherwise
-                // the reader from the last call is returned again.
+                dr = null;
                 if (objConn.State != ConnectionState.Open)
                 {
                     OpenConnection();
-                    sqlComm = new OleDbCommand(strsql, objConn);
-                    dr = sqlComm.ExecuteReader();
                 }
+                sqlComm = new OleDbCommand(strsql, objConn);
+                // The reader closes the connection when the caller closes it.
+                dr = sqlComm.ExecuteReader(CommandBehavior.CloseConnection);
                 return dr;
             }
             catch (Exception err)
@@ -676,9 +676,9 @@ namespace TELRANIA.API
             }
             finally
             {
-                // The connection is closed before the caller reads, so a returned reader cannot
-                // supply rows. On error null is returned.
-                objConn.Close();
+                // On error null is returned and the connection is closed here.
+                if (dr == null)
+                    objConn.Close();
             }
         }
         //---单值取出
