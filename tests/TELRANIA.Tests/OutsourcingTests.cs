@@ -138,6 +138,13 @@ namespace TELRANIA.Tests
             // the 40 still owed is settled; the cash row, settled at departure, stays so
             Assert.Equal("2", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='zzyshf'"));
             Assert.Equal("3", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='zzysxf'"));
+            // reopened, a settled shipment shows the actual amounts it stored, not the listed fees
+            con.getExec("update p_zzys set z_billreceiptmoney='30' where z_code='" + code + "'");
+            string shown = null;
+            Ui.On("ZzysbillsetFrm", d => { shown = Ui.Get<TextBox>(d, "txtbillreceiptmoney").Text; d.Close(); });
+            grid.CurrentCell = grid.Rows[0].Cells["z_code"];
+            Ui.Get<MenuStrip>(f, "menuStrip1").Items["tm_bill"].PerformClick();
+            Assert.Equal(30m, decimal.Parse(shown));
 
             grid.CurrentCell = grid.Rows[0].Cells["z_code"];
             Ui.Call(f, "lb_del_Clicked", null, EventArgs.Empty);
@@ -264,6 +271,15 @@ namespace TELRANIA.Tests
             Ui.Get<Button>(f, "btn_jc").PerformClick();
             Assert.Equal("2", Value("select chitty_receiptstate from p_chitty where chitty_code='" + c1 + "'"));
             Assert.Equal("0", Value("select count(*) from p_finance where finance_code='" + c1 + "' and finance_sort='receiptreturn'"));
+
+            // sent again, the sending is undone by scanning the code
+            Ui.Get<RadioButton>(f, "rbno").Checked = true;
+            Tick(f, c1);
+            Ui.Get<Button>(f, "btn_jc").PerformClick();
+            Ui.Get<RadioButton>(f, "rbyes").Checked = true;
+            Ui.Set(f, "txtsmcode", c1);
+            Ui.Call(f, "txtsmcode_KeyPress", Ui.Get<TextBox>(f, "txtsmcode"), new KeyPressEventArgs('\r'));
+            Assert.Equal("2", Value("select chitty_receiptstate from p_chitty where chitty_code='" + c1 + "'"));
         }
 
         [Fact]
@@ -281,6 +297,17 @@ namespace TELRANIA.Tests
             Tick(f, c1);
             Ui.Get<Button>(f, "btn_jc").PerformClick();
             Assert.Equal("3", Value("select chitty_receiptstate from p_chitty where chitty_code='" + c1 + "'"));
+
+            // two codes scanned one after the other are both received
+            string c2 = Waybill(signed: true, receipt: 3);
+            Ui.Get<RadioButton>(f, "rbno").Checked = true;
+            var scan = Ui.Get<TextBox>(f, "txtsmcode");
+            foreach (string c in new[] { c1, c2 })
+            {
+                scan.AppendText(c);
+                Ui.Call(f, "txtsmcode_KeyPress", scan, new KeyPressEventArgs('\r'));
+            }
+            Assert.Equal("2", Value("select count(*) from p_chitty where chitty_code in ('" + c1 + "','" + c2 + "') and chitty_receiptstate='4'"));
         }
 
         [Fact]

@@ -62,7 +62,11 @@ namespace TELRANIA.Tests
                 Application.DoEvents();
                 Assert.Equal("仓储费", Ui.Get<Control>(edit, "txtxm").Text);
                 Assert.Equal("客户(*): ", Ui.Get<Control>(edit, "lbbilldx").Text);
+                // saved again, the item keeps the date picked for it
+                Ui.Get<DateTimePicker>(edit, "txttime").Value = new DateTime(2026, 1, 5, 9, 30, 0);
+                Ui.Call(edit, "save");
             }
+            Assert.Equal("2026-01-05 09:30", Value("select finance_time from p_finance where finance_id=" + r["finance_id"]));
         }
 
         [Fact]

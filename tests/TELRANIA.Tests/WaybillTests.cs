@@ -111,6 +111,17 @@ namespace TELRANIA.Tests
             Assert.Equal(code, Ui.Get<TextBox>(f, "txtcode").Text);
             Assert.Equal("张三", Ui.Get<TextBox>(f, "txtcorpname").Text);
             Assert.Equal(2, Ui.Get<DataGridView>(f, "dv_grid").Rows.Count);
+
+            // a broker fee added while editing is kept under the waybill's code
+            Ui.On("zjfrm", d =>
+            {
+                Ui.Set(d, "txtname", "中介");
+                Ui.Set(d, "txtmoney", "20");
+                Ui.Get<Button>(d, "btn_save").PerformClick();
+            });
+            Ui.Call(f, "btnzj_Click", null, EventArgs.Empty);
+            Assert.Equal("中介", Value("select zj_name from p_zj where zj_code='" + code + "'"));
+
             Ui.Set(f, "txtbzmoney", "10");
             Ui.Call(f, "txtbzmoney_Leave", null, EventArgs.Empty);
             Ui.Set(f, "txtremark", "易碎");
