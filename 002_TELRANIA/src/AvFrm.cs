@@ -733,7 +733,6 @@ namespace TELRANIA
             this.lb_dstowage.TabIndex = 66;
             this.lb_dstowage.Values.Text = "到货确认";
             this.lb_dstowage.LinkClicked += new System.EventHandler(this.btn_dstowage_Click);
-            this.lb_dstowage.Click += new System.EventHandler(this.btn_dstowage_Click);
             // 
             // btn_zzys
             // 
@@ -790,7 +789,6 @@ namespace TELRANIA
             this.lb_order.TabIndex = 15;
             this.lb_order.Values.Text = "受理开单";
             this.lb_order.LinkClicked += new System.EventHandler(this.btn_order_Click);
-            this.lb_order.Click += new System.EventHandler(this.btn_order_Click);
             // 
             // lb_deliver
             // 

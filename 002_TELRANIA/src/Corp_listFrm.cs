@@ -526,7 +526,6 @@ namespace TELRANIA
             this.lb_sms.TabIndex = 39;
             this.lb_sms.Values.Text = "发送信(M)";
             this.lb_sms.LinkClicked += new System.EventHandler(this.Lb_smsLinkClicked);
-            this.lb_sms.Click += new System.EventHandler(this.Lb_smsLinkClicked);
             // 
             // pictureBox2
             // 
@@ -550,7 +549,6 @@ namespace TELRANIA
             this.lb_add.TabIndex = 37;
             this.lb_add.Values.Text = "添加(N)";
             this.lb_add.LinkClicked += new System.EventHandler(this.Tm_addClick);
-            this.lb_add.Click += new System.EventHandler(this.Tm_addClick);
             // 
             // lb_print
             // 
@@ -562,7 +560,6 @@ namespace TELRANIA
             this.lb_print.TabIndex = 35;
             this.lb_print.Values.Text = "打印(P)";
             this.lb_print.LinkClicked += new System.EventHandler(this.Lb_printLinkClicked);
-            this.lb_print.Click += new System.EventHandler(this.Lb_printLinkClicked);
             // 
             // lb_export
             // 
@@ -574,7 +571,6 @@ namespace TELRANIA
             this.lb_export.TabIndex = 33;
             this.lb_export.Values.Text = "导出(I)";
             this.lb_export.LinkClicked += new System.EventHandler(this.Lb_exportLinkClicked);
-            this.lb_export.Click += new System.EventHandler(this.Lb_exportLinkClicked);
             // 
             // lb_del
             // 
@@ -586,7 +582,6 @@ namespace TELRANIA
             this.lb_del.TabIndex = 29;
             this.lb_del.Values.Text = "删除(D)";
             this.lb_del.LinkClicked += new System.EventHandler(this.Tm_delClick);
-            this.lb_del.Click += new System.EventHandler(this.Tm_delClick);
             // 
             // kryptonLinkLabel2
             // 
@@ -598,7 +593,6 @@ namespace TELRANIA
             this.kryptonLinkLabel2.TabIndex = 27;
             this.kryptonLinkLabel2.Values.Text = "修改(E)";
             this.kryptonLinkLabel2.LinkClicked += new System.EventHandler(this.Tm_updateClick);
-            this.kryptonLinkLabel2.Click += new System.EventHandler(this.Tm_updateClick);
             // 
             // pictureBox1
             // 
