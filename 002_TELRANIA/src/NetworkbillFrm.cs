@@ -275,10 +275,10 @@ namespace TELRANIA
                     txtendtime.Value = txtbegintime.Value.AddDays(6);                                //this Sun  
                     break;
                 case "4": //上周 
-                    // This range runs Sunday to Saturday. On a Wednesday, begin is 10 days back (a
-                    // Sunday) and end is 4 days back (a Saturday).
-                    txtbegintime.Value = dDate.AddDays(-Convert.ToInt16(dDate.DayOfWeek) - 7);            //last Mon  
-                    txtendtime.Value = dDate.AddDays(6 - Convert.ToInt16(dDate.DayOfWeek) - 7);         //last Sun  
+                    // This range runs Monday to Sunday. On a Wednesday, begin is 9 days back (a
+                    // Monday) and end is 3 days back (a Sunday).
+                    txtbegintime.Value = dDate.AddDays(-((Convert.ToInt16(dDate.DayOfWeek) + 6) % 7) - 7);            //last Mon  
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);         //last Sun  
                     break;
                 case "5": //本月 
                     // Example: on 10 Feb 2020 begin is 1 Feb, and end is 1 Mar minus one day,
