@@ -9,7 +9,7 @@ using static TELRANIA.Tests.Stands;
 namespace TELRANIA.Tests
 {
     /// <summary>
-    /// Issue #8: delivery runs (DeliverFrm, Deliver_listFrm), signing (Sign_listFrm, SignFrm),
+    /// Delivery runs (DeliverFrm, Deliver_listFrm), signing (Sign_listFrm, SignFrm),
     /// exceptions (yc_listfrm, signycfrm), order tracking (Ordertrance_listFrm, OrdertranceFrm),
     /// door pickup (smqhfrm) and districts (areacy_listfrm, area_selectfrm), driven
     /// through the program's own forms on a fresh catalog.

@@ -12,7 +12,7 @@ using static TELRANIA.Tests.Stands;
 namespace TELRANIA.Tests
 {
     /// <summary>
-    /// Issue #9: outsourced transit (ZzysFrm, Zzys_listFrm, ZzysbillsetFrm), its sign-off
+    /// Outsourced transit (ZzysFrm, Zzys_listFrm, ZzysbillsetFrm), its sign-off
     /// (zzyssign_listfm, zzyssignfrm, the SMS templates) and the receipt cycle (Receipt_listFrm,
     /// Receiptsetitem, Receiptreturn_listFrm, ReceiptreturnsetFrm, Receiptys_listFrm,
     /// Receiptfc_listFrm), driven through the program's own forms on a fresh catalog.

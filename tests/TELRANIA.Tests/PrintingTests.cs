@@ -12,7 +12,7 @@ using Xunit;
 namespace TELRANIA.Tests
 {
     /// <summary>
-    /// Issue #13: a waybill previewed in its template (chittyfrm → RepviewFrm), a list exported to
+    /// A waybill previewed in its template (chittyfrm → RepviewFrm), a list exported to
     /// Excel (ExportExcel through Network_listFrm), a template designed and saved under a new name
     /// (FrsetFrm → SaveDialogForm) and listed by chittyfrm. Needs a printer (.ci/printer).
     /// </summary>

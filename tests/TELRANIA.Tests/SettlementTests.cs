@@ -9,7 +9,7 @@ using static TELRANIA.Tests.Stands;
 namespace TELRANIA.Tests
 {
     /// <summary>
-    /// Issue #10: settlement lists with manual items (IncomeFrm) and settling (BillsetFrm), the cash
+    /// Settlement lists with manual items (IncomeFrm) and settling (BillsetFrm), the cash
     /// journal, the freight price list and the settlement accounts, opened from the main window's
     /// menus and driven through the program's own forms on a fresh catalog.
     /// </summary>

@@ -9,7 +9,7 @@ using static TELRANIA.Tests.Stands;
 namespace TELRANIA.Tests
 {
     /// <summary>
-    /// Issue #7: dispatch manifests (StowageFrm), arrival (DStowage_listFrm, chittydrfrm), customer
+    /// Dispatch manifests (StowageFrm), arrival (DStowage_listFrm, chittydrfrm), customer
     /// self-pickup (Pickup_listFrm), branch stock (netstockfrm) and the pickers, driven through the
     /// program's own forms on a fresh catalog. Waybills are put in by the same insert chittyfrm runs.
     /// </summary>

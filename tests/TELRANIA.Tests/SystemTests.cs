@@ -14,7 +14,7 @@ using static TELRANIA.Tests.Stands;
 namespace TELRANIA.Tests
 {
     /// <summary>
-    /// Issue #12: system settings (SyssetFrm), company (CompayFrm), staff (Staff_listFrm, StaffFrm,
+    /// System settings (SyssetFrm), company (CompayFrm), staff (Staff_listFrm, StaffFrm,
     /// Staff_selectFrm), operators and rights (Logon_listFrm, LogonFrm, Login), password change
     /// (UpdatepwdFrm), login log (Log_listFrm), column setup (CosetFrm), initialisation (DatabeginFrm),
     /// backup, download and restore (DatabackupFrm, Data_backupclientFrm, Data_RestoreFrm), driven

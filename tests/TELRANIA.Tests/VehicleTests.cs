@@ -13,7 +13,7 @@ using static TELRANIA.Tests.Stands;
 namespace TELRANIA.Tests
 {
     /// <summary>
-    /// Issue #11: vehicles, drivers, fuel, repairs, base data (stations, fuel types, branches, goods
+    /// Vehicles, drivers, fuel, repairs, base data (stations, fuel types, branches, goods
     /// types), SMS through the gateway stand-in and the business-centre screens, driven through the
     /// program's own forms on a fresh catalog.
     /// </summary>

@@ -10,7 +10,7 @@ using static TELRANIA.Tests.Stands;
 namespace TELRANIA.Tests
 {
     /// <summary>
-    /// Issue #6: waybill entry (chittyfrm), the waybill list (chitty_listfrm), the pickers
+    /// Waybill entry (chittyfrm), the waybill list (chitty_listfrm), the pickers
     /// (chitty_selectfrm, corp_selectfrm, zcorp_selectfrm), the split (zchittyfrm), the two charts
     /// and the customer and carrier lists, driven through the program's own forms on a fresh catalog.
     /// </summary>
