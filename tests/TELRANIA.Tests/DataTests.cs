@@ -92,7 +92,7 @@ namespace TELRANIA.Tests
             DataTable cars = con.getDT("select a.*,(select carsx_name from  p_carsx where carsx_id=a.car_sx) as sx_name,(select carsort_name from  p_carsort where carsort_id=a.car_sort) as sort_name,(select driver_name from  p_driver where driver_id=a.car_driver) as driver_name,car_cd+'*'+car_kd+'*'+car_gd as car_ckg from p_car a where 1=1  order by a.car_id desc");
             Assert.Equal(DBNull.Value, cars.Rows[0]["car_ckg"]);
             Assert.Equal("4.2*1.8*1.9", cars.Rows[1]["car_ckg"]);
-            // ZzysFrm.5.cs:47: money columns add, the place names join
+            // ZzysFrm.Pickers.cs:47: money columns add, the place names join
             con.getExec("insert into p_chitty(chitty_code,chitty_province,chitty_city,chitty_area,chitty_pickmoney,chitty_dsmoney) values('Z1','1','1','3','30','20.5')");
             DataTable z = con.getDT("select a.*,(a.chitty_pickmoney + a.chitty_dsmoney) as item_money,(select provincename from p_province where provinceid=a.chitty_province)+(select cityname from p_city where cityid=a.chitty_city)+(select areaname from p_area where areaid=a.chitty_area) as toarea_name from p_chitty a where  1=1 and a.chitty_code='Z1'");
             Assert.Equal(50.5m, z.Rows[0]["item_money"]);
