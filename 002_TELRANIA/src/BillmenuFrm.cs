@@ -217,17 +217,17 @@ namespace TELRANIA
             treeNode1.ImageIndex = 9;
             treeNode1.Name = "tn_corpbill";
             treeNode1.SelectedImageIndex = 9;
-            treeNode1.Tag = ((object)("1"));
+            treeNode1.Tag = "1";
             treeNode1.Text = "客户结算";
             treeNode2.ImageIndex = 8;
             treeNode2.Name = "tn_driverbill";
             treeNode2.SelectedImageIndex = 8;
-            treeNode2.Tag= ((object)("1")); treeNode2.Text = "驾驶员结算"; treeNode3.ImageIndex = 2; treeNode3.Name = "tn_zzysbill"; treeNode3.SelectedImageIndex = 2; treeNode3.Tag= ((object)("1")); treeNode3.Text = "中转外包结算"; treeNode8.ImageIndex = 3; treeNode8.Name = "tn_networkbill"; treeNode8.SelectedImageIndex = 3; treeNode8.Tag= ((object)("1")); treeNode8.Text = "站点间结算"; treeNode4.ImageKey = "btn_mstockawoke.png"; treeNode4.Name = "tn_otherbill"; treeNode4.SelectedImageIndex = 8; treeNode4.Text = "其他结算"; treeNode5.Name = "tn_billrpt"; treeNode5.Text = "应收应付汇总表"; treeNode6.Name = "tn_ysyfitem"; treeNode6.Text = "应收应付明细表"; treeNode7.Name = "tn_netbill"; treeNode7.Text = "收支统计"; treeNode9.ImageKey = "ID.png"; treeNode9.Name = "tn_daybook"; treeNode9.SelectedImageIndex = 10; treeNode9.Text = "收支明细表"; this.tree.Nodes.AddRange(new System.Windows.Forms.TreeNode[] { treeNode1, treeNode2, treeNode3, treeNode8, treeNode4, treeNode5, treeNode6, treeNode7, treeNode9}); 
+            treeNode2.Tag= "1"; treeNode2.Text = "驾驶员结算"; treeNode3.ImageIndex = 2; treeNode3.Name = "tn_zzysbill"; treeNode3.SelectedImageIndex = 2; treeNode3.Tag= "1"; treeNode3.Text = "中转外包结算"; treeNode8.ImageIndex = 3; treeNode8.Name = "tn_networkbill"; treeNode8.SelectedImageIndex = 3; treeNode8.Tag= "1"; treeNode8.Text = "站点间结算"; treeNode4.ImageKey = "btn_mstockawoke.png"; treeNode4.Name = "tn_otherbill"; treeNode4.SelectedImageIndex = 8; treeNode4.Text = "其他结算"; treeNode5.Name = "tn_billrpt"; treeNode5.Text = "应收应付汇总表"; treeNode6.Name = "tn_ysyfitem"; treeNode6.Text = "应收应付明细表"; treeNode7.Name = "tn_netbill"; treeNode7.Text = "收支统计"; treeNode9.ImageKey = "ID.png"; treeNode9.Name = "tn_daybook"; treeNode9.SelectedImageIndex = 10; treeNode9.Text = "收支明细表"; this.tree.Nodes.AddRange(new System.Windows.Forms.TreeNode[] { treeNode1, treeNode2, treeNode3, treeNode8, treeNode4, treeNode5, treeNode6, treeNode7, treeNode9}); 
 			this.tree.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.tree.SelectedImageIndex = 0;
 			this.tree.Size = new System.Drawing.Size(134, 204);
 			this.tree.TabIndex = 8003;
-			this.tree.Tag= ((object)("0")); 
+			this.tree.Tag= "0"; 
 			this.tree.NodeMouseClick+=new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tree_NodeMouseClick);
 			// 
 			// imageList1

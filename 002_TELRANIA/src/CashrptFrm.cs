@@ -137,20 +137,20 @@ namespace TELRANIA
                 case "3":
                     // Monday-based, since DayOfWeek counts Sunday as 0. On a Wednesday (3) this is
                     // AddDays(-2), giving Monday to Sunday.
-                    this.txtbegintime.Value = now.AddDays((double)(-((Convert.ToInt32(((Enum)now.DayOfWeek).ToString("d")) + 6) % 7)));
+                    this.txtbegintime.Value = now.AddDays(-((Convert.ToInt32(now.DayOfWeek.ToString("d")) + 6) % 7));
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6.0);
                     break;
 
                 case "4":
                     // Sunday to Saturday of the previous week. On a Wednesday (3) this gives -10
                     // and -4 days.
-                    this.txtbegintime.Value = now.AddDays((double)((-Convert.ToInt16((int)now.DayOfWeek) - 7)));
-                    this.txtendtime.Value = now.AddDays((double)((6 - Convert.ToInt16((int)now.DayOfWeek)) - 7));
+                    this.txtbegintime.Value = now.AddDays(-Convert.ToInt16(now.DayOfWeek) - 7);
+                    this.txtendtime.Value = now.AddDays((6 - Convert.ToInt16(now.DayOfWeek)) - 7);
                     break;
 
                 case "5":
                     // On 15 Feb, this gives 1 Feb to the last day of February.
-                    this.txtbegintime.Value = now.AddDays((double)(1 - now.Day));
+                    this.txtbegintime.Value = now.AddDays(1 - now.Day);
                     this.txtendtime.Value = this.txtbegintime.Value.AddMonths(1).AddDays(-1.0);
                     break;
 

@@ -368,13 +368,13 @@ namespace TELRANIA
                 paymode = "1";
             }
             // With no account selected, "0" is written as the billing account.
-            if ((object)ddlbank.SelectedValue == null)
+            if (ddlbank.SelectedValue == null)
             {
                 bankid = "0";
             }
             else
             {
-                bankid = ((object)ddlbank.SelectedValue).ToString();
+                bankid = ddlbank.SelectedValue.ToString();
             }
             // The picker shows only the date, but the stored string also carries the hour and
             // minute held in its Value.
@@ -576,7 +576,7 @@ namespace TELRANIA
             {
                 return;
             }
-            if (((object)ddlbank.SelectedValue).ToString() == "0")
+            if (ddlbank.SelectedValue.ToString() == "0")
             {
                 // Only users whose s_base flag is "1" may add settlement accounts.
                 if (Login.s_base != "1")

@@ -318,7 +318,7 @@ namespace TELRANIA
             // With AutoGenerateColumns off, the grid shows only the designer columns plus the one
             // CreateColumns adds, which keeps the index-based visibility settings aligned.
             this.InitializeComponent();
-            ((DataGridView)this.dv_grid).AutoGenerateColumns = false;
+            this.dv_grid.AutoGenerateColumns = false;
         }
 
         private void StowageFrm_Load(object sender, EventArgs e)
@@ -332,7 +332,7 @@ namespace TELRANIA
             // follows the system setting; otherwise it stays disabled.
             if (Login.s_sms == "1")
             {
-                ((Control)(object)this.cbsms).Enabled = true;
+                this.cbsms.Enabled = true;
                 if (cs_sms == "1")
                 {
                     this.cbsms.Checked = true;
@@ -344,17 +344,17 @@ namespace TELRANIA
             }
             else
             {
-                ((Control)(object)this.cbsms).Enabled = false;
+                this.cbsms.Enabled = false;
             }
             // Printing needs a saved manifest, so it is off when the form opens without a code.
             // checkrole may disable it again later.
             if (code == "")
             {
-                ((ToolStripItem)(object)this.tm_print).Enabled = false;
+                this.tm_print.Enabled = false;
             }
             else
             {
-                ((ToolStripItem)(object)this.tm_print).Enabled = true;
+                this.tm_print.Enabled = true;
             }
             this.ddlmb.Width = 100;
             // The template combo box is added to the form's controls and then hosted in menuStrip3
@@ -393,7 +393,7 @@ namespace TELRANIA
             {
                 s += dt.Rows[i]["co_yes"].ToString();
             }
-            int dgcc = ((DataGridView)(object)this.dv_grid).Columns.Count;
+            int dgcc = this.dv_grid.Columns.Count;
             // The last two columns are never touched by the settings, and one of them is the
             // item_del image column added in CreateColumns. Substring throws if p_Column has fewer
             // than dgcc-3 'stowageitem' rows.
@@ -401,11 +401,11 @@ namespace TELRANIA
             {
                 if (s.Substring(i, 1) == "1")
                 {
-                    ((DataGridView)(object)this.dv_grid).Columns[i].Visible = true;
+                    this.dv_grid.Columns[i].Visible = true;
                 }
                 else
                 {
-                    ((DataGridView)(object)this.dv_grid).Columns[i].Visible = false;
+                    this.dv_grid.Columns[i].Visible = false;
                 }
             }
         }
@@ -419,7 +419,7 @@ namespace TELRANIA
             img.Image = global::TELRANIA.Properties.Resources.itemdel;
             img.Name = "item_del";
             img.HeaderText = "操作";
-            ((DataGridView)(object)this.dv_grid).Columns.Add(img);
+            this.dv_grid.Columns.Add(img);
         }
 
         //用户权限控制
@@ -430,14 +430,14 @@ namespace TELRANIA
             // and update permission only to an existing one.
             if (Login.s_stowageadd != "1" && code == "")
             {
-                ((Control)(object)btn_save).Enabled = false;
-                ((Control)(object)btn_saveprint).Enabled = false;
+                btn_save.Enabled = false;
+                btn_saveprint.Enabled = false;
                 btn_item.Enabled = false;
             }
             if (Login.s_stowageupdate != "1" && code != "")
             {
-                ((Control)(object)btn_save).Enabled = false;
-                ((Control)(object)btn_saveprint).Enabled = false;
+                btn_save.Enabled = false;
+                btn_saveprint.Enabled = false;
                 btn_item.Enabled = false;
             }
             // Without export/print permission, printing and save-and-print stay off even when add
@@ -445,7 +445,7 @@ namespace TELRANIA
             if (Login.s_stowageexportprint != "1")
             {
                 this.tm_print.Enabled = false;
-                ((Control)(object)btn_saveprint).Enabled = false;
+                btn_saveprint.Enabled = false;
             }
         }
 
@@ -534,7 +534,7 @@ namespace TELRANIA
             DataTable dt = con.getDT(sql);
             if (dt.Rows.Count != 0)
             {
-                ((Control)(object)this.txtcode).Enabled = false;
+                this.txtcode.Enabled = false;
                 this.txtcode.Text = dt.Rows[0]["s_code"].ToString();
                 this.txttime.Value = Convert.ToDateTime(dt.Rows[0]["s_time"].ToString());
                 // An s_sort of "2" selects rbfb. Any other value, including empty, selects
@@ -602,10 +602,10 @@ namespace TELRANIA
                 this.txtotherhfmoney.Text = dt.Rows[0]["s_otherhfmoney"].ToString();//其他-回付
                 // For an existing manifest the car grid is hidden and auto is disabled.
                 this.txtothermonthmoney.Text = dt.Rows[0]["s_othermonthmoney"].ToString();//其他-签回付
-                ((Control)(object)this.dv_car).Visible = false;
-                ((Control)(object)this.cbauto).Enabled = false;
+                this.dv_car.Visible = false;
+                this.cbauto.Enabled = false;
             }
-            ((Control)(object)txtoper).Text = Login.MainUname;
+            txtoper.Text = Login.MainUname;
         }
 
 

@@ -1267,7 +1267,7 @@ namespace TELRANIA
                     {
                         // DayOfWeek counts from Sunday = 0. On a Wednesday (3) this moves back 2
                         // days to Monday, and the end is that Monday + 6, a Sunday.
-                        this.txtbegintime.Value = now.AddDays((double)(1.0 - (now.DayOfWeek == DayOfWeek.Sunday ? 7 : Convert.ToInt32(now.DayOfWeek.ToString("d")))));
+                        this.txtbegintime.Value = now.AddDays(1.0 - (now.DayOfWeek == DayOfWeek.Sunday ? 7 : Convert.ToInt32(now.DayOfWeek.ToString("d"))));
                         this.txtendtime.Value = this.txtbegintime.Value.AddDays(6.0);
                         break;
                     }
@@ -1277,15 +1277,15 @@ namespace TELRANIA
                         // of the previous week, and the end moves back 7 - 6 + 3 = 4 days, to the
                         // Saturday after it. "Last week" therefore runs Sunday to Saturday, while
                         // "this week" above runs Monday to Sunday.
-                        this.txtbegintime.Value = now.AddDays((double)(-Convert.ToInt16(now.DayOfWeek) - 7));
-                        this.txtendtime.Value = now.AddDays((double)((6 - Convert.ToInt16(now.DayOfWeek)) - 7));
+                        this.txtbegintime.Value = now.AddDays(-Convert.ToInt16(now.DayOfWeek) - 7);
+                        this.txtendtime.Value = now.AddDays((6 - Convert.ToInt16(now.DayOfWeek)) - 7);
                         break;
                     }
                 case "5":
                     {
                         // On the 15th this moves back 14 days to the 1st. The end is one month
                         // later minus a day, the last day of the month.
-                        this.txtbegintime.Value = now.AddDays((double)(1 - now.Day));
+                        this.txtbegintime.Value = now.AddDays(1 - now.Day);
                         this.txtendtime.Value = this.txtbegintime.Value.AddMonths(1).AddDays(-1.0);
                         break;
                     }
@@ -1338,7 +1338,7 @@ namespace TELRANIA
             // The default range is the current month. The end is this day next month minus today's
             // day number, e.g. the 31st when opened on any day in March.
             this.txtbegintime.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01"));
-            this.txtendtime.Value = Convert.ToDateTime(DateTime.Now.AddMonths(1).AddDays((double)-DateTime.Now.Day).ToString("yyyy-MM-dd HH:mm"));
+            this.txtendtime.Value = Convert.ToDateTime(DateTime.Now.AddMonths(1).AddDays(-DateTime.Now.Day).ToString("yyyy-MM-dd HH:mm"));
             // Permissions are applied before any binding, so the menu state is set before data
             // shows.
             this.checkrole();
