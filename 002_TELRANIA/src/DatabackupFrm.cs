@@ -23,8 +23,8 @@ namespace TELRANIA
         public void BackupDatabase()
         {
 
-            string yh = con.GetConnectionString();
-            string[] par = yh.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+            string connectionString = con.GetConnectionString();
+            string[] par = connectionString.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             // Keys are matched case-sensitively, so the connection string must spell "Initial Catalog",
             // "Data Source", "User ID" and "Password" exactly like this. A duplicate key or an entry without '='
             // throws, and a value containing '=' is cut at its first '='.

@@ -288,11 +288,11 @@ namespace TELRANIA
             memoryCache = new Cache(retriever, 500);
             this.dv_grid.RowCount = retriever.RowCount;
             getColumnsText();
-            string lll = "SELECT count(aa.item_id) as sumid from p_stowage a left join p_stowageitem aa on aa.item_code=s_code where 1=1 " + sql2 + sql3 + sql4 + " and a.s_time between '" +
+            string countsql = "SELECT count(aa.item_id) as sumid from p_stowage a left join p_stowageitem aa on aa.item_code=s_code where 1=1 " + sql2 + sql3 + sql4 + " and a.s_time between '" +
                   this.txtbegintime.Value.ToString("yyyy-MM-dd 00:00") + "' and '" + this.txtendtime.Value.ToString("yyyy-MM-dd 24:00") + "'";
-            DataTable dlll = con.getDT(lll);
-            if (dlll.Rows.Count>0) {        
-                string _count_time = "票数：" + dlll.Rows[0]["sumid"].ToString();
+            DataTable dtcount = con.getDT(countsql);
+            if (dtcount.Rows.Count>0) {        
+                string _count_time = "票数：" + dtcount.Rows[0]["sumid"].ToString();
                 dv_grid.SummaryColumns = new string[] { "chitty_code" + "|" + _count_time};
              }
         }

@@ -363,7 +363,7 @@ namespace TELRANIA
         #region//寄出按钮
         private void btn_jc_Click(object sender, EventArgs e)
         {
-            string sitty = "";
+            string codes = "";
             if (dv_grid.Rows.Count <= 0)
             {
                 return;            
@@ -380,16 +380,16 @@ namespace TELRANIA
                     string flag = dv_grid.Rows[j].Cells["cb_check"].EditedFormattedValue.ToString();
                     if (flag == "True")
                     {
-                        sitty = dv_grid.Rows[j].Cells["chitty_code"].Value.ToString();
+                        codes = dv_grid.Rows[j].Cells["chitty_code"].Value.ToString();
 
                         string stime = DateTime.Now.ToString("yyyy-MM-dd HH");
                             sql1 = "update p_chitty set chitty_receiptreturnnetwork=0,chitty_receiptstate='2',chitty_receiptreturnsort='1',"
                                 + "chitty_receiptreturntime='',chitty_receiptreturnman='',chitty_receiptreturnmoney='0',chitty_receiptreturndcom='',"
                                  + "chitty_receiptreturndcode=''"
-                                + " where chitty_code='" + sitty.Replace("'", "''") + "'";
+                                + " where chitty_code='" + codes.Replace("'", "''") + "'";
                             //退回已签收记录记录
                             sql2 = "delete p_finance "
-                                + " where finance_code='" + sitty.Replace("'", "''") + "' and finance_sort='receiptreturn'";
+                                + " where finance_code='" + codes.Replace("'", "''") + "' and finance_sort='receiptreturn'";
 
                             con.getExecS(sql1, sql2, "", "", "", "", "", "", "", "", "", "");
                     }
@@ -407,13 +407,13 @@ namespace TELRANIA
                     {
                         // Codes are joined with '|'. For example, ticking A1 and B2 gives
                         // "A1|B2|", and TrimEnd then passes "A1|B2".
-                        sitty = sitty + dv_grid.Rows[k].Cells["chitty_code"].Value.ToString() + "|";
+                        codes = codes + dv_grid.Rows[k].Cells["chitty_code"].Value.ToString() + "|";
                     }
                 }
                 // With nothing ticked, no dialog opens.
-                if (sitty.TrimEnd('|').Length > 0)
+                if (codes.TrimEnd('|').Length > 0)
                 {
-                    ReceiptreturnsetFrm rsFrm = new ReceiptreturnsetFrm(sitty.TrimEnd('|'));
+                    ReceiptreturnsetFrm rsFrm = new ReceiptreturnsetFrm(codes.TrimEnd('|'));
                     DialogResult dr = rsFrm.ShowDialog();
                     if (dr == DialogResult.OK)
                     {

@@ -379,9 +379,7 @@ namespace TELRANIA
                 // shows how many.
                 if (dt8.Rows.Count > 0)
                 {
-                    String aa = "有";
-                    Int32 bb = con.getDT(sql3).Rows.Count;
-                    MessageBox.Show(aa + bb.ToString() + "票已到货，不能删除！");
+                    MessageBox.Show("有" + con.getDT(sql3).Rows.Count.ToString() + "票已到货，不能删除！");
                     return;
                 }
  
