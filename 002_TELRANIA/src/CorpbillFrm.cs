@@ -265,7 +265,7 @@ namespace TELRANIA
                     txtendtime.Value = Convert.ToDateTime(DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm"));
                     break;
                 case "3"://本周
-                    txtbegintime.Value = dt.AddDays(1 - Convert.ToInt32(dt.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
@@ -294,6 +294,7 @@ namespace TELRANIA
                     break;
             }
             BindData();
+            BindData2();
 		}
 		
 		//导出
@@ -348,7 +349,7 @@ namespace TELRANIA
 		   //右键选中行
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 this.dv_grid.ClearSelection();
                 dv_grid.Rows[e.RowIndex].Selected = true;
@@ -368,6 +369,7 @@ namespace TELRANIA
             {
                 e.Handled = true;
                 BindData();
+                BindData2();
             }
         }
 

@@ -254,7 +254,7 @@ namespace TELRANIA
 
                     break;
                 case "3"://本周
-                    txtbegintime.Value = today.AddDays(1 - Convert.ToInt32(today.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = today.AddDays(-((Convert.ToInt32(today.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4"://上周
@@ -283,6 +283,7 @@ namespace TELRANIA
                     break;
             }
             BindData();
+            BindData2();
         }
 
 
@@ -320,6 +321,7 @@ namespace TELRANIA
         private void btn_search_Click(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
             txtkey.Focus();
         }
         //关键字获取焦点
@@ -333,7 +335,7 @@ namespace TELRANIA
         //鼠标右击选中选择所在行
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 dv_grid.ClearSelection();//清空所有选中的单元格
                 dv_grid.Rows[e.RowIndex].Selected = true;
@@ -354,6 +356,7 @@ namespace TELRANIA
             {
                 e.Handled = true;
                 BindData();
+                BindData2();
             }
         }
         //列头面CellClick
@@ -472,6 +475,8 @@ namespace TELRANIA
                     }
                 }
                 System.Windows.Forms.MessageBox.Show("操作成功!");
+                BindData();
+                BindData2();
             }
         }
 

@@ -270,15 +270,15 @@ namespace TELRANIA
                     break;
                 case "3": //本周 
                     // DayOfWeek counts Sunday as 0. On a Wednesday (3) this goes back 2 days to
-                    // Monday. On a Sunday it goes forward 1 day to the next Monday.
-                    txtbegintime.Value = dDate.AddDays(Convert.ToInt32((1 - Convert.ToInt32(dDate.DayOfWeek.ToString("d")))));    //this Mon  
+                    // Monday. On a Sunday it goes back 6 days to this Monday.
+                    txtbegintime.Value = dDate.AddDays(-((Convert.ToInt32(dDate.DayOfWeek.ToString("d")) + 6) % 7));    //this Mon  
                     txtendtime.Value = txtbegintime.Value.AddDays(6);                                //this Sun  
                     break;
                 case "4": //上周 
-                    // This range runs Sunday to Saturday. On a Wednesday, begin is 10 days back (a
-                    // Sunday) and end is 4 days back (a Saturday).
-                    txtbegintime.Value = dDate.AddDays(-Convert.ToInt16(dDate.DayOfWeek) - 7);            //last Mon  
-                    txtendtime.Value = dDate.AddDays(6 - Convert.ToInt16(dDate.DayOfWeek) - 7);         //last Sun  
+                    // This range runs Monday to Sunday. On a Wednesday, begin is 9 days back (a
+                    // Monday) and end is 3 days back (a Sunday).
+                    txtbegintime.Value = dDate.AddDays(-((Convert.ToInt16(dDate.DayOfWeek) + 6) % 7) - 7);            //last Mon  
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);         //last Sun  
                     break;
                 case "5": //本月 
                     // Example: on 10 Feb 2020 begin is 1 Feb, and end is 1 Mar minus one day,
@@ -306,6 +306,7 @@ namespace TELRANIA
                     break;
             }
             BindData();
+            BindData2();
         }
         private void lb_export_Clicked(object sender, EventArgs e)
         {        
@@ -338,6 +339,7 @@ namespace TELRANIA
         private void btn_search_Click(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
             txtkey.Focus();
         }
 
@@ -351,7 +353,7 @@ namespace TELRANIA
 
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 // A right click selects the row under the pointer first, so a context menu acts on
                 // that row.
@@ -364,6 +366,7 @@ namespace TELRANIA
         private void ddlstate_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
         }
                
         private void txtkey_KeyPress(object sender, KeyPressEventArgs e)
@@ -373,6 +376,7 @@ namespace TELRANIA
             {
                 e.Handled = true;
                 BindData();
+                BindData2();
             }
         }
 
@@ -438,6 +442,7 @@ namespace TELRANIA
         private void ddlanction_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
         }
 
         private void networkbillFrm_KeyDown(object sender, KeyEventArgs e)
@@ -580,6 +585,7 @@ namespace TELRANIA
         private void ddlnetwork_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
             // BindData2 follows BindData so that the tick store is rebuilt for the new set of
             // rows.
             BindData2();

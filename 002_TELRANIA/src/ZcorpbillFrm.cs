@@ -248,7 +248,7 @@ namespace TELRANIA
                     txtendtime.Value = Convert.ToDateTime(DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm"));
                     break;
                 case "3":
-                    txtbegintime.Value = today.AddDays(1 - Convert.ToInt32(today.DayOfWeek.ToString("d")));
+                    txtbegintime.Value = today.AddDays(-((Convert.ToInt32(today.DayOfWeek.ToString("d")) + 6) % 7));
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
@@ -278,6 +278,7 @@ namespace TELRANIA
             }
 
             BindData();
+            BindData2();
         }
 
         /// 导出EXCEL
@@ -316,6 +317,7 @@ namespace TELRANIA
         private void btn_search_Click(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
             txtkey.Focus();
         }
 
@@ -329,7 +331,7 @@ namespace TELRANIA
 
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 dv_grid.ClearSelection();
                 dv_grid.Rows[e.RowIndex].Selected = true;
@@ -341,6 +343,7 @@ namespace TELRANIA
         private void ddlstate_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
         }
 
         private void txtkey_KeyPress(object sender, KeyPressEventArgs e)
@@ -349,6 +352,7 @@ namespace TELRANIA
             {
                 e.Handled = true;
                 BindData();
+                BindData2();
             }
         }
 
@@ -399,6 +403,7 @@ namespace TELRANIA
         private void ddlanction_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindData();
+            BindData2();
         }
 
         private void ZcorpbillFrm_KeyDown(object sender, KeyEventArgs e)
@@ -507,6 +512,8 @@ namespace TELRANIA
                     }
                 }
                 MessageBox.Show("操作成功!");
+                BindData();
+                BindData2();
             }
         }
 

@@ -31,6 +31,7 @@ namespace TELRANIA
         private string strsql1;
         private string strsql2;
         private string yess;
+        private string signcode = "";
         DataSet ds1;
         DataSet ds2;
         DataSet ds3;
@@ -136,16 +137,16 @@ namespace TELRANIA
             String t1 = "p_chitty a left join p_chittyitem b on a.chitty_code=b.item_chitty";
             String t2 = "a.*,(select network_mobile from p_network where network_id=a.chitty_currentnetwork)as networkmobile,(Case a.chitty_signbillsort When 2 Then '欠付'  Else '现付' End )AS signbillsort_name,(a.chitty_pickmoney+a.chitty_dsmoney+a.chitty_bgfmoney) as billmoney, (Case a.chitty_dhzz When 2 Then '是'  Else '否' End )AS dhzz_name,(Case a.chitty_zzps When 2 Then '是'  Else '否' End )AS zzps_name,(Case a.chitty_kp When 2 Then '是'  Else '否' End )AS kp_name,(Case a.chitty_qhd When 2 Then '是'  Else '否' End )AS qhd_name,(Case a.chitty_billsort When 1 Then '现付' When 2 Then '提付' When 3 Then '回单付' When 4 Then '月结'   Else '其他' End )AS billsort_name,(select network_name from p_network where network_id=a.chitty_fromnetwork)as fromnetwork_name,(select provincename from p_province where provinceid=a.chitty_province)+(select cityname from p_city where cityid=a.chitty_city)+(select areaname from p_area where areaid=a.chitty_area) as toarea_name,(select provincename from p_province where provinceid=a.chitty_province2)+(select cityname from p_city where cityid=a.chitty_city2)+(select areaname from p_area where areaid=a.chitty_area2)+a.chitty_add as fromarea_name,(select network_name from p_network where network_id=a.chitty_currentnetwork)as tonetwork_name,(select staff_name from p_staff where staff_id=a.chitty_man)as man_name,(select corp_name from p_corp where corp_id=a.chitty_corp)as corp_name,(select corp_name from p_corp where corp_id=a.chitty_corp2)as corp_name2,(select top 1 item_name = dbo.f_str(a.chitty_code)) as pro_name,(select top 1 item_pack = dbo.f_packstr(a.chitty_code)) as pro_pack,(case when (select  sum(convert(decimal(18,2),(COALESCE(item_amount,'0')))) from p_chittyitem  where item_chitty=a.chitty_code)>0  then (select  convert(varchar(50),sum(convert(decimal(18,2),(COALESCE(item_amount,'0'))))) from p_chittyitem  where item_chitty=a.chitty_code) else  '' end)as pro_amount,(case when (select  sum(convert(decimal(18,2),(COALESCE(item_weight,'0')))) from p_chittyitem  where item_chitty=a.chitty_code)>0  then (select  convert(varchar(50),sum(convert(decimal(18,2),(COALESCE(item_weight,'0'))))) from p_chittyitem  where item_chitty=a.chitty_code) else  '' end)as pro_weight,(case when (select  sum(convert(decimal(18,2),(COALESCE(item_buck,'0')))) from p_chittyitem  where item_chitty=a.chitty_code)>0  then (select  convert(varchar(50),sum(convert(decimal(18,2),(COALESCE(item_buck,'0'))))) from p_chittyitem  where item_chitty=a.chitty_code) else  '' end)as pro_buck";
             String key = "a.chitty_id";
-            String whwrwhere = sql2 + sql3 + sql4 +
+            String condition = sql2 + sql3 + sql4 +
                                  "  and a.chitty_currentstate=2 and a.chitty_zzysstate=2 group by a.chitty_id,a.chitty_code,a.chitty_time,a.chitty_fromnetwork,a.chitty_province,a.chitty_city,a.chitty_area,a.chitty_tonetwork,a.chitty_corp,a.chitty_mobile,a.chitty_add,a.chitty_corp2,a.chitty_mobile2,a.chitty_add2,a.chitty_remark,a.chitty_dhzz,a.chitty_zzps,a.chitty_zzwb,a.chitty_kp,a.chitty_qhd,a.chitty_tranmoney,a.chitty_qhmoney,a.chitty_delivermoney,a.chitty_insure,a.chitty_insuremoney,a.chitty_zxmoney,a.chitty_bzmoney,a.chitty_othermoney,a.chitty_money,a.chitty_billsort,a.chitty_repaymoney,a.chitty_pickmoney,a.chitty_receiptmoney,a.chitty_monthmoney,a.chitty_dsmoney,a.chitty_dssxfmoney,a.chitty_man,a.chitty_opername,a.chitty_state,a.chitty_currentnetwork,a.chitty_currentstate,a.chitty_bgfmoney,chitty_beginnetwork,a.chitty_zzyscode,a.chitty_zzysstate,a.chitty_signstate,a.chitty_signtime,a.chitty_jj,a.chitty_signman,a.chitty_signds,a.chitty_signcard,a.chitty_signbillsort,a.chitty_signbank,a.chitty_signremark,a.chitty_signoper,a.chitty_receiptstate,a.chitty_receipttime,a.chitty_receiptman,a.chitty_path,a.chitty_receiptreturnsort,a.chitty_receiptreturndcom,a.chitty_receiptreturndcode,a.chitty_receiptreturntime,a.chitty_receiptreturnman,a.chitty_receiptreturnmoney,a.chitty_deliverstate,a.chitty_receiptreturnnetwork,a.chitty_receiptysman,a.chitty_receiptystime,a.chitty_receiptfcman,a.chitty_receiptfctime,a.chitty_province2,a.chitty_city2,a.chitty_area2";
             String order = "a.chitty_id desc";
            
-            DataRetriever rt = new DataRetriever(t1, t2, key, whwrwhere, order);
+            DataRetriever rt = new DataRetriever(t1, t2, key, condition, order);
             memoryCache = new Cache(rt, 500);
             dv_grid.RowCount = rt.RowCount;
             getColumnsText();
 
-            string countsql1 = "SELECT count(a.chitty_id) as sumid,sum(a.chitty_pickmoney) as sumpickmoney,sum(a.chitty_dsmoney) as sumdsmoney,sum(a.chitty_pickmoney)+sum(a.chitty_dsmoney) as sumbillmoney from p_chitty a where 1=1  " + whwrwhere;
+            string countsql1 = "SELECT count(a.chitty_id) as sumid,sum(a.chitty_pickmoney) as sumpickmoney,sum(a.chitty_dsmoney) as sumdsmoney,sum(a.chitty_pickmoney)+sum(a.chitty_dsmoney) as sumbillmoney from p_chitty a where 1=1  " + sql2 + sql3 + sql4 + "  and a.chitty_currentstate=2 and a.chitty_zzysstate=2";
             DataTable dt1 = con.getDT(countsql1);
             if (dt1.Rows.Count > 0)
             {
@@ -273,7 +274,7 @@ namespace TELRANIA
         /// <param name="e"></param>
         private void dv_grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 dv_grid.ClearSelection();
                 dv_grid.Rows[e.RowIndex].Selected = true;
@@ -361,7 +362,7 @@ namespace TELRANIA
 
         private void dv_grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (dv_grid.CurrentCell == null) return;
+            if (dv_grid.CurrentCell == null || e.ColumnIndex < 0) return;
             int chitty_id = int.Parse(Convert.ToString(dv_grid.CurrentRow.Cells["chitty_id"].Value));
             if (dv_grid.Columns[e.ColumnIndex].Name == "chitty_code")
             {
@@ -549,9 +550,13 @@ namespace TELRANIA
                             strsql = "update p_chitty set  chitty_signstate=2,chitty_signds='1',chitty_signbillsort='1',chitty_signoper='" + SqlText(Login.MainUname) + "',chitty_signtime='" + sessiontime + "' where chitty_code='" + code + "'";
                             sql2 = "insert into p_ordertrance(ot_chitty,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('" + code + "','sign','" + sessiontime + "','已签收','" + SqlText(tonetwork) + "','" + SqlText(Login.MainUname) + "')";
                             con.getExecS(strsql, sql2, "", "", "", "", "", "", "", "", "", "");
+                            signcode = code;
                             rbyes.Checked = true;
                             MessageBox.Show("操作成功！");
-                            send();
+                            if (cbsms.Enabled && cbsms.Checked)
+                            {
+                                send();
+                            }
                             BindData();
                             return;
                         }
@@ -576,26 +581,37 @@ namespace TELRANIA
                 smscontent = dt.Rows[0]["smsmb_content"].ToString(); //短信内容
             }
            
-            string scode = Convert.ToString(dv_grid.CurrentRow.Cells["chitty_code"].Value);
-            string sdaddr = Convert.ToString(dv_grid.CurrentRow.Cells["toarea_name"].Value);
-            string corp = Convert.ToString(dv_grid.CurrentRow.Cells["corp_name"].Value);
-            string corp2 = Convert.ToString(dv_grid.CurrentRow.Cells["corp_name2"].Value);
-            string mobile2 = Convert.ToString(dv_grid.CurrentRow.Cells["chitty_mobile2"].Value);
-            string pro_name = Convert.ToString(dv_grid.CurrentRow.Cells["pro_name"].Value);
+            string sqls = "select a.chitty_code,a.chitty_mobile2,(select provincename from p_province where provinceid=a.chitty_province)+(select cityname from p_city where cityid=a.chitty_city)+(select areaname from p_area where areaid=a.chitty_area) as toarea_name,(select corp_name from p_corp where corp_id=a.chitty_corp)as corp_name,(select corp_name from p_corp where corp_id=a.chitty_corp2)as corp_name2,(select top 1 item_name = dbo.f_str(a.chitty_code)) as pro_name,(select network_mobile from p_network where network_id=a.chitty_currentnetwork)as networkmobile from p_chitty a where a.chitty_code=?";
+            DataTable dts = con.getDT(sqls, signcode);
+            if (dts.Rows.Count == 0) return;
+            string scode = Convert.ToString(dts.Rows[0]["chitty_code"]);
+            string sdaddr = Convert.ToString(dts.Rows[0]["toarea_name"]);
+            string corp = Convert.ToString(dts.Rows[0]["corp_name"]);
+            string corp2 = Convert.ToString(dts.Rows[0]["corp_name2"]);
+            string mobile2 = Convert.ToString(dts.Rows[0]["chitty_mobile2"]);
+            string pro_name = Convert.ToString(dts.Rows[0]["pro_name"]);
             string networkname = Login.Mainnetworkname; //网点名称
-            string networkmobile = Convert.ToString(dv_grid.CurrentRow.Cells["networkmobile"].Value); //网点电话
+            string networkmobile = Convert.ToString(dts.Rows[0]["networkmobile"]); //网点电话
             string sendtime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm");
             if (mobile2 != "")
             {
                 content = smscontent.Replace("$寄件人$", corp).Replace("$收件人$", corp2).Replace("$托运单号$", scode).Replace("$货物名称$", pro_name).Replace("$网点名称$", networkname).Replace("$网点电话$", networkmobile).Replace("$目的地$", sdaddr).Replace("$签收时间$", sendtime);
 
-                string postdata = "CorpID=" + Login.Mainsmsuid + "&Pwd=" + Login.Mainsmspwd + "&Mobile=" + mobile2 + "&Content=" + content;
+                string postdata = "CorpID=" + Login.Mainsmsuid + "&Pwd=" + Login.Mainsmspwd + "&Mobile=" + mobile2 + "&Content=" + Uri.EscapeDataString(content);
                 byte[] postbytes = Encoding.GetEncoding("UTF-8").GetBytes(postdata);
                 string url = "http://203.0.113.10:8082/SendMT/SendMessage";
                 System.Net.WebClient client = new System.Net.WebClient();
                 client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-                byte[] responsebytes = client.UploadData(url, "POST", postbytes);
-                string result = Encoding.GetEncoding("UTF-8").GetString(responsebytes).Trim();
+                string result;
+                try
+                {
+                    byte[] responsebytes = client.UploadData(url, "POST", postbytes);
+                    result = Encoding.GetEncoding("UTF-8").GetString(responsebytes).Trim();
+                }
+                catch (System.Net.WebException ex)
+                {
+                    result = ex.Message;
+                }
 
                 switch (result)
                 {
