@@ -199,16 +199,10 @@ namespace TELRANIA
             if (txtbillrepaymoney.Text == "" || txtbillrepaymoney.Text == ".")
             {
                 txtbillrepaymoney.Text = "0.00";
-                txtbillmoney.Text = (decimal.Parse(txtbillrepaymoney.Text.Trim()) + decimal.Parse(txtbillpickmoney.Text.Trim()) + decimal.Parse(txtbillreceiptmoney.Text.Trim())).ToString();
-
-
             }
-            else
-            {
-                // Total of the actual amounts. For example, "12.5" + "3" + "0.00" gives "15.50",
-                // because decimal addition keeps the larger scale of its operands.
-                txtbillmoney.Text = (decimal.Parse(txtbillrepaymoney.Text.Trim()) + decimal.Parse(txtbillpickmoney.Text.Trim()) + decimal.Parse(txtbillreceiptmoney.Text.Trim())).ToString();
-            }
+            // Total of the actual amounts. For example, "12.5" + "3" + "0.00" gives "15.50",
+            // because decimal addition keeps the larger scale of its operands.
+            txtbillmoney.Text = (decimal.Parse(txtbillrepaymoney.Text.Trim()) + decimal.Parse(txtbillpickmoney.Text.Trim()) + decimal.Parse(txtbillreceiptmoney.Text.Trim())).ToString();
         }
 
         private void txtbillpickmoney_Enter(object sender, EventArgs e)
@@ -272,14 +266,8 @@ namespace TELRANIA
             if (txtbillpickmoney.Text == "" || txtbillpickmoney.Text == ".")
             {
                 txtbillpickmoney.Text = "0.00";
-                txtbillmoney.Text = (decimal.Parse(txtbillrepaymoney.Text.Trim()) + decimal.Parse(txtbillpickmoney.Text.Trim()) + decimal.Parse(txtbillreceiptmoney.Text.Trim())).ToString();
-
-
             }
-            else
-            {
-                txtbillmoney.Text = (decimal.Parse(txtbillrepaymoney.Text.Trim()) + decimal.Parse(txtbillpickmoney.Text.Trim()) + decimal.Parse(txtbillreceiptmoney.Text.Trim())).ToString();
-            }
+            txtbillmoney.Text = (decimal.Parse(txtbillrepaymoney.Text.Trim()) + decimal.Parse(txtbillpickmoney.Text.Trim()) + decimal.Parse(txtbillreceiptmoney.Text.Trim())).ToString();
         }
 
         private void txtbillreceiptmoney_Enter(object sender, EventArgs e)
@@ -343,14 +331,8 @@ namespace TELRANIA
             if (txtbillreceiptmoney.Text == "" || txtbillreceiptmoney.Text == ".")
             {
                 txtbillreceiptmoney.Text = "0.00";
-                txtbillmoney.Text = (decimal.Parse(txtbillrepaymoney.Text.Trim()) + decimal.Parse(txtbillpickmoney.Text.Trim()) + decimal.Parse(txtbillreceiptmoney.Text.Trim())).ToString();
-
-
             }
-            else
-            {
-                txtbillmoney.Text = (decimal.Parse(txtbillrepaymoney.Text.Trim()) + decimal.Parse(txtbillpickmoney.Text.Trim()) + decimal.Parse(txtbillreceiptmoney.Text.Trim())).ToString();
-            }
+            txtbillmoney.Text = (decimal.Parse(txtbillrepaymoney.Text.Trim()) + decimal.Parse(txtbillpickmoney.Text.Trim()) + decimal.Parse(txtbillreceiptmoney.Text.Trim())).ToString();
         }
 
         private void btn_exit_Click(object sender, EventArgs e)

@@ -635,11 +635,8 @@ namespace TELRANIA.API
                 {
                     OpenConnection();
                 }
-                {
-                    sqlComm = new OleDbCommand(strsql, objConn);
-                    dr = sqlComm.ExecuteReader(CommandBehavior.CloseConnection);
-                    
-                }
+                sqlComm = new OleDbCommand(strsql, objConn);
+                dr = sqlComm.ExecuteReader(CommandBehavior.CloseConnection);
                 return dr;
             }
             catch (Exception)
