@@ -484,7 +484,10 @@ namespace TELRANIA
             }
             catch
             {
+                if (cmd.Transaction.Connection != null) { cmd.Transaction.Rollback(); }
+                objConn.Close();
                 MessageBox.Show("操作失败!");
+                btn_save.Enabled = true;
             }  
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using System.Data.SqlClient;
@@ -613,6 +614,10 @@ namespace TELRANIA
 
             string sqod = "select chitty_signstate,chitty_tonetwork,chitty_pickmoney,chitty_dsmoney from p_chitty where chitty_code='" + qshh + "'";
             DataTable frd = con.getDT(sqod);
+            if (frd.Rows.Count == 0)
+            {
+                return;
+            }
             string stateorder = frd.Rows[0][0].ToString();
             string tonetwork = SqlText(frd.Rows[0][1].ToString());
             string chitty_pickmoney = SqlText(frd.Rows[0][2].ToString());
@@ -645,7 +650,7 @@ namespace TELRANIA
         
                     this.rbyes.Checked = true;
                     MessageBox.Show("操作成功！");
-                    send();
+                    send(shh);
                     BindData();
                 }
                 else
@@ -674,6 +679,7 @@ namespace TELRANIA
             if (responsequery != "1")
             {
                 btn_pickawoke.Enabled = false;
+                return;
 
             }
            
@@ -796,9 +802,10 @@ namespace TELRANIA
 
 
 
-        private void send()
+        private void send(string code)
         {
-            if (dv_grid.CurrentCell == null)
+            DataGridViewRow row = dv_grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["chitty_code"].Value) == code);
+            if (row == null)
             {
                 return;
             }
@@ -830,14 +837,14 @@ namespace TELRANIA
 
 
 
-            string orderno = System.Convert.ToString(dv_grid.CurrentRow.Cells["chitty_code"].Value);
-            string area_name2 = System.Convert.ToString(dv_grid.CurrentRow.Cells["toarea_name"].Value);
-            string corp_name = System.Convert.ToString(dv_grid.CurrentRow.Cells["corp_name"].Value);
-            string corp_name2 = System.Convert.ToString(dv_grid.CurrentRow.Cells["corp_name2"].Value);
-            string chitty_mobile2 = System.Convert.ToString(dv_grid.CurrentRow.Cells["chitty_mobile2"].Value);
-            string item_name = System.Convert.ToString(dv_grid.CurrentRow.Cells["pro_name"].Value);
-            string network_name = System.Convert.ToString(dv_grid.CurrentRow.Cells["tonetwork_name"].Value);
-            string network_mobile = System.Convert.ToString(dv_grid.CurrentRow.Cells["tonetworkmobile"].Value);
+            string orderno = System.Convert.ToString(row.Cells["chitty_code"].Value);
+            string area_name2 = System.Convert.ToString(row.Cells["toarea_name"].Value);
+            string corp_name = System.Convert.ToString(row.Cells["corp_name"].Value);
+            string corp_name2 = System.Convert.ToString(row.Cells["corp_name2"].Value);
+            string chitty_mobile2 = System.Convert.ToString(row.Cells["chitty_mobile2"].Value);
+            string item_name = System.Convert.ToString(row.Cells["pro_name"].Value);
+            string network_name = System.Convert.ToString(row.Cells["tonetwork_name"].Value);
+            string network_mobile = System.Convert.ToString(row.Cells["tonetworkmobile"].Value);
             string delivertime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm");
 
             if (chitty_mobile2 != "")

@@ -478,6 +478,10 @@ namespace TELRANIA
                 
                 string strsql = "select chitty_signstate,chitty_tonetwork,chitty_pickmoney,chitty_dsmoney from p_chitty where chitty_code='" + ckcSql + "'";
                 DataTable dt = con.getDT(strsql);
+                if (dt.Rows.Count == 0)
+                {
+                    return;
+                }
                 string state = dt.Rows[0][0].ToString();
                 string netWork = dt.Rows[0][1].ToString();
                 string moneyP = dt.Rows[0][2].ToString();

@@ -22,7 +22,7 @@ namespace TELRANIA
                 txtcode.Focus();
                 return;
             }
-			string sql="select s_code from p_stowage where s_code='"+txtcode.Text.Trim()+"' and s_code!=''  and s_code!='"+code+"'";
+			string sql="select s_code from p_stowage where s_code='"+SqlText(txtcode.Text.Trim())+"' and s_code!=''  and s_code!='"+SqlText(code)+"'";
 			DataTable dt = new DataTable();  
             dt = con.getDT(sql);  
             if (dt.Rows.Count > 0)
@@ -341,72 +341,72 @@ namespace TELRANIA
 								tonetwork1=dv_grid.Rows[i].Cells["chitty_tonetwork"].Value==null?"0":dv_grid.Rows[i].Cells["chitty_tonetwork"].Value.ToString();
 							}
 							sql1="";
-							sql4=sql4+"insert into p_stowageitem(item_code,item_chitty,item_tonetwork)  values('"+txtcode.Text.Trim()+"','"+chittycode+"','"+tonetwork1+"')"+ "|";
-							sql3=sql3+"update p_chitty set chitty_beginnetwork='"+fromnetwork+"',chitty_currentnetwork='"+tonetwork1+"',chitty_currentstate=1 where chitty_code='"+chittycode+"'"+"|";
-                			sql9=sql9+"insert into p_ordertrance(ot_chitty,ot_code,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('"+chittycode+"','"+txtcode.Text+"','stowage','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','已发车','"+fromnetwork+"','"+Login.MainUname+"')";
+							sql4=sql4+"insert into p_stowageitem(item_code,item_chitty,item_tonetwork)  values('"+SqlText(txtcode.Text.Trim())+"','"+SqlText(chittycode)+"','"+tonetwork1+"')"+ "|";
+							sql3=sql3+"update p_chitty set chitty_beginnetwork='"+fromnetwork+"',chitty_currentnetwork='"+tonetwork1+"',chitty_currentstate=1 where chitty_code='"+SqlText(chittycode)+"'"+"|";
+                			sql9=sql9+"insert into p_ordertrance(ot_chitty,ot_code,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('"+SqlText(chittycode)+"','"+SqlText(txtcode.Text)+"','stowage','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','已发车','"+fromnetwork+"','"+Login.MainUname+"')";
 						}
 					}
 					sql2="insert into p_stowage(s_sort,s_code,s_time,s_fromnetwork,s_tonetwork,s_towaynetwork,s_towaynetworkname,s_carcode,s_driver,s_mobile,s_money,s_xfmoney,s_dfmoney,s_hfmoney,s_monthmoney,s_zxname,s_zxmoney,s_zxxfmoney,s_zxdfmoney,s_zxhfmoney,s_zxmonthmoney,s_wxnetwork,s_wxmoney,s_wxxfmoney,s_wxdfmoney,s_wxhfmoney,s_wxmonthmoney,s_othermoney,s_otherxfmoney,s_otherdfmoney,s_otherhfmoney,s_othermonthmoney,s_remark,s_oper)  "+
-					"values('"+sort+"','"+txtcode.Text+"','"+dt1+"','"+fromnetwork+"','"+tonetwork+"','"+txtwaynetworkid.Text+"','"+txtwaynetwork.Text+"','"+txtcarcode.Text.Trim()+"','"+txtdriverid.Text.Trim()+"','"+txtmobile.Text.Trim()+"',"+
-					"'"+money+"','"+xfmoney+"','"+dfmoney+"','"+hfmoney+"','"+monthmoney+"','"+txtzxname.Text+"','"+zxmoney+"','"+zxxfmoney+"','"+zxdfmoney+"','"+zxhfmoney+"','"+zxmonthmoney+"'"+
-					",'"+wxnetwork+"','"+wxmoney+"','"+wxxfmoney+"','"+wxdfmoney+"','"+wxhfmoney+"','"+wxmonthmoney+"','"+othermoney+"','"+otherxfmoney+"','"+otherdfmoney+"','"+otherhfmoney+"','"+othermonthmoney+"','"+txtremark.Text+"','"+Login.MainUname+"')" +"|";
+					"values('"+sort+"','"+SqlText(txtcode.Text)+"','"+dt1+"','"+fromnetwork+"','"+tonetwork+"','"+SqlText(txtwaynetworkid.Text)+"','"+SqlText(txtwaynetwork.Text)+"','"+SqlText(txtcarcode.Text.Trim())+"','"+SqlText(txtdriverid.Text.Trim())+"','"+SqlText(txtmobile.Text.Trim())+"',"+
+					"'"+money+"','"+xfmoney+"','"+dfmoney+"','"+hfmoney+"','"+monthmoney+"','"+SqlText(txtzxname.Text)+"','"+zxmoney+"','"+zxxfmoney+"','"+zxdfmoney+"','"+zxhfmoney+"','"+zxmonthmoney+"'"+
+					",'"+wxnetwork+"','"+wxmoney+"','"+wxxfmoney+"','"+wxdfmoney+"','"+wxhfmoney+"','"+wxmonthmoney+"','"+othermoney+"','"+otherxfmoney+"','"+otherdfmoney+"','"+otherhfmoney+"','"+othermonthmoney+"','"+SqlText(txtremark.Text)+"','"+Login.MainUname+"')" +"|";
 					
 					if(decimal.Parse(xfmoney)!=0)
 					{sql5="insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network,finance_cashmoney,finance_billman,finance_billtime)  "+
-							  "values('2','"+txtcarcode.Text.Trim()+"','"+txtdriverid.Text.Trim()+"','stowagexf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text.Trim()+"','"+xfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+xfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";}
+							  "values('2','"+SqlText(txtcarcode.Text.Trim())+"','"+SqlText(txtdriverid.Text.Trim())+"','stowagexf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text.Trim())+"','"+xfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+xfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";}
 					if(decimal.Parse(dfmoney)!=0)
 					{sql6="insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+txtcarcode.Text.Trim()+"','"+txtdriverid.Text.Trim()+"','stowagedf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+dfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";}
+							  "values('2','"+SqlText(txtcarcode.Text.Trim())+"','"+SqlText(txtdriverid.Text.Trim())+"','stowagedf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+dfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";}
 					if(decimal.Parse(hfmoney)!=0)
 				    {sql7="insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+txtcarcode.Text.Trim()+"','"+txtdriverid.Text.Trim()+"','stowagehf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+hfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";}
+							  "values('2','"+SqlText(txtcarcode.Text.Trim())+"','"+SqlText(txtdriverid.Text.Trim())+"','stowagehf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+hfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";}
 					if(decimal.Parse(monthmoney)!=0)
 				    {sql8="insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+txtcarcode.Text.Trim()+"','"+txtdriverid.Text.Trim()+"','stowagemonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text.Trim()+"','"+monthmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";}
+							  "values('2','"+SqlText(txtcarcode.Text.Trim())+"','"+SqlText(txtdriverid.Text.Trim())+"','stowagemonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text.Trim())+"','"+monthmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";}
 					if(decimal.Parse(zxxfmoney)!=0)
 					{sql5zx="insert into p_finance(finance_anction,finance_name,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network,finance_cashmoney,finance_billman,finance_billtime)  "+
-							  "values('2','"+txtzxname.Text+"','stowagezxxf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+zxxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+zxxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";}
+							  "values('2','"+SqlText(txtzxname.Text)+"','stowagezxxf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+zxxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+zxxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";}
 					if(decimal.Parse(zxdfmoney)!=0)
 					{sql6zx="insert into p_finance(finance_anction,finance_name,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+txtzxname.Text+"','stowagezxdf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+zxdfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";}
+							  "values('2','"+SqlText(txtzxname.Text)+"','stowagezxdf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+zxdfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";}
 					if(decimal.Parse(zxhfmoney)!=0)
 				    {sql7zx="insert into p_finance(finance_anction,finance_name,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+txtzxname.Text+"','stowagezxhf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+zxhfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";}
+							  "values('2','"+SqlText(txtzxname.Text)+"','stowagezxhf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+zxhfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";}
 					if(decimal.Parse(zxmonthmoney)!=0)
 				    {sql8zx="insert into p_finance(finance_anction,finance_name,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+txtzxname.Text+"','stowagezxmonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+zxmonthmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";}
+							  "values('2','"+SqlText(txtzxname.Text)+"','stowagezxmonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+zxmonthmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";}
 				    if(decimal.Parse(wxxfmoney)!=0)
 					{sql5wx="insert into p_finance(finance_anction,finance_tonetwork,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network,finance_cashmoney,finance_billman,finance_billtime)  "+
-							  "values('2','"+wxnetwork+"','stowagewxxf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+wxxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+wxxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";}
+							  "values('2','"+wxnetwork+"','stowagewxxf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+wxxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+wxxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";}
 					if(decimal.Parse(wxdfmoney)!=0)
 					{sql6wx="insert into p_finance(finance_anction,finance_tonetwork,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+wxnetwork+"','stowagewxdf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+wxdfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";}
+							  "values('2','"+wxnetwork+"','stowagewxdf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+wxdfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";}
 					if(decimal.Parse(wxhfmoney)!=0)
 				    {sql7wx="insert into p_finance(finance_anction,finance_tonetwork,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+wxnetwork+"','stowagewxhf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+wxhfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";}
+							  "values('2','"+wxnetwork+"','stowagewxhf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+wxhfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";}
 					if(decimal.Parse(wxmonthmoney)!=0)
 				    {sql8wx="insert into p_finance(finance_anction,finance_tonetwork,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+wxnetwork+"','stowagewxmonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+wxmonthmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";}
+							  "values('2','"+wxnetwork+"','stowagewxmonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+wxmonthmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";}
 					
 					if(decimal.Parse(otherxfmoney)!=0){
 						sql5other="insert into p_finance(finance_anction,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network,finance_cashmoney,finance_billman,finance_billtime)  "+
-							  "values('2','stowageotherxf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+otherxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+otherxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";
+							  "values('2','stowageotherxf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+otherxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+otherxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";
 					}
 					if(decimal.Parse(otherdfmoney)!=0){
 						sql6other="insert into p_finance(finance_anction,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','stowageotherdf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+otherdfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";
+							  "values('2','stowageotherdf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+otherdfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";
 					}
 					if(decimal.Parse(otherhfmoney)!=0){
 						sql7other="insert into p_finance(finance_anction,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','stowageotherhf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+otherhfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";
+							  "values('2','stowageotherhf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+otherhfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";
 					}
 					if(decimal.Parse(othermonthmoney)!=0){
 						sql8other="insert into p_finance(finance_anction,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','stowageothermonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+othermonthmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";
+							  "values('2','stowageothermonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+othermonthmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";
 					}
 				}else
 				{
-					string sql302="select item_id from p_stowageitem where item_code='"+code+"' and item_arstate=2";
+					string sql302="select item_id from p_stowageitem where item_code='"+SqlText(code)+"' and item_arstate=2";
 					DataTable dtcheck= new DataTable();
 		            dtcheck = con.getDT(sql302);
 		            if(dtcheck.Rows.Count>0)
@@ -418,8 +418,8 @@ namespace TELRANIA
 		                return;
 		            }
 					
-					sql1= "delete from p_ordertrance where ot_code='"+txtcode.Text+ "';delete p_stowageitem from p_stowageitem "+
-					"  where item_code='"+code+ "'"+"|";
+					sql1= "delete from p_ordertrance where ot_code='"+SqlText(txtcode.Text)+ "';delete p_stowageitem from p_stowageitem "+
+					"  where item_code='"+SqlText(code)+ "'"+"|";
 					
 					for (int i = 0; i <dv_grid.Rows.Count; i++)
 		            {
@@ -431,177 +431,177 @@ namespace TELRANIA
 							}else{
 								tonetwork1=dv_grid.Rows[i].Cells["chitty_tonetwork"].Value==null?"0":dv_grid.Rows[i].Cells["chitty_tonetwork"].Value.ToString();
 							}
-							sql2=sql2+"insert into p_stowageitem(item_code,item_chitty,item_tonetwork)  values('"+txtcode.Text+"','"+chittycode+"','"+tonetwork1+"')"+ "|";
-							sql3=sql3+"update p_chitty set chitty_beginnetwork='"+fromnetwork+"',chitty_currentnetwork='"+tonetwork1+"',chitty_currentstate=1 where chitty_code='"+chittycode+"'"+"|";
-                			sql9=sql9+"insert into p_ordertrance(ot_chitty,ot_code,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('"+chittycode+"','"+txtcode.Text+"','stowage','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','已发车','"+fromnetwork+"','"+Login.MainUname+"')";
+							sql2=sql2+"insert into p_stowageitem(item_code,item_chitty,item_tonetwork)  values('"+SqlText(txtcode.Text)+"','"+SqlText(chittycode)+"','"+tonetwork1+"')"+ "|";
+							sql3=sql3+"update p_chitty set chitty_beginnetwork='"+fromnetwork+"',chitty_currentnetwork='"+tonetwork1+"',chitty_currentstate=1 where chitty_code='"+SqlText(chittycode)+"'"+"|";
+                			sql9=sql9+"insert into p_ordertrance(ot_chitty,ot_code,ot_sort,ot_time,ot_content,ot_network,ot_oper)  values('"+SqlText(chittycode)+"','"+SqlText(txtcode.Text)+"','stowage','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','已发车','"+fromnetwork+"','"+Login.MainUname+"')";
 						}
 					}
-					sql4="update p_stowage set s_time='"+dt1+"',s_sort='"+sort+"',s_fromnetwork='"+fromnetwork+"',s_tonetwork='"+tonetwork+"',s_towaynetwork='"+txtwaynetworkid.Text.Trim()+"',s_towaynetworkname='"+txtwaynetwork.Text.Trim()+"',s_carcode='"+txtcarcode.Text.Trim()+"',s_driver='"+txtdriverid.Text.Trim()+"',s_mobile='"+txtmobile.Text.Trim()+"',s_money='"+money+"',s_xfmoney='"+xfmoney+"',s_dfmoney='"+dfmoney+"',s_hfmoney='"+hfmoney+"',s_monthmoney='"+monthmoney+"',s_zxname='"+txtzxname.Text+"',s_zxmoney='"+zxmoney+"',s_zxxfmoney='"+zxxfmoney+"',s_zxdfmoney='"+zxdfmoney+"',s_zxhfmoney='"+zxhfmoney+"',s_zxmonthmoney='"+zxmonthmoney+"',s_wxnetwork='"+wxnetwork+"',s_wxmoney='"+wxmoney+"',s_wxxfmoney='"+wxxfmoney+"',s_wxdfmoney='"+wxdfmoney+"',s_wxhfmoney='"+wxhfmoney+"',s_wxmonthmoney='"+wxmonthmoney+"',s_othermoney='"+othermoney+"',s_otherxfmoney='"+otherxfmoney+"',s_otherdfmoney='"+otherdfmoney+"',s_otherhfmoney='"+otherhfmoney+"',s_othermonthmoney='"+othermonthmoney+"',s_remark='"+txtremark.Text+"',s_oper='"+Login.MainUname+"' where s_code='"+code+"'"+ "|";
+					sql4="update p_stowage set s_time='"+dt1+"',s_sort='"+sort+"',s_fromnetwork='"+fromnetwork+"',s_tonetwork='"+tonetwork+"',s_towaynetwork='"+SqlText(txtwaynetworkid.Text.Trim())+"',s_towaynetworkname='"+SqlText(txtwaynetwork.Text.Trim())+"',s_carcode='"+SqlText(txtcarcode.Text.Trim())+"',s_driver='"+SqlText(txtdriverid.Text.Trim())+"',s_mobile='"+SqlText(txtmobile.Text.Trim())+"',s_money='"+money+"',s_xfmoney='"+xfmoney+"',s_dfmoney='"+dfmoney+"',s_hfmoney='"+hfmoney+"',s_monthmoney='"+monthmoney+"',s_zxname='"+SqlText(txtzxname.Text)+"',s_zxmoney='"+zxmoney+"',s_zxxfmoney='"+zxxfmoney+"',s_zxdfmoney='"+zxdfmoney+"',s_zxhfmoney='"+zxhfmoney+"',s_zxmonthmoney='"+zxmonthmoney+"',s_wxnetwork='"+wxnetwork+"',s_wxmoney='"+wxmoney+"',s_wxxfmoney='"+wxxfmoney+"',s_wxdfmoney='"+wxdfmoney+"',s_wxhfmoney='"+wxhfmoney+"',s_wxmonthmoney='"+wxmonthmoney+"',s_othermoney='"+othermoney+"',s_otherxfmoney='"+otherxfmoney+"',s_otherdfmoney='"+otherdfmoney+"',s_otherhfmoney='"+otherhfmoney+"',s_othermonthmoney='"+othermonthmoney+"',s_remark='"+SqlText(txtremark.Text)+"',s_oper='"+Login.MainUname+"' where s_code='"+SqlText(code)+"'"+ "|";
 					if(decimal.Parse(xfmoney)!=0)
 					{
-						string sql44="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagexf'";
+						string sql44="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagexf'";
 						if(con.getDT(sql44).Rows.Count>0){
-							sql5="update p_finance set finance_network='"+fromnetwork+"',finance_carcode='"+txtcarcode.Text+"',finance_driver='"+txtdriverid.Text+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+xfmoney+"',finance_oper='"+Login.MainUname+"',finance_cashmoney='"+xfmoney+"',finance_billtime='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"',finance_billman='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowagexf'";
+							sql5="update p_finance set finance_network='"+fromnetwork+"',finance_carcode='"+SqlText(txtcarcode.Text)+"',finance_driver='"+SqlText(txtdriverid.Text)+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+xfmoney+"',finance_oper='"+Login.MainUname+"',finance_cashmoney='"+xfmoney+"',finance_billtime='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"',finance_billman='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagexf'";
 						}else{
 							sql5="insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network,finance_cashmoney,finance_billman,finance_billtime)  "+
-							  "values('2','"+txtcarcode.Text.Trim()+"','"+txtdriverid.Text.Trim()+"','stowagexf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text.Trim()+"','"+xfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+xfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";
+							  "values('2','"+SqlText(txtcarcode.Text.Trim())+"','"+SqlText(txtdriverid.Text.Trim())+"','stowagexf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text.Trim())+"','"+xfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+xfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";
 						}
-					}else{sql5="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagexf'";}
+					}else{sql5="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagexf'";}
 			
 					if(decimal.Parse(dfmoney)!=0)
 					{
-						string sql45="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagedf'";
+						string sql45="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagedf'";
 						if(con.getDT(sql45).Rows.Count>0){
-							sql6="update p_finance set finance_network='"+tonetwork+"',finance_carcode='"+txtcarcode.Text+"',finance_driver='"+txtdriverid.Text+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+dfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowagedf'";
+							sql6="update p_finance set finance_network='"+tonetwork+"',finance_carcode='"+SqlText(txtcarcode.Text)+"',finance_driver='"+SqlText(txtdriverid.Text)+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+dfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagedf'";
 						}else{
 							sql6="insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+txtcarcode.Text.Trim()+"','"+txtdriverid.Text.Trim()+"','stowagedf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text.Trim()+"','"+dfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";
+							  "values('2','"+SqlText(txtcarcode.Text.Trim())+"','"+SqlText(txtdriverid.Text.Trim())+"','stowagedf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text.Trim())+"','"+dfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";
 						}
-					}else{sql6="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagedf'";}
+					}else{sql6="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagedf'";}
 			
 					if(decimal.Parse(hfmoney)!=0)
 					{
-						string sql46="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagehf'";
+						string sql46="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagehf'";
 						if(con.getDT(sql46).Rows.Count>0){
-							sql7="update p_finance set finance_network='"+fromnetwork+"',finance_carcode='"+txtcarcode.Text+"',finance_driver='"+txtdriverid.Text+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+hfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowagehf'";
+							sql7="update p_finance set finance_network='"+fromnetwork+"',finance_carcode='"+SqlText(txtcarcode.Text)+"',finance_driver='"+SqlText(txtdriverid.Text)+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+hfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagehf'";
 						}else{
 							sql7="insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+txtcarcode.Text.Trim()+"','"+txtdriverid.Text.Trim()+"','stowagehf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text.Trim()+"','"+hfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";
+							  "values('2','"+SqlText(txtcarcode.Text.Trim())+"','"+SqlText(txtdriverid.Text.Trim())+"','stowagehf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text.Trim())+"','"+hfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";
 						}
-					}else{sql7="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagehf'";}
+					}else{sql7="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagehf'";}
 			
 					if(decimal.Parse(monthmoney)!=0)
 					{
-						string sql47="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagemonth'";
+						string sql47="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagemonth'";
 						if(con.getDT(sql47).Rows.Count>0){
-							sql8="update p_finance set finance_network='"+fromnetwork+"',finance_carcode='"+txtcarcode.Text+"',finance_driver='"+txtdriverid.Text+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+monthmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowagemonth'";
+							sql8="update p_finance set finance_network='"+fromnetwork+"',finance_carcode='"+SqlText(txtcarcode.Text)+"',finance_driver='"+SqlText(txtdriverid.Text)+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+monthmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagemonth'";
 						}else{
 							sql8="insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+txtcarcode.Text.Trim()+"','"+txtdriverid.Text.Trim()+"','stowagemonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text.Trim()+"','"+monthmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";
+							  "values('2','"+SqlText(txtcarcode.Text.Trim())+"','"+SqlText(txtdriverid.Text.Trim())+"','stowagemonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text.Trim())+"','"+monthmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";
 						}
-					}else{sql8="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagemonth'";}
+					}else{sql8="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagemonth'";}
 			
 					if(decimal.Parse(zxxfmoney)!=0)
 					{
-						string sql48="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagezxxf'";
+						string sql48="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagezxxf'";
 						if(con.getDT(sql48).Rows.Count>0){
-							sql5zx="update p_finance set finance_network='"+fromnetwork+"',finance_name='"+txtzxname.Text+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+zxxfmoney+"',finance_oper='"+Login.MainUname+"',finance_cashmoney='"+zxxfmoney+"',finance_billtime='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"',finance_billman='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowagezxxf'";
+							sql5zx="update p_finance set finance_network='"+fromnetwork+"',finance_name='"+SqlText(txtzxname.Text)+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+zxxfmoney+"',finance_oper='"+Login.MainUname+"',finance_cashmoney='"+zxxfmoney+"',finance_billtime='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"',finance_billman='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagezxxf'";
 						}else{
 							sql5zx="insert into p_finance(finance_anction,finance_name,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network,finance_cashmoney,finance_billman,finance_billtime)  "+
-							  "values('2','"+txtzxname.Text+"','stowagezxxf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+zxxfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+zxxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";
+							  "values('2','"+SqlText(txtzxname.Text)+"','stowagezxxf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+zxxfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+zxxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";
 						}
-					}else{sql5zx="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagezxxf'";}
+					}else{sql5zx="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagezxxf'";}
 					if(decimal.Parse(zxdfmoney)!=0)
 					{
-						string sql49="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagezxdf'";
+						string sql49="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagezxdf'";
 						if(con.getDT(sql49).Rows.Count>0){
-							sql6zx="update p_finance set finance_network='"+tonetwork+"',finance_name='"+txtzxname.Text+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+zxdfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowagezxdf'";
+							sql6zx="update p_finance set finance_network='"+tonetwork+"',finance_name='"+SqlText(txtzxname.Text)+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+zxdfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagezxdf'";
 						}else{
 							sql6zx="insert into p_finance(finance_anction,finance_name,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+txtzxname.Text+"','stowagezxdf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+zxdfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";
+							  "values('2','"+SqlText(txtzxname.Text)+"','stowagezxdf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+zxdfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";
 						}
-					}else{sql6zx="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagezxdf'";}
+					}else{sql6zx="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagezxdf'";}
 					if(decimal.Parse(zxhfmoney)!=0)
 					{
-						string sql50="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagezxhf'";
+						string sql50="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagezxhf'";
 						if(con.getDT(sql50).Rows.Count>0){
-							sql7zx="update p_finance set finance_network='"+fromnetwork+"',finance_name='"+txtzxname.Text+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+zxhfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowagezxhf'";
+							sql7zx="update p_finance set finance_network='"+fromnetwork+"',finance_name='"+SqlText(txtzxname.Text)+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+zxhfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagezxhf'";
 						}else{
 							sql7zx="insert into p_finance(finance_anction,finance_name,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+txtzxname.Text+"','stowagezxhf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+zxhfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";
+							  "values('2','"+SqlText(txtzxname.Text)+"','stowagezxhf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+zxhfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";
 						}
-					}else{sql7zx="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagezxhf'";}
+					}else{sql7zx="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagezxhf'";}
 					if(decimal.Parse(zxmonthmoney)!=0)
 					{
-						string sql51="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagezxmonth'";
+						string sql51="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagezxmonth'";
 						if(con.getDT(sql51).Rows.Count>0){
-							sql8zx="update p_finance set finance_network='"+fromnetwork+"',finance_name='"+txtzxname.Text+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+zxmonthmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowagezxmonth'";
+							sql8zx="update p_finance set finance_network='"+fromnetwork+"',finance_name='"+SqlText(txtzxname.Text)+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+zxmonthmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagezxmonth'";
 						}else{
 							sql8zx="insert into p_finance(finance_anction,finance_name,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+txtzxname.Text+"','stowagezxmonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+zxmonthmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";
+							  "values('2','"+SqlText(txtzxname.Text)+"','stowagezxmonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+zxmonthmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";
 						}
-					}else{sql8zx="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagezxmonth'";}
+					}else{sql8zx="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagezxmonth'";}
 					if(decimal.Parse(wxxfmoney)!=0)
 					{
-						string sql52="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagewxxf'";
+						string sql52="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagewxxf'";
 						if(con.getDT(sql52).Rows.Count>0){
-							sql5wx="update p_finance set finance_network='"+fromnetwork+"',finance_tonetwork='"+wxnetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+wxxfmoney+"',finance_oper='"+Login.MainUname+"',finance_cashmoney='"+wxxfmoney+"',finance_billtime='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"',finance_billman='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowagewxxf'";
+							sql5wx="update p_finance set finance_network='"+fromnetwork+"',finance_tonetwork='"+wxnetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+wxxfmoney+"',finance_oper='"+Login.MainUname+"',finance_cashmoney='"+wxxfmoney+"',finance_billtime='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"',finance_billman='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagewxxf'";
 						}else{
 							sql5wx="insert into p_finance(finance_anction,finance_tonetwork,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network,finance_cashmoney,finance_billman,finance_billtime)  "+
-							  "values('2','"+wxnetwork+"','stowagewxxf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+wxxfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+wxxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";
+							  "values('2','"+wxnetwork+"','stowagewxxf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+wxxfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+wxxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";
 						}
-					}else{sql5wx="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagewxxf'";}
+					}else{sql5wx="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagewxxf'";}
 					if(decimal.Parse(wxdfmoney)!=0)
 					{
-						string sql53="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagewxdf'";
+						string sql53="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagewxdf'";
 						if(con.getDT(sql53).Rows.Count>0){
-							sql6wx="update p_finance set finance_network='"+tonetwork+"',finance_tonetwork='"+wxnetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+wxdfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowagewxdf'";
+							sql6wx="update p_finance set finance_network='"+tonetwork+"',finance_tonetwork='"+wxnetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+wxdfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagewxdf'";
 						}else{
 							sql6wx="insert into p_finance(finance_anction,finance_tonetwork,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+wxnetwork+"','stowagewxdf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+wxdfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";
+							  "values('2','"+wxnetwork+"','stowagewxdf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+wxdfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";
 						}
-					}else{sql6wx="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagewxdf'";}
+					}else{sql6wx="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagewxdf'";}
 					if(decimal.Parse(wxhfmoney)!=0)
 					{
-						string sql54="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagewxhf'";
+						string sql54="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagewxhf'";
 						if(con.getDT(sql54).Rows.Count>0){
-							sql7wx="update p_finance set finance_network='"+fromnetwork+"',finance_tonetwork='"+wxnetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+wxhfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowagewxhf'";
+							sql7wx="update p_finance set finance_network='"+fromnetwork+"',finance_tonetwork='"+wxnetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+wxhfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagewxhf'";
 						}else{
 							sql7wx="insert into p_finance(finance_anction,finance_tonetwork,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+wxnetwork+"','stowagewxhf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+wxhfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";
+							  "values('2','"+wxnetwork+"','stowagewxhf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+wxhfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";
 						}
-					}else{sql7wx="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagewxhf'";}
+					}else{sql7wx="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagewxhf'";}
 					if(decimal.Parse(wxmonthmoney)!=0)
 					{
-						string sql55="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagewxmonth'";
+						string sql55="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagewxmonth'";
 						if(con.getDT(sql55).Rows.Count>0){
-							sql8wx="update p_finance set finance_network='"+fromnetwork+"',finance_tonetwork='"+wxnetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+wxmonthmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowagewxmonth'";
+							sql8wx="update p_finance set finance_network='"+fromnetwork+"',finance_tonetwork='"+wxnetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+wxmonthmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagewxmonth'";
 						}else{
 							sql8wx="insert into p_finance(finance_anction,finance_tonetwork,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','"+wxnetwork+"','stowagewxmonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+wxmonthmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";
+							  "values('2','"+wxnetwork+"','stowagewxmonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+wxmonthmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";
 						}
-					}else{sql8wx="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowagewxmonth'";}
+					}else{sql8wx="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowagewxmonth'";}
 					
 					if(decimal.Parse(otherxfmoney)!=0)
 					{
-						string sqlotherxf="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowageotherxf'";
+						string sqlotherxf="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowageotherxf'";
 						if(con.getDT(sqlotherxf).Rows.Count>0){
-							sql5other="update p_finance set finance_network='"+fromnetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+otherxfmoney+"',finance_oper='"+Login.MainUname+"',finance_cashmoney='"+otherxfmoney+"',finance_billtime='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"',finance_billman='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowageotherxf'";
+							sql5other="update p_finance set finance_network='"+fromnetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+otherxfmoney+"',finance_oper='"+Login.MainUname+"',finance_cashmoney='"+otherxfmoney+"',finance_billtime='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"',finance_billman='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowageotherxf'";
 						}else{
 							sql5other="insert into p_finance(finance_anction,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network,finance_cashmoney,finance_billman,finance_billtime)  "+
-							  "values('2','stowageotherxf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+otherxfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+otherxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";
+							  "values('2','stowageotherxf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+otherxfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','3','"+fromnetwork+"','"+otherxfmoney+"','"+Login.MainUname+"','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"')" +"|";
 						}
-					}else{sql5other="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowageotherxf'";}
+					}else{sql5other="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowageotherxf'";}
 					if(decimal.Parse(otherdfmoney)!=0)
 					{
-						string sqlotherdf="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowageotherdf'";
+						string sqlotherdf="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowageotherdf'";
 						if(con.getDT(sqlotherdf).Rows.Count>0){
-							sql6other="update p_finance set finance_network='"+tonetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+otherdfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowageotherdf'";
+							sql6other="update p_finance set finance_network='"+tonetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+otherdfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowageotherdf'";
 						}else{
 							sql6other="insert into p_finance(finance_anction,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','stowageotherdf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+otherdfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";
+							  "values('2','stowageotherdf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+otherdfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+tonetwork+"')" +"|";
 						}
-					}else{sql6other="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowageotherdf'";}
+					}else{sql6other="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowageotherdf'";}
 					if(decimal.Parse(otherhfmoney)!=0)
 					{
-						string sqlotherhf="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowageotherhf'";
+						string sqlotherhf="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowageotherhf'";
 						if(con.getDT(sqlotherhf).Rows.Count>0){
-							sql7other="update p_finance set finance_network='"+fromnetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+otherhfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowageotherhf'";
+							sql7other="update p_finance set finance_network='"+fromnetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+otherhfmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowageotherhf'";
 						}else{
 							sql7other="insert into p_finance(finance_anction,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','stowageotherhf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+otherhfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";
+							  "values('2','stowageotherhf','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+otherhfmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','1','"+fromnetwork+"')" +"|";
 						}
-					}else{sql7other="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowageotherhf'";}
+					}else{sql7other="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowageotherhf'";}
 					if(decimal.Parse(othermonthmoney)!=0)
 					{
-						string sqlothermonth="select finance_id from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowageothermonth'";
+						string sqlothermonth="select finance_id from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowageothermonth'";
 						if(con.getDT(sqlothermonth).Rows.Count>0){
-							sql8other="update p_finance set finance_network='"+fromnetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+othermonthmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+txtcode.Text+"' and finance_sort='stowageothermonth'";
+							sql8other="update p_finance set finance_network='"+fromnetwork+"',finance_time='"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"' ,finance_money='"+othermonthmoney+"',finance_oper='"+Login.MainUname+"' where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowageothermonth'";
 						}else{
 							sql8other="insert into p_finance(finance_anction,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  "+
-							  "values('2','stowageothermonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+txtcode.Text+"','"+othermonthmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";
+							  "values('2','stowageothermonth','"+txttime.Value.ToString("yyyy-MM-dd HH:mm")+"','"+SqlText(txtcode.Text)+"','"+othermonthmoney+"','"+Login.MainUname+"','"+DateTime.Now.ToString("yyyy-MM-dd HH:mm")+"','2','"+fromnetwork+"')" +"|";
 						}
-					}else{sql8other="delete from p_finance where finance_code='"+txtcode.Text+"' and finance_sort='stowageothermonth'";}
+					}else{sql8other="delete from p_finance where finance_code='"+SqlText(txtcode.Text)+"' and finance_sort='stowageothermonth'";}
 				}
 				string str = sql1+sql2+sql3+sql4+sql5+sql6+sql7+sql5zx+sql6zx+sql7zx+sql8zx+sql5wx+sql6wx+sql7wx+sql8wx+sql5other+sql6other+sql7other+sql8other+sql8+sql9+sql10;
 	            string[] Commands = str.Split('|');

@@ -1484,9 +1484,15 @@ namespace TELRANIA
 							catch
 							{
 								// Any exception while building or running the batch ends here. The
-								// commit is never reached, and the user sees only a generic
-								// failure message.
+								// batch is rolled back, the user sees only a generic failure
+								// message, and the save button works again.
+								if (oleDbCommand.Transaction.Connection != null)
+								{
+									oleDbCommand.Transaction.Rollback();
+								}
+								this.objConn.Close();
 								MessageBox.Show("操作失败!");
+								this.btn_save.Enabled = true;
 								return;
 							}
 							this.btn_save.Enabled = true;

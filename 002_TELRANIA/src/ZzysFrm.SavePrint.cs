@@ -713,9 +713,15 @@ values('2','zzysothermonth','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "'
             }
             catch
             {
-                // Any exception while building or running the batch ends here before Commit. The
-                // commit at the end of the try block is then never reached.
+                // Any exception while building or running the batch ends here; a batch not yet
+                // committed is rolled back and the save button works again.
+                if (myCmd.Transaction.Connection != null)
+                {
+                    myCmd.Transaction.Rollback();
+                }
+                objConn.Close();
                 MessageBox.Show("操作失败!");
+                btn_save.Enabled = true;
                 return;
             }
             btn_save.Enabled = true;

@@ -191,10 +191,13 @@ namespace TELRANIA
             // group by. The left join to p_chittyitem yields one row per item, and grouping folds
             // them back into one row per consignment. A column added to p_chitty must be added
             // here too.
-            string wherelist = sql2 + sql3 + sql4 + " group by a.chitty_id,a.chitty_code,a.chitty_time,a.chitty_fromnetwork,a.chitty_province,a.chitty_city,a.chitty_area,a.chitty_tonetwork,a.chitty_corp,a.chitty_mobile,a.chitty_add,a.chitty_corp2,a.chitty_mobile2,a.chitty_add2,a.chitty_remark,a.chitty_dhzz,a.chitty_zzps,a.chitty_zzwb,a.chitty_kp,a.chitty_qhd,a.chitty_tranmoney,a.chitty_qhmoney,a.chitty_delivermoney,a.chitty_insure,a.chitty_insuremoney,a.chitty_zxmoney,a.chitty_bzmoney,a.chitty_othermoney,a.chitty_money,a.chitty_billsort,a.chitty_repaymoney,a.chitty_pickmoney,a.chitty_receiptmoney,a.chitty_monthmoney,a.chitty_dsmoney,a.chitty_dssxfmoney,a.chitty_man,a.chitty_opername,a.chitty_state,a.chitty_currentnetwork,a.chitty_currentstate,a.chitty_bgfmoney,chitty_beginnetwork,a.chitty_zzyscode,a.chitty_zzysstate,a.chitty_signstate,a.chitty_signtime,a.chitty_jj,a.chitty_signman,a.chitty_signds,a.chitty_signcard,a.chitty_signbillsort,a.chitty_signbank,a.chitty_signremark,a.chitty_signoper,a.chitty_receiptstate,a.chitty_receipttime,a.chitty_receiptman,a.chitty_path,a.chitty_receiptreturnsort,a.chitty_receiptreturndcom,a.chitty_receiptreturndcode,a.chitty_receiptreturntime,a.chitty_receiptreturnman,a.chitty_receiptreturnmoney,a.chitty_deliverstate,a.chitty_receiptreturnnetwork,a.chitty_receiptysman,a.chitty_receiptystime,a.chitty_receiptfcman,a.chitty_receiptfctime,a.chitty_province2,a.chitty_city2,a.chitty_area2";
+            sql1 = " and a.chitty_time between ? and ?";
+            string begintime = txtbegintime.Value.ToString("yyyy-MM-dd 00:00");
+            string endtime = txtendtime.Value.ToString("yyyy-MM-dd 24:00");
+            string wherelist = sql1 + sql2 + sql3 + sql4 + " group by a.chitty_id,a.chitty_code,a.chitty_time,a.chitty_fromnetwork,a.chitty_province,a.chitty_city,a.chitty_area,a.chitty_tonetwork,a.chitty_corp,a.chitty_mobile,a.chitty_add,a.chitty_corp2,a.chitty_mobile2,a.chitty_add2,a.chitty_remark,a.chitty_dhzz,a.chitty_zzps,a.chitty_zzwb,a.chitty_kp,a.chitty_qhd,a.chitty_tranmoney,a.chitty_qhmoney,a.chitty_delivermoney,a.chitty_insure,a.chitty_insuremoney,a.chitty_zxmoney,a.chitty_bzmoney,a.chitty_othermoney,a.chitty_money,a.chitty_billsort,a.chitty_repaymoney,a.chitty_pickmoney,a.chitty_receiptmoney,a.chitty_monthmoney,a.chitty_dsmoney,a.chitty_dssxfmoney,a.chitty_man,a.chitty_opername,a.chitty_state,a.chitty_currentnetwork,a.chitty_currentstate,a.chitty_bgfmoney,chitty_beginnetwork,a.chitty_zzyscode,a.chitty_zzysstate,a.chitty_signstate,a.chitty_signtime,a.chitty_jj,a.chitty_signman,a.chitty_signds,a.chitty_signcard,a.chitty_signbillsort,a.chitty_signbank,a.chitty_signremark,a.chitty_signoper,a.chitty_receiptstate,a.chitty_receipttime,a.chitty_receiptman,a.chitty_path,a.chitty_receiptreturnsort,a.chitty_receiptreturndcom,a.chitty_receiptreturndcode,a.chitty_receiptreturntime,a.chitty_receiptreturnman,a.chitty_receiptreturnmoney,a.chitty_deliverstate,a.chitty_receiptreturnnetwork,a.chitty_receiptysman,a.chitty_receiptystime,a.chitty_receiptfcman,a.chitty_receiptfctime,a.chitty_province2,a.chitty_city2,a.chitty_area2";
             string orderlist = "a.chitty_id desc";
 
-            DataRetriever retriever = new DataRetriever(tablename, columnlist, pkey, wherelist, orderlist);
+            DataRetriever retriever = new DataRetriever(tablename, columnlist, pkey, wherelist, orderlist, begintime, endtime);
             memoryCache = new Cache(retriever, 500);
             // memoryCache must be assigned before RowCount is set. In virtual mode the grid then
             // raises CellValueNeeded for visible cells, and that handler reads from memoryCache.
@@ -203,8 +206,8 @@ namespace TELRANIA
 
             // "where 1=1" lets the filter start with "and", or be empty, without changing the SQL.
             // It is the list's filter without its group by, so one row totals every listed waybill.
-            string sql = "SELECT count(a.chitty_id) as sumid,sum(a.chitty_money) as summoney,SUM(a.chitty_repaymoney) as sumrepaymoney,sum(a.chitty_pickmoney) as sumpickmoney,sum(a.chitty_receiptmoney) as sumreceiptmoney,sum(a.chitty_monthmoney) as summonthmoney,sum(a.chitty_dsmoney) as sumdsmoney from p_chitty a where 1=1 " + sql2 + sql3 + sql4;
-            System.Data.DataTable ss = con.getDT(sql);
+            string sql = "SELECT count(a.chitty_id) as sumid,sum(a.chitty_money) as summoney,SUM(a.chitty_repaymoney) as sumrepaymoney,sum(a.chitty_pickmoney) as sumpickmoney,sum(a.chitty_receiptmoney) as sumreceiptmoney,sum(a.chitty_monthmoney) as summonthmoney,sum(a.chitty_dsmoney) as sumdsmoney from p_chitty a where 1=1 " + sql1 + sql2 + sql3 + sql4;
+            System.Data.DataTable ss = con.getDT(sql, begintime, endtime);
             if (ss.Rows.Count > 0)
             {
                 string sumid = "票数：" + ss.Rows[0]["sumid"].ToString();

@@ -153,6 +153,10 @@ namespace TELRANIA.Tests
                 x.Save(sys);
                 Assert.Equal(served, new DataBaseConn().GetConnectionString());
                 Assert.Equal(1, new DataBaseConn().getDT("select count(*) from p_company").Rows[0][0]);
+                // no server on the address: Sys.XML's own connection string, not a built-in login
+                items.Item(5).InnerText = "127.0.0.1:" + Stands.FreePort();
+                x.Save(sys);
+                Assert.Equal(items.Item(13).InnerText, new DataBaseConn().GetConnectionString());
             }
             finally
             {

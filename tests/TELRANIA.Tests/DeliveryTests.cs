@@ -58,6 +58,12 @@ namespace TELRANIA.Tests
             Ui.Call(f, "save");
             Assert.Equal("0", Value("select count(*) from p_deliveritem where item_chitty='" + c1 + "'"));
             Assert.Equal("1", Value("select chitty_deliverstate from p_chitty where chitty_code='" + c1 + "'"));
+
+            // a run the database refuses part-way is undone, and 保存 works again
+            string code = WithoutTrackingTable(() => SaveRun(c1));
+            Assert.Contains("操作失败!", Ui.Messages);
+            Assert.Equal("0", Value("select count(*) from p_deliver where d_code='" + code + "'"));
+            Assert.True(Ui.Get<Control>(Ui.Get<Control>(main, "Panelm").Controls.OfType<DeliverFrm>().Last(), "btn_save").Enabled);
         }
 
         [Fact]
@@ -118,17 +124,23 @@ namespace TELRANIA.Tests
         {
             string older = Waybill(), newer = Waybill();
             using var gw = Sms();
-            var f = (Sign_listFrm)Ui.Open(main, "signlist");
+            QuickSign(Ui.Open(main, "signlist"), "cbsm", "txtsm", gw, newer, older);
+        }
+
+        [Fact]
+        public void SelfPickupQuickSignTextsTheWaybillSigned()
+        {
+            string older = Waybill(), newer = Waybill();
+            con.getExec("update p_chitty set chitty_jj=1 where chitty_code='" + older + "' or chitty_code='" + newer + "'");   // 客户自提
+            using var gw = Sms();
+            var f = (Pickup_listFrm)Ui.Open(main, "picklist");
+            QuickSign(f, "rbsm", "txtsmcode", gw, newer, older);
+            // 到货提醒 sends nothing while 系统设置 has the arrival notice off
+            con.getExec("update p_sysset set sys_picksms='0' where sys_id=1");
             var grid = Ui.Get<DataGridView>(f, "dv_grid");
-            Ui.Get<CheckBox>(f, "cbsm").Checked = true;   // 快速签收
-            foreach (string c in new[] { newer, older })
-            {
-                Ui.Get<RadioButton>(f, "rbno").Checked = true;   // 未签收
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["chitty_code"].Value) == c).Cells.Cast<DataGridViewCell>().First(x => x.Visible);
-                Ui.Call(f, "ok");
-            }
-            Assert.Single(gw.Logged(older + "已签收"));
-            Assert.Single(gw.Logged(newer + "已签收"));
+            grid.CurrentCell = FirstCell(grid);
+            Ui.Get<Button>(f, "btn_pickawoke").PerformClick();
+            Assert.Equal("0", Value("select count(*) from p_sms where sms_sort='pickawoke'"));
         }
 
         [Fact]
@@ -261,6 +273,25 @@ namespace TELRANIA.Tests
             Login.Mainsmsuid = gw.CorpID;
             Login.Mainsmspwd = gw.Pwd;
             return gw;
+        }
+
+        // Quick-signs each waybill from the 未签收 list (快速签收 ticked, its row clicked, ok): each one
+        // is texted as signed, once; then a scanned code that is not on file is passed over.
+        static void QuickSign(Form f, string quick, string scan, Gateway gw, params string[] codes)
+        {
+            var grid = Ui.Get<DataGridView>(f, "dv_grid");
+            Ui.Get<CheckBox>(f, quick).Checked = true;
+            foreach (string c in codes)
+            {
+                Ui.Get<RadioButton>(f, "rbno").Checked = true;
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["chitty_code"].Value) == c).Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+                Ui.Call(f, "ok");
+            }
+            foreach (string c in codes) Assert.Single(gw.Logged(c + "已签收"));
+            grid.CurrentCell = FirstCell(grid);
+            Ui.Get<TextBox>(f, scan).Text = "NOSUCH";
+            Ui.Call(f, "ok");
+            Ui.Get<TextBox>(f, scan).Text = "";
         }
 
         // A run made in DeliverFrm: waybills scanned in, car picked from the type-ahead list

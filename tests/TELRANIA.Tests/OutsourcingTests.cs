@@ -106,6 +106,12 @@ namespace TELRANIA.Tests
             Ui.Call(f, "save");
             Assert.Contains("请选择承运商！", Ui.Messages);
             Assert.Equal("0", Value("select count(*) from p_zzysitem where item_chitty='" + c1 + "'"));
+
+            // a shipment the database refuses part-way is undone, and 保存 works again
+            string code = WithoutTrackingTable(() => SaveShipment(c1));
+            Assert.Contains("操作失败!", Ui.Messages);
+            Assert.Equal("0", Value("select count(*) from p_zzys where z_code='" + code + "'"));
+            Assert.True(Ui.Get<Control>(Ui.Get<Control>(main, "Panelm").Controls.OfType<ZzysFrm>().Last(), "btn_save").Enabled);
         }
 
         [Fact]

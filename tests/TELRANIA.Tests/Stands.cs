@@ -37,6 +37,14 @@ namespace TELRANIA.Tests
             new DataBaseConn().getExec("insert into p_car(car_code,car_mobile,car_driver,car_state) values('" + carcode + "','13800000000',(select max(driver_id) from p_driver),'2')");
         }
 
+        // Runs a save while p_ordertrance is away, so that the database refuses the save part-way.
+        public static string WithoutTrackingTable(Func<string> save)
+        {
+            new DataBaseConn().getExec("alter table p_ordertrance rename to p_ordertrance_away");
+            try { return save(); }
+            finally { new DataBaseConn().getExec("alter table p_ordertrance_away rename to p_ordertrance"); }
+        }
+
         public static DataGridViewCell FirstCell(DataGridView g)
         {
             return g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);

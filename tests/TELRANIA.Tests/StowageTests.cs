@@ -32,6 +32,7 @@ namespace TELRANIA.Tests
             DataRow s = Row("select * from p_stowage where s_code='" + code + "'");
             Assert.Equal(to, Convert.ToString(s["s_tonetwork"]));
             Assert.Equal(100m, Convert.ToDecimal(s["s_money"]));
+            Assert.Equal("O'Neil 押车", Convert.ToString(s["s_remark"]));
             Assert.Equal("2", Value("select count(*) from p_stowageitem where item_code='" + code + "' and item_arstate=1"));
             foreach (string c in new[] { c1, c2 })
             {
@@ -73,6 +74,12 @@ namespace TELRANIA.Tests
             Ui.Call(f, "save");
             Assert.Contains("请选择到站网点!", Ui.Messages);
             Assert.Equal("0", Value("select count(*) from p_stowageitem where item_chitty='" + c1 + "'"));
+
+            // a manifest the database refuses part-way is undone, and 保存 works again
+            string code = WithoutTrackingTable(() => SaveManifest(Network("到站B"), c1));
+            Assert.Contains("操作失败!", Ui.Messages);
+            Assert.Equal("0", Value("select count(*) from p_stowage where s_code='" + code + "'"));
+            Assert.True(Ui.Get<Control>(Ui.Get<Control>(main, "Panelm").Controls.OfType<StowageFrm>().Last(), "btn_save").Enabled);
         }
 
         [Fact]
@@ -111,6 +118,12 @@ namespace TELRANIA.Tests
             Assert.Equal("完好", Value("select item_arremark from p_stowageitem where item_chitty='" + c2 + "'"));
             Assert.Equal("2", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='stowagedf'"));
             Assert.Equal("2", Value("select count(*) from p_ordertrance where ot_sort='dsstowage' and (ot_chitty='" + c1 + "' or ot_chitty='" + c2 + "')"));
+
+            // the arrived manifest can no longer be changed; 保存 stays usable
+            var edit = (StowageFrm)Ui.Open(main, "stowage", code);
+            Ui.Call(edit, "save");
+            Assert.Contains("有2票已到货，不能修改！", Ui.Messages);
+            Assert.True(Ui.Get<Control>(edit, "btn_save").Enabled);
         }
 
         [Fact]
@@ -143,8 +156,9 @@ namespace TELRANIA.Tests
             string from = Network("始发E"), to = Network("到站E");
             Waybill(from, to, 1);
             Waybill(from, to, 2);
-            string c3 = Waybill(from, to, 1);
-            con.getExec("update p_chitty set chitty_currentnetwork=chitty_tonetwork where chitty_code='" + c3 + "'");
+            string c3 = Waybill(from, to, 1), old = Waybill(from, to, 1);
+            con.getExec("update p_chitty set chitty_currentnetwork=chitty_tonetwork where chitty_code='" + c3 + "' or chitty_code='" + old + "'");
+            con.getExec("update p_chitty set chitty_time='2000-01-03 09:00' where chitty_code='" + old + "'");
 
             var f = (netstockfrm)Ui.Open(main, "netstock");
             var grid = Ui.Get<DataGridView>(f, "dv_grid");
@@ -153,8 +167,10 @@ namespace TELRANIA.Tests
             Assert.Equal(2, grid.RowCount);
             Ui.Get<ComboBox>(f, "ddlnetwork").SelectedValue = int.Parse(to);
             Ui.Get<ComboBox>(f, "ddlstate").SelectedValue = "3";   // 待客户自提
-            Assert.Equal(1, grid.RowCount);
+            Assert.Equal(1, grid.RowCount);   // today's: 显示当天 sets both dates
             Assert.Equal(c3, Convert.ToString(grid.Rows[0].Cells["chitty_code"].Value));
+            Ui.Get<ComboBox>(f, "ddltime").SelectedValue = "9";   // 显示所有
+            Assert.Equal(2, grid.RowCount);
         }
 
         [Fact]
@@ -238,6 +254,7 @@ namespace TELRANIA.Tests
             Ui.Get<TextBox>(f, "txtmoney").Text = "100.00";
             Ui.Get<TextBox>(f, "txtxfmoney").Text = "60.00";
             Ui.Get<TextBox>(f, "txtdfmoney").Text = "40.00";
+            Ui.Get<TextBox>(f, "txtremark").Text = "O'Neil 押车";
             string code = Ui.Get<TextBox>(f, "txtcode").Text;
             Ui.Call(f, "save");
             return code;

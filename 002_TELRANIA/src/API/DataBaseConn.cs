@@ -124,10 +124,9 @@ namespace TELRANIA.API
             }
             catch
             {
-                // Any remoting failure falls back to a fixed local connection string. Because of
-                // this, the empty-string check below only fires when the server itself returns an
-                // empty string.
-                str_ConnStr = "Provider=SQLOLEDB.1;Data Source=127.1.1.1;Initial Catalog=TELRANIA_SQL;User ID=sa;Password=;Persist Security Info=True;";
+                // Any remoting failure falls back to the connection string of Sys.XML, as in
+                // GetConnectionStringRPT.
+                str_ConnStr = consql;
             }
             try
             {

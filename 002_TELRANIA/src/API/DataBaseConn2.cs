@@ -52,7 +52,7 @@ namespace TELRANIA.API
             str_ConnStr = "";
            
             string connectString = "";            
-	consql ="Provider=SQLOLEDB;server=203.0.113.10;database=shop_sql;uid=sa;pwd=<DB_PASSWORD>";
+	consql = System.Configuration.ConfigurationManager.AppSettings["ShopConnection"];
                     
             try
             {   connectString = consql;
@@ -389,7 +389,7 @@ namespace TELRANIA.API
 
             string ConnectionString;
 
-               ConnectionString = "server=dbhost.example;database=ERP_SQL;uid=sa;pwd=<DB_PASSWORD>;";
+               ConnectionString = System.Configuration.ConfigurationManager.AppSettings["ErpConnection"];
 
             SqlConnection sqlConn = new SqlConnection(ConnectionString);
         
@@ -432,7 +432,7 @@ namespace TELRANIA.API
 
             
             string ConnectionString; string str_ConnStr;
-            str_ConnStr = "server=dbhost.example;database=ERP_SQL;uid=sa;pwd=<DB_PASSWORD>;";
+            str_ConnStr = System.Configuration.ConfigurationManager.AppSettings["ErpConnection"];
 
             ConnectionString = str_ConnStr;
                 SqlConnection sqlConn = new SqlConnection(ConnectionString);

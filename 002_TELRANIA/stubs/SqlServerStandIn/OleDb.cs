@@ -40,10 +40,10 @@ namespace System.Data.OleDb
 
     public class OleDbTransaction : DbTransaction
     {
-        readonly OleDbConnection conn; readonly SqliteTransaction tx;
+        OleDbConnection conn; readonly SqliteTransaction tx;   // conn is null once committed or rolled back
         internal OleDbTransaction(OleDbConnection conn, SqliteTransaction tx) { this.conn = conn; this.tx = tx; }
-        public override void Commit() { tx.Commit(); }
-        public override void Rollback() { tx.Rollback(); }
+        public override void Commit() { tx.Commit(); conn = null; }
+        public override void Rollback() { tx.Rollback(); conn = null; }
         protected override DbConnection DbConnection { get { return conn; } }
         public override IsolationLevel IsolationLevel { get { return IsolationLevel.ReadCommitted; } }
     }
