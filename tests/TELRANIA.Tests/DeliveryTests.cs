@@ -291,7 +291,6 @@ namespace TELRANIA.Tests
             grid.CurrentCell = FirstCell(grid);
             Ui.Get<TextBox>(f, scan).Text = "NOSUCH";
             Ui.Call(f, "ok");
-            Ui.Get<TextBox>(f, scan).Text = "";
         }
 
         // A run made in DeliverFrm: waybills scanned in, car picked from the type-ahead list
