@@ -142,10 +142,9 @@ namespace TELRANIA
                     break;
 
                 case "4":
-                    // Sunday to Saturday of the previous week. On a Wednesday (3) this gives -10
-                    // and -4 days.
-                    this.txtbegintime.Value = now.AddDays(-Convert.ToInt16(now.DayOfWeek) - 7);
-                    this.txtendtime.Value = now.AddDays((6 - Convert.ToInt16(now.DayOfWeek)) - 7);
+                    // Monday to Sunday of the week before this one, as this week runs Monday to Sunday.
+                    this.txtbegintime.Value = now.AddDays(-((Convert.ToInt32(now.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
 
                 case "5":

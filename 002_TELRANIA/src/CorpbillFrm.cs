@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
@@ -269,8 +270,8 @@ namespace TELRANIA
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    txtbegintime.Value = dt.AddDays(-Convert.ToInt16(dt.DayOfWeek) - 7);
-                    txtendtime.Value = dt.AddDays(6 - Convert.ToInt16(dt.DayOfWeek) - 7);
+                    txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5"://本月
                     txtbegintime.Value = dt.AddDays(1 - dt.Day);
@@ -482,16 +483,22 @@ namespace TELRANIA
 
         void tm_update_Click(object sender, EventArgs e)
         {
+            // The ticked rows are read before any dialog opens: a save refreshes the grid and clears
+            // the ticks.
+            List<int> ids = new List<int>();
             for (int i = 0; i < dv_grid.Rows.Count; i++)
             {
                 string sCheck = dv_grid.Rows[i].Cells["cb_check"].EditedFormattedValue.ToString();
                 if (sCheck == "True")
                 {
-                    int sfinance_id = int.Parse(dv_grid.Rows[i].Cells["finance_id"].Value.ToString());
-                    IncomeFrm ff = new IncomeFrm(sfinance_id, "corp");
-                    ff.refreshData += new EventHandler(ff_refreshData);
-                    ff.ShowDialog();
+                    ids.Add(int.Parse(dv_grid.Rows[i].Cells["finance_id"].Value.ToString()));
                 }
+            }
+            foreach (int sfinance_id in ids)
+            {
+                IncomeFrm ff = new IncomeFrm(sfinance_id, "corp");
+                ff.refreshData += new EventHandler(ff_refreshData);
+                ff.ShowDialog();
             }
         }
 

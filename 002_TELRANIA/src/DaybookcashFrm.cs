@@ -260,10 +260,9 @@ namespace TELRANIA
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    // On a Wednesday (3) this gives today - 10 to today - 4, the
-                    // Sunday-to-Saturday week before this week's Sunday.
-                    txtbegintime.Value = dtp.AddDays(Convert.ToInt16(dtp.DayOfWeek) * -1-7);
-                    txtendtime.Value = dtp.AddDays(6 - Convert.ToInt16(dtp.DayOfWeek) * 1 - 7);
+                    // Monday to Sunday of the week before this one, as this week runs Monday to Sunday.
+                    txtbegintime.Value = dtp.AddDays(-((Convert.ToInt32(dtp.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     txtbegintime.Value = dtp.AddDays(1-dtp.Day);

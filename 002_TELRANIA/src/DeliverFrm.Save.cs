@@ -348,7 +348,7 @@ namespace TELRANIA
                         else
                         {
                             sql8 = "insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  values('2','"
-                            + QuoteSqlText(txtcarcode.Text.Trim()) + "','" + QuoteSqlText(txtdriverid.Text.Trim()) + "','delivermonth','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + QuoteSqlText(txtcode.Text.Trim()) + "','" + monthmoney + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','1','" + network + "')|";
+                            + QuoteSqlText(txtcarcode.Text.Trim()) + "','" + QuoteSqlText(txtdriverid.Text.Trim()) + "','delivermonth','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + QuoteSqlText(txtcode.Text.Trim()) + "','" + monthmoney + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','2','" + network + "')|";
                         }
                     }
                     else
@@ -478,6 +478,7 @@ namespace TELRANIA
                 }
 
                 cmd.Transaction.Commit();
+                objConn.Close();
                 MessageBox.Show("操作成功!");
                 btn_save.Enabled = true;
                 tm_view_Click(null,null);

@@ -351,7 +351,7 @@ namespace TELRANIA
                         }
                         else
                         {
-                            sql8 = "insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  values('2','" + QuoteSqlText(txtcarcode.Text.Trim()) + "','" + QuoteSqlText(txtdriverid.Text.Trim()) + "','delivermonth','" + this.txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + QuoteSqlText(txtcode.Text.Trim()) + "','" + strmonthmoney + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','1','" + strnetwork + "')|";
+                            sql8 = "insert into p_finance(finance_anction,finance_carcode,finance_driver,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  values('2','" + QuoteSqlText(txtcarcode.Text.Trim()) + "','" + QuoteSqlText(txtdriverid.Text.Trim()) + "','delivermonth','" + this.txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + QuoteSqlText(txtcode.Text.Trim()) + "','" + strmonthmoney + "','" + Login.MainUname + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','2','" + strnetwork + "')|";
                         }
                     }
                     else
@@ -472,6 +472,7 @@ namespace TELRANIA
                     if (s.Length > 1) objCmd.ExecuteNonQuery();
                 }
                 objCmd.Transaction.Commit();
+                objConn.Close();
                 MessageBox.Show("操作成功!");
                 int intPrinterCount;
                 intPrinterCount = PrinterSettings.InstalledPrinters.Count;

@@ -279,8 +279,9 @@ namespace TELRANIA
             if (dt.Rows.Count != 0)
             {
                 // An existing manifest's number cannot be edited, because it is the key used to
-                // load it and its waybills.
+                // load it and its waybills; nor can 自动 draw a new one.
                 this.txtcode.Enabled = false;
+                this.cbauto.Enabled = false;
                 this.txtcode.Text = dt.Rows[0]["d_code"].ToString();
                 // This throws if d_time is null or empty, since the empty string does not convert
                 // to a date.

@@ -591,10 +591,9 @@ namespace TELRANIA
                     txtendtime.Value = txtbegintime.Value.AddDays(6);//本周周日
                     break;
                 case "4":
-                    // This range runs Sunday to Saturday of the previous week. For example, on a
-                    // Wednesday (DayOfWeek 3) it starts 10 days back and ends 4 days back.
-                    txtbegintime.Value = d.AddDays(Convert.ToDouble(0 - Convert.ToInt16(d.DayOfWeek)) - 7);
-                    txtendtime.Value = d.AddDays(Convert.ToDouble(6 - Convert.ToInt16(d.DayOfWeek)) - 7);
+                    // Monday to Sunday of the week before this one, as this week runs Monday to Sunday.
+                    txtbegintime.Value = d.AddDays(-((Convert.ToInt32(d.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     txtbegintime.Value = d.AddDays(1 - d.Day);//当月第一天

@@ -258,8 +258,8 @@ namespace TELRANIA
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4"://上周
-                    txtbegintime.Value = today.AddDays(-Convert.ToInt16(today.DayOfWeek) - 7);
-                    txtendtime.Value = today.AddDays(6 - Convert.ToInt16(today.DayOfWeek) - 7);
+                    txtbegintime.Value = today.AddDays(-((Convert.ToInt32(today.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5"://本月
                     txtbegintime.Value = today.AddDays(1 - today.Day);
@@ -430,17 +430,23 @@ namespace TELRANIA
         //修改应收应付
         private void tm_update_Click(object sender, EventArgs e)
         {
+            // The ticked rows are read before any dialog opens: a save refreshes the grid and clears
+            // the ticks.
+            List<int> ids = new List<int>();
             for (int i = 0; i < dv_grid.Rows.Count; i++)
             {
                 string blncheck = dv_grid.Rows[i].Cells["cb_check"].EditedFormattedValue.ToString();
                 //判断选中
                 if (blncheck == "True")
                 {
-                    int incomeid = int.Parse(dv_grid.Rows[i].Cells["finance_id"].Value.ToString());
-                   IncomeFrm tem = new IncomeFrm(incomeid, "driver");
-                    tem.refreshData+=   new EventHandler(ff_refreshData);
-                    tem.ShowDialog();
+                    ids.Add(int.Parse(dv_grid.Rows[i].Cells["finance_id"].Value.ToString()));
                 }
+            }
+            foreach (int incomeid in ids)
+            {
+                IncomeFrm tem = new IncomeFrm(incomeid, "driver");
+                tem.refreshData+=   new EventHandler(ff_refreshData);
+                tem.ShowDialog();
             }
         }
         private void ff_refreshData(object sender, EventArgs e)

@@ -775,8 +775,8 @@ namespace TELRANIA
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    txtbegintime.Value = nowDay.AddDays(Convert.ToDouble(-Convert.ToInt16(nowDay.DayOfWeek)) - 7);
-                    txtendtime.Value = nowDay.AddDays(Convert.ToDouble(6 - Convert.ToInt16(nowDay.DayOfWeek)) - 7);
+                    txtbegintime.Value = nowDay.AddDays(-((Convert.ToInt32(nowDay.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     txtbegintime.Value = nowDay.AddDays(1 - nowDay.Day);

@@ -532,18 +532,23 @@ namespace TELRANIA
         private void tm_update_Click(object sender, EventArgs e)
         {
             //判断是否选择数据
+            // The ticked rows are read before any dialog opens, because a save refreshes the grid
+            // through ff_refreshData and clears the ticks.
+            List<int> fids = new List<int>();
             for (int i = 0; i < dv_grid.Rows.Count; i++)
             {
                 string ss = dv_grid.Rows[i].Cells["cb_check"].EditedFormattedValue.ToString();// 方法2       
                 if (ss == "True")
                 {
-                    // One modal edit dialog opens per ticked row, one after another. Refreshing
-                    // happens through ff_refreshData, not through the dialog result.
-                    int fid = int.Parse(dv_grid.Rows[i].Cells["finance_id"].Value.ToString());
-                    IncomeFrm tf = new IncomeFrm(fid, "network");
-                    tf.refreshData += new EventHandler(ff_refreshData);
-                    tf.ShowDialog();
+                    fids.Add(int.Parse(dv_grid.Rows[i].Cells["finance_id"].Value.ToString()));
                 }
+            }
+            // One modal edit dialog opens per ticked row, one after another.
+            foreach (int fid in fids)
+            {
+                IncomeFrm tf = new IncomeFrm(fid, "network");
+                tf.refreshData += new EventHandler(ff_refreshData);
+                tf.ShowDialog();
             }
         }
         void ff_refreshData(object sender, EventArgs e)

@@ -303,10 +303,9 @@ namespace TELRANIA
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4": //显示上周  
-                    // Last week runs Sunday to Saturday. On a Wednesday the begin is 10 days back
-                    // and the end is 4 days back.
-                    txtbegintime.Value = dt.AddDays(-Convert.ToInt16(dt.DayOfWeek) - 7);
-                    txtendtime.Value = dt.AddDays(6 - Convert.ToInt16(dt.DayOfWeek) - 7);
+                    // Monday to Sunday of the week before this one, as this week runs Monday to Sunday.
+                    txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5": //显示本月   
                     txtbegintime.Value = dt.AddDays(1 - dt.Day);

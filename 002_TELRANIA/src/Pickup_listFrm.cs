@@ -463,7 +463,7 @@ namespace TELRANIA
         private void dv_grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             //获取鼠标本次选择的单元格
-            if (dv_grid.CurrentCell == null)
+            if (dv_grid.CurrentCell == null || e.ColumnIndex < 0)
             {
                 return;
             }

@@ -240,10 +240,9 @@ namespace TELRANIA
                     break;
                 case "4":
                     
-                    // Last week runs Sunday to Saturday. On a Wednesday, begin is 10 days back and
-                    // end is 4 days back.
-                    txtbegintime.Value = dt.AddDays(-Convert.ToInt16(dt.DayOfWeek) - 7);
-                    txtendtime.Value = dt.AddDays((6 - Convert.ToInt16(dt.DayOfWeek)) - 7);
+                    // Monday to Sunday of the week before this one, as this week runs Monday to Sunday.
+                    txtbegintime.Value = dt.AddDays(-((Convert.ToInt32(dt.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     

@@ -328,7 +328,7 @@ namespace TELRANIA
 
         private void dv_grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (dv_grid.CurrentCell == null)
+            if (dv_grid.CurrentCell == null || e.ColumnIndex < 0)
             {
                 return;
             }

@@ -623,6 +623,7 @@ namespace TELRANIA
 						objCmd.ExecuteNonQuery();
 				}
 				objCmd.Transaction.Commit();
+				objConn.Close();
 				if(cbsms.Checked)
 				{
 					send();

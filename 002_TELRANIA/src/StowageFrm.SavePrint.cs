@@ -611,6 +611,7 @@ namespace TELRANIA
 	                    if(SingleCommand.Length>1){Command.ExecuteNonQuery();}
 	            }
 	            Command.Transaction.Commit();
+	            objConn.Close();
 				if(cbsms.Checked){send();}
                 MessageBox.Show("操作成功!");
                 btn_save.Enabled=true;

@@ -603,10 +603,9 @@ namespace TELRANIA
 
                 case "4": // 上周
                     DateTime time4 = DateTime.Now;
-                    // On a Wednesday (3) begin moves back 3 + 7 = 10 days and end moves back 7 - 6
-                    // + 3 = 4 days.
-                    txtbegintime.Value = time4.AddDays(Convert.ToDouble(-Convert.ToInt16((Int32)(time4.DayOfWeek))) - 7);
-                    txtendtime.Value = time4.AddDays(6 - Convert.ToInt16((Int32)(time4.DayOfWeek)) - 7);
+                    // Monday to Sunday of the week before this one, as this week runs Monday to Sunday.
+                    txtbegintime.Value = time4.AddDays(-((Convert.ToInt32(time4.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
 
                 case "5":     //本月

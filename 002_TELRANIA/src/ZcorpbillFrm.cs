@@ -252,8 +252,8 @@ namespace TELRANIA
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    txtbegintime.Value = today.AddDays(-Convert.ToInt16(today.DayOfWeek) - 7);
-                    txtendtime.Value = today.AddDays(6 - Convert.ToInt16(today.DayOfWeek) - 7);
+                    txtbegintime.Value = today.AddDays(-((Convert.ToInt32(today.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     txtbegintime.Value = today.AddDays(1 - today.Day);
@@ -474,16 +474,22 @@ namespace TELRANIA
 
         private void tm_update_Click(object sender, EventArgs e)
         {
+            // The ticked rows are read before any dialog opens: a save refreshes the grid and clears
+            // the ticks.
+            List<int> ids = new List<int>();
             for (int i = 0; i < dv_grid.Rows.Count; i++)
             {
                 String cb_check = dv_grid.Rows[i].Cells["cb_check"].EditedFormattedValue.ToString();
                 if (cb_check == "True")
                 {
-                    int finance_id = int.Parse(dv_grid.Rows[i].Cells["finance_id"].Value.ToString());
-                    IncomeFrm f = new IncomeFrm(finance_id, "zcorp");
-                    f.refreshData += new EventHandler(ff_refreshData);
-                    f.ShowDialog();
+                    ids.Add(int.Parse(dv_grid.Rows[i].Cells["finance_id"].Value.ToString()));
                 }
+            }
+            foreach (int finance_id in ids)
+            {
+                IncomeFrm f = new IncomeFrm(finance_id, "zcorp");
+                f.refreshData += new EventHandler(ff_refreshData);
+                f.ShowDialog();
             }
         }
         void ff_refreshData(object sender, EventArgs e)

@@ -292,6 +292,9 @@ namespace TELRANIA
 								// Keeps a second click from starting another batch while this one
 								// runs.
 								this.btn_save.Enabled = false;
+								// Every piece starts empty, so a save tried again after a failure
+								// runs none of the failed attempt's statements.
+								this.sql1 = this.sql2 = this.sql3 = this.sql4 = this.sql5 = this.sql6 = this.sql7 = this.sql8 = this.sql9 = this.sql10 = this.sql4jsy = this.sql5jsy = this.sql6jsy = this.sql4zx = this.sql5zx = this.sql6zx = this.sql4other = this.sql5other = this.sql6other = "";
 								// An empty this.code means a new shipment. Otherwise this.code is
 								// the number of the record being edited, and it is used in every
 								// WHERE clause.
@@ -309,9 +312,7 @@ namespace TELRANIA
 											fysl = ((this.dv_grid.Rows[i].Cells["item_zzfmoney"].Value == null) ? "0" : this.dv_grid.Rows[i].Cells["item_zzfmoney"].Value.ToString());
 											string str4 = (this.dv_grid.Rows[i].Cells["item_remark"].Value == null) ? "0" : this.dv_grid.Rows[i].Cells["item_remark"].Value.ToString();
 											// sql2, sql3 and sql9 are only appended to on this
-											// path, never reset, so they must be empty when save
-											// starts. Otherwise earlier statements would run again
-											// in this batch.
+											// path. They were emptied when the save began.
 											string sql = this.sql2;
 											// One item row per waybill, keyed by the shipment
 											// number as typed, trimmed.
@@ -324,20 +325,17 @@ namespace TELRANIA
 											// logged-in user and network, not the shipment time on
 											// the form.
 											this.sql9 = sql2 + "insert into p_ordertrance(ot_chitty,ot_sort,ot_code,ot_time,ot_content,ot_network,ot_oper)  values('" + SqlText(chittys) + "','zzys','" + SqlText(this.txtcode.Text) + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','已经中转','" + Login.Mainnetwork + "','" + Login.MainUname + "')|";
-											// A non-zero pickup amount sets sql7 to mark that
-											// waybill's 'orderpick' finance row as state -1. sql7
-											// holds a single statement, so each matching row
-											// replaces the previous one.
+											// A non-zero pickup amount adds to sql7 a statement
+											// marking that waybill's 'orderpick' finance row as
+											// state -1, and a non-zero collection amount one for
+											// its 'orderds' row.
 											if (decimal.Parse(str2) != 0m)
 											{
-												this.sql7 = "update p_finance set finance_state=-1 where finance_code='" + SqlText(chittys) + "' and finance_sort='orderpick'";
+												this.sql7 += "update p_finance set finance_state=-1 where finance_code='" + SqlText(chittys) + "' and finance_sort='orderpick'|";
 											}
-											// This runs after the pickup check, so when both
-											// amounts are non-zero the 'orderds' statement is the
-											// one kept in sql7.
 											if (decimal.Parse(str3) != 0m)
 											{
-												this.sql7 = "update p_finance set finance_state=-1 where finance_code='" + SqlText(chittys) + "' and finance_sort='orderds'";
+												this.sql7 += "update p_finance set finance_state=-1 where finance_code='" + SqlText(chittys) + "' and finance_sort='orderds'|";
 											}
 										}
 									}
@@ -693,17 +691,17 @@ namespace TELRANIA
 									// at 2 and waybills dropped from the grid stay at 1. Swapping
 									// the order would leave every waybill at 1.
 									this.sql1 = "update p_chitty set chitty_zzysstate='1' where chitty_code in(select item_chitty from p_zzysitem where item_code='" + SqlText(this.code) + "')|";
-									// Also reset to state 1 the finance rows of the waybills
-									// previously linked to this shipment, before the grid is
-									// re-read.
-									this.sql2 = "update p_finance set finance_state=1 where finance_code IN (select item_chitty from p_zzysitem where item_code='" + SqlText(this.code) + "')|";
+									// Also reset to state 1 the pickup and collection finance
+									// rows of the waybills previously linked to this shipment,
+									// before the grid is re-read.
+									this.sql2 = "update p_finance set finance_state=1 where finance_code IN (select item_chitty from p_zzysitem where item_code='" + SqlText(this.code) + "') and (finance_sort='orderpick' or finance_sort='orderds')|";
 									// Remove the old item and tracking rows so the grid loop below
 									// can re-insert the full current set without duplicates. Both
 									// deletes share one command text because they are joined by
 									// ';', not by the '|' separator.
 									this.sql3 = string.Concat(new string[]
 									{
-										"delete  from p_ordertrance where ot_chitty='",
+										"delete  from p_ordertrance where ot_sort='zzys' and ot_code='",
 										SqlText(this.code),
 										"';delete  from p_zzysitem  where item_code='",
 										SqlText(this.code),
@@ -719,9 +717,21 @@ namespace TELRANIA
 											chittys = ((this.dv_grid.Rows[i].Cells["chitty_code"].Value == null) ? "0" : this.dv_grid.Rows[i].Cells["chitty_code"].Value.ToString());
 											fysl = ((this.dv_grid.Rows[i].Cells["item_zzfmoney"].Value == null) ? "0" : this.dv_grid.Rows[i].Cells["item_zzfmoney"].Value.ToString());
 											string str5 = (this.dv_grid.Rows[i].Cells["item_remark"].Value == null) ? "0" : this.dv_grid.Rows[i].Cells["item_remark"].Value.ToString();
+											string str6 = (this.dv_grid.Rows[i].Cells["chitty_pickmoney"].Value == null) ? "0" : this.dv_grid.Rows[i].Cells["chitty_pickmoney"].Value.ToString();
+											string str7 = (this.dv_grid.Rows[i].Cells["chitty_dsmoney"].Value == null) ? "0" : this.dv_grid.Rows[i].Cells["chitty_dsmoney"].Value.ToString();
 											string sql3 = this.sql4;
 											this.sql4 = sql3 + "insert into p_zzysitem(item_code,item_chitty,item_zzfmoney,item_remark)  values('" + SqlText(this.txtcode.Text.Trim()) + "','" + SqlText(chittys) + "','" + SqlText(fysl) + "','" + SqlText(str5) + "')|";
 											this.sql5 += "update p_chitty set chitty_zzysstate=2 where chitty_code='" + SqlText(chittys) + "'|";
+											// As on a new shipment, its pickup and collection rows go
+											// back to state -1 after sql2 reset them.
+											if (decimal.Parse(str6) != 0m)
+											{
+												this.sql5 += "update p_finance set finance_state=-1 where finance_code='" + SqlText(chittys) + "' and finance_sort='orderpick'|";
+											}
+											if (decimal.Parse(str7) != 0m)
+											{
+												this.sql5 += "update p_finance set finance_state=-1 where finance_code='" + SqlText(chittys) + "' and finance_sort='orderds'|";
+											}
 											string sql4 = this.sql10;
 											this.sql10 = sql4 + "insert into p_ordertrance(ot_chitty,ot_sort,ot_code,ot_time,ot_content,ot_network,ot_oper)  values('" + SqlText(chittys) + "','zzys','" + SqlText(this.txtcode.Text) + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','已经中转','" + Login.Mainnetwork + "','" + Login.MainUname + "')|";
 										}
@@ -1477,6 +1487,7 @@ namespace TELRANIA
 								// Commit happens only after every piece has run. The form is then
 								// refreshed from the database through tm_view_Click.
 								oleDbCommand.Transaction.Commit();
+								this.objConn.Close();
 								MessageBox.Show("操作成功!");
 								this.btn_save.Enabled = true;
 								this.tm_view_Click(null, null);

@@ -299,6 +299,9 @@ namespace TELRANIA
                 // The save button stays disabled while the batch is built and run, and is
                 // re-enabled only after a successful commit.
                 btn_save.Enabled = false;
+                // Every piece starts empty, so a save tried again after a failure runs none of the
+                // failed attempt's statements.
+                sql1 = sql2 = sql3 = sql4 = sql5 = sql6 = sql7 = sql8 = sql9 = sql10 = sql4jsy = sql5jsy = sql6jsy = sql4zx = sql5zx = sql6zx = sql4other = sql5other = sql6other = "";
                 // An empty code means a new document. Otherwise code holds the number of the
                 // document being edited.
                 if (code == "")//添加
@@ -326,11 +329,11 @@ namespace TELRANIA
 values('" + SqlText(chitty) + "','zzys','" + SqlText(txtcode.Text) + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','已经中转','" + Login.Mainnetwork + "','" + Login.MainUname + "')|";
                             if (decimal.Parse(chitty_pickmoneys) != 0)
                             {
-                                sql7 = "update p_finance set finance_state=-1 where finance_code='" + SqlText(chitty) + "' and finance_sort='orderpick'";
+                                sql7 += "update p_finance set finance_state=-1 where finance_code='" + SqlText(chitty) + "' and finance_sort='orderpick'|";
                             }
                             if (decimal.Parse(chitty_dsmoneys) != 0)
                             {
-                                sql7 = "update p_finance set finance_state=-1 where finance_code='" + SqlText(chitty) + "' and finance_sort='orderds'";
+                                sql7 += "update p_finance set finance_state=-1 where finance_code='" + SqlText(chitty) + "' and finance_sort='orderds'|";
                             }
                         }
                     }
@@ -424,9 +427,9 @@ values('2','zzysothermonth','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "'
                     //更改运单中转状态
                     sql1 = "update p_chitty set chitty_zzysstate='1' where chitty_code in(select item_chitty from p_zzysitem where item_code='" + SqlText(code) + "')|";
                     //更改往来账状态
-                    sql2 = "update p_finance set finance_state=1 where finance_code IN (select item_chitty from p_zzysitem where item_code='" + SqlText(code) + "')|";
+                    sql2 = "update p_finance set finance_state=1 where finance_code IN (select item_chitty from p_zzysitem where item_code='" + SqlText(code) + "') and (finance_sort='orderpick' or finance_sort='orderds')|";
                     //删除明细
-                    sql3 = "delete  from p_ordertrance where ot_chitty='" + SqlText(code) + "';delete  from p_zzysitem  where item_code='" + SqlText(code) + "'|";
+                    sql3 = "delete  from p_ordertrance where ot_sort='zzys' and ot_code='" + SqlText(code) + "';delete  from p_zzysitem  where item_code='" + SqlText(code) + "'|";
 
                         // In edit mode, the lines are rebuilt from the grid after the old lines
                         // and tracking rows are deleted by sql3. A waybill on the grid gets a
@@ -444,6 +447,18 @@ values('2','zzysothermonth','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "'
                                 // This runs after sql1 has reset every waybill of the old document
                                 // to 1, so only waybills still on the grid end at 2.
                                 sql5 = sql5 + @"update p_chitty set chitty_zzysstate=2 where chitty_code='" + SqlText(chitty) + "'|";
+                                // As in add mode, its pickup and collection rows go back to state -1 after sql2
+                                // reset them.
+                                chitty_pickmoneys = dv_grid.Rows[rowindex].Cells["chitty_pickmoney"].Value == null ? "0" : dv_grid.Rows[rowindex].Cells["chitty_pickmoney"].Value.ToString();
+                                chitty_dsmoneys = dv_grid.Rows[rowindex].Cells["chitty_dsmoney"].Value == null ? "0" : dv_grid.Rows[rowindex].Cells["chitty_dsmoney"].Value.ToString();
+                                if (decimal.Parse(chitty_pickmoneys) != 0)
+                                {
+                                    sql5 += "update p_finance set finance_state=-1 where finance_code='" + SqlText(chitty) + "' and finance_sort='orderpick'|";
+                                }
+                                if (decimal.Parse(chitty_dsmoneys) != 0)
+                                {
+                                    sql5 += "update p_finance set finance_state=-1 where finance_code='" + SqlText(chitty) + "' and finance_sort='orderds'|";
+                                }
                                 //更改订单跟踪表
                                 sql10 += @"insert into p_ordertrance(ot_chitty,ot_sort,ot_code,ot_time,ot_content,ot_network,ot_oper) 
 values('" + SqlText(chitty) + "','zzys','" + SqlText(txtcode.Text) + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "','已经中转','" + Login.Mainnetwork + "','" + Login.MainUname + "')|";
@@ -692,6 +707,7 @@ values('2','zzysothermonth','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "'
                 // waybill states, the tracking rows and the ledger rows are therefore written
                 // together or not at all.
                 myCmd.Transaction.Commit();
+                objConn.Close();
 
                 MessageBox.Show("操作成功!");
                 btn_save.Enabled = true;

@@ -1273,12 +1273,9 @@ namespace TELRANIA
                     }
                 case "4":
                     {
-                        // On a Wednesday (3) the start moves back 3 + 7 = 10 days, to the Sunday
-                        // of the previous week, and the end moves back 7 - 6 + 3 = 4 days, to the
-                        // Saturday after it. "Last week" therefore runs Sunday to Saturday, while
-                        // "this week" above runs Monday to Sunday.
-                        this.txtbegintime.Value = now.AddDays(-Convert.ToInt16(now.DayOfWeek) - 7);
-                        this.txtendtime.Value = now.AddDays((6 - Convert.ToInt16(now.DayOfWeek)) - 7);
+                        // Monday to Sunday of the week before this one, as this week runs Monday to Sunday.
+                        this.txtbegintime.Value = now.AddDays(-((Convert.ToInt32(now.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                        this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                         break;
                     }
                 case "5":

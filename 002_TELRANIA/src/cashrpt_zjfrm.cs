@@ -270,10 +270,9 @@ namespace TELRANIA
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    // On a Wednesday (3) the start is 10 days back, a Sunday, and the end is 4
-                    // days back, the Saturday after it.
-                    txtbegintime.Value = theme.AddDays(-Convert.ToInt16(theme.DayOfWeek) - 7);
-                    txtendtime.Value = theme.AddDays(6 - Convert.ToInt16(theme.DayOfWeek) - 7);
+                    // Monday to Sunday of the week before this one, as this week runs Monday to Sunday.
+                    txtbegintime.Value = theme.AddDays(-((Convert.ToInt32(theme.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     txtbegintime.Value = theme.AddDays(1 - theme.Day);

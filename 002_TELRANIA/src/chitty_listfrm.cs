@@ -332,8 +332,8 @@ namespace TELRANIA
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4"://上周
-                    txtbegintime.Value = d.AddDays(Convert.ToDouble(0 - Convert.ToInt16(d.DayOfWeek)) - 7);
-                    txtendtime.Value = d.AddDays(Convert.ToDouble(6 - Convert.ToInt16(d.DayOfWeek)) - 7);
+                    txtbegintime.Value = d.AddDays(-((Convert.ToInt32(d.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5"://本月
                     txtbegintime.Value = d.AddDays(1 - d.Day);

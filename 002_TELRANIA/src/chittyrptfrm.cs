@@ -109,10 +109,9 @@ namespace TELRANIA
                     txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    // This range runs Sunday to Saturday. On Wednesday the 17th it runs from 17 -
-                    // 3 - 7 = Sunday the 7th through 17 + 6 - 3 - 7 = Saturday the 13th.
-                    txtbegintime.Value = DT.AddDays(Convert.ToDouble(Convert.ToInt16(DT.DayOfWeek)) * (-1) - 7);
-                    txtendtime.Value = DT.AddDays(6 - Convert.ToDouble(Convert.ToInt16(DT.DayOfWeek)) - 7);
+                    // Monday to Sunday of the week before this one, as this week runs Monday to Sunday.
+                    txtbegintime.Value = DT.AddDays(-((Convert.ToInt32(DT.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    txtendtime.Value = txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     // 17 March gives 1 March to 31 March. The time of day carried over is dropped

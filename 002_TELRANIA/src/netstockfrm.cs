@@ -127,6 +127,7 @@ namespace TELRANIA
             // nothing instead of the last search's figures.
             this.dv_grid.SummaryColumns = new string[] {};
             dv_grid.Rows.Clear();
+            dcheck.Clear();
             skey = txtkey.Text.Trim();
             // BindData can run from a list's change handler while another list has no data source
             // yet. A null selection then counts as "0", meaning no filter.
@@ -422,7 +423,7 @@ namespace TELRANIA
             }
             else
             {
-                // dcheck stays empty until the first checkbox click.
+                // dcheck stays empty until the first checkbox click after a search.
                 if (dcheck.Rows.Count > 0 && dcheck.Rows[e.RowIndex][0].ToString() != "")
                 {
                     e.Value = dcheck.Rows[e.RowIndex][0].ToString();

@@ -407,7 +407,7 @@ namespace TELRANIA
             }
             if (id == 0)
             {
-                sql = "insert into p_yc(yc_chitty,yc_title,yc_time,yc_yfmoney,yc_yfdx,yc_corp,yc_yfnetwork,yc_ysmoney,yc_ysdx,yc_zcorp,yc_driver,yc_ysnetwork,yc_remark,yc_oper)  values('" + EscapeSql(txtcode.Text) + "','" + EscapeSql(txttitle.Text) + "','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + yfmoney + "','" + yfdx + "','" + txtcorpid.Text + "','" + yfcorp + "','" + ysmoney + "','" + ysdx + "','" + txtzcorpid.Text + "','" + txtdriverid.Text + "','" + yscorp + "','" + EscapeSql(txtremark.Text) + "','" + Login.MainUname + "')";
+                sql = "insert into p_yc(yc_chitty,yc_title,yc_time,yc_yfmoney,yc_yfdx,yc_corp,yc_yfnetwork,yc_ysmoney,yc_ysdx,yc_zcorp,yc_driver,yc_ysnetwork,yc_remark,yc_oper)  values('" + EscapeSql(txtcode.Text) + "','" + EscapeSql(txttitle.Text) + "','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + yfmoney + "','" + yfdx + "','" + (rbcorp2.Checked ? txtcorpid2.Text : txtcorpid.Text) + "','" + yfcorp + "','" + ysmoney + "','" + ysdx + "','" + txtzcorpid.Text + "','" + txtdriverid.Text + "','" + yscorp + "','" + EscapeSql(txtremark.Text) + "','" + Login.MainUname + "')";
                 if (rbcorp2.Checked)
                 {
                     sql2 = "insert into p_finance(finance_anction,finance_corp,finance_sort,finance_time,finance_code,finance_money,finance_oper,finance_opertime,finance_state,finance_network)  values('2','" + txtcorpid2.Text + "','yc_yf','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','" + EscapeSql(txtcode.Text) + "','" + yfmoney + "','" + Login.MainUname + "','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "','2','" + yfcorp + "');";

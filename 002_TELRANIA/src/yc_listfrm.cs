@@ -315,10 +315,9 @@ namespace TELRANIA
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    // On a Wednesday (3) the start is 0-3-7 = -10 days and the end is 6-3-7 = -4
-                    // days.
-                    this.txtbegintime.Value = ddd.AddDays(Convert.ToDouble(0 - Convert.ToInt16(ddd.DayOfWeek)) - 7);
-                    this.txtendtime.Value = ddd.AddDays(Convert.ToDouble(6 - Convert.ToInt16(ddd.DayOfWeek)) - 7);
+                    // Monday to Sunday of the week before this one, as this week runs Monday to Sunday.
+                    this.txtbegintime.Value = ddd.AddDays(-((Convert.ToInt32(ddd.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     // On the 17th this moves back 16 days to the 1st. The end is one month later

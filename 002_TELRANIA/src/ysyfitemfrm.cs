@@ -227,8 +227,8 @@ namespace TELRANIA
                     this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "4":
-                    this.txtbegintime.Value = currentTime.AddDays(Convert.ToDouble(-Convert.ToInt16(currentTime.DayOfWeek)) - 7);
-                    this.txtendtime.Value = currentTime.AddDays(Convert.ToDouble(6 - Convert.ToInt16(currentTime.DayOfWeek)) - 7);
+                    this.txtbegintime.Value = currentTime.AddDays(-((Convert.ToInt32(currentTime.DayOfWeek.ToString("d")) + 6) % 7) - 7);
+                    this.txtendtime.Value = this.txtbegintime.Value.AddDays(6);
                     break;
                 case "5":
                     this.txtbegintime.Value = currentTime.AddDays(1 - currentTime.Day);

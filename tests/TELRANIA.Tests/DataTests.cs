@@ -107,9 +107,10 @@ namespace TELRANIA.Tests
             // Oil_listFrm.cs:124 deletes a record and its expense together
             con.getExecS("delete from p_oil where o_id='1'", "delete from p_finance where finance_sort='oil' and finance_oil='1'", "", "", "", "", "", "", "", "", "", "");
             Assert.Equal("1|1", con.getDT("select count(*) from p_oil").Rows[0][0] + "|" + con.getDT("select count(*) from p_finance where finance_sort='oil'").Rows[0][0]);
-            // a failing statement undoes the ones before it (and nothing is thrown)
-            con.getExecS("delete from p_oil where o_id='2'", "delete from p_nosuchtable where x=1", "", "", "", "", "", "", "", "", "", "");
+            // a failing statement undoes the ones before it, and the caller is told
+            Assert.Throws<Exception>(() => con.getExecS("delete from p_oil where o_id='2'", "delete from p_nosuchtable where x=1", "", "", "", "", "", "", "", "", "", ""));
             Assert.Equal(1, con.getDT("select count(*) from p_oil").Rows[0][0]);
+            Assert.Throws<Exception>(() => con.getExec("delete from p_nosuchtable where x=1"));
         }
 
         [Fact]

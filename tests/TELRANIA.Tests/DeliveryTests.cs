@@ -47,7 +47,15 @@ namespace TELRANIA.Tests
             var f = (DeliverFrm)Ui.Open(main, "deliver", code);
             Assert.Equal(2, Ui.Get<DataGridView>(f, "dv_grid").Rows.Count);
             Assert.Equal(30m, decimal.Parse(Ui.Get<TextBox>(f, "txtzxmoney").Text));
-        }
+                Assert.False(Ui.Get<Control>(f, "cbauto").Enabled);   // 自动 draws no new number for a saved run
+                // part of the freight moved to the month's account: booked as monthly (state 2), as on a new run
+                Ui.Get<TextBox>(f, "txthfmoney").Text = "20.00";
+                Ui.Get<TextBox>(f, "txtmonthmoney").Text = "20.00";
+                Ui.Messages.Clear();
+                Ui.Call(f, "save");
+                Assert.Contains("操作成功!", Ui.Messages);
+                Assert.Equal("2", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='delivermonth'"));
+            }
 
         [Fact]
         public void RunWithoutCarIsRefused()
@@ -95,6 +103,7 @@ namespace TELRANIA.Tests
             Ui.Get<Button>(f, "btn_search").PerformClick();
             Assert.Equal(1, grid.RowCount);
             grid.CurrentCell = FirstCell(grid);
+            Ui.Call(f, "dv_grid_CellMouseClick", grid, RowHeaderClick());   // a click on the row header opens nothing
             Ui.On("SignFrm", d =>
             {
                 Ui.Get<TextBox>(d, "txtsignman").Text = "张三";
@@ -139,6 +148,7 @@ namespace TELRANIA.Tests
             con.getExec("update p_sysset set sys_picksms='0' where sys_id=1");
             var grid = Ui.Get<DataGridView>(f, "dv_grid");
             grid.CurrentCell = FirstCell(grid);
+            Ui.Call(f, "dv_grid_CellMouseClick", grid, RowHeaderClick());   // a click on the row header opens nothing
             Ui.Get<Button>(f, "btn_pickawoke").PerformClick();
             Assert.Equal("0", Value("select count(*) from p_sms where sms_sort='pickawoke'"));
         }
@@ -154,7 +164,8 @@ namespace TELRANIA.Tests
             Ui.On("signycfrm", d =>
             {
                 Ui.Get<TextBox>(d, "txtcode").Text = c;
-                Ui.Get<TextBox>(d, "txtcorpid").Text = "1";
+                Ui.Get<RadioButton>(d, "rbcorp2").Checked = true;   // payable to the receiver
+                Ui.Get<TextBox>(d, "txtcorpid2").Text = "2";
                 Ui.Get<TextBox>(d, "txttitle").Text = "货损";
                 Ui.Get<TextBox>(d, "txtyfmoney").Text = "30";
                 Ui.Get<TextBox>(d, "txtzcorpid").Text = zcorp;
@@ -164,6 +175,7 @@ namespace TELRANIA.Tests
             Ui.Get<ToolStripMenuItem>(f, "tmadd").PerformClick();
             DataRow y = Row("select * from p_yc where yc_chitty='" + c + "'");
             Assert.Equal("货损", Convert.ToString(y["yc_title"]));
+            Assert.Equal("2", Convert.ToString(y["yc_corp"]));
             DataRow yf = Row("select * from p_finance where finance_sort='yc_yf' and finance_code='" + c + "'");
             Assert.Equal("2", Convert.ToString(yf["finance_anction"]));
             Assert.Equal(30m, Convert.ToDecimal(yf["finance_money"]));
@@ -314,6 +326,11 @@ namespace TELRANIA.Tests
             string code = Ui.Get<TextBox>(f, "txtcode").Text;
             Ui.Call(f, "save");
             return code;
+        }
+
+        static DataGridViewCellMouseEventArgs RowHeaderClick()
+        {
+            return new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
         static void Scan(DeliverFrm f, string code)

@@ -31,6 +31,8 @@ namespace TELRANIA.Tests
             string zcorp = Carrier();
             string car = Car();
             string c1 = Waybill(), c2 = Waybill();
+            foreach (string c in new[] { c1, c2 })
+                con.getExec("insert into p_finance(finance_anction,finance_sort,finance_code,finance_money,finance_state) select '1','orderpick','" + c + "','50','1' union all select '1','orderds','" + c + "','200','1' union all select '1','orderrepay','" + c + "','10','3'");
             string code;
             var f = (ZzysFrm)Ui.Open(main, "zzys");
             Ui.Get<CheckBox>(f, "cbsm").Checked = false;
@@ -62,6 +64,7 @@ namespace TELRANIA.Tests
             {
                 Assert.Equal("2", Value("select chitty_zzysstate from p_chitty where chitty_code='" + c + "'"));
                 Assert.Equal("已经中转", Value("select ot_content from p_ordertrance where ot_sort='zzys' and ot_chitty='" + c + "'"));
+                Assert.Equal("-1|-1", Value("select group_concat(finance_state,'|') from p_finance where finance_code='" + c + "' and finance_sort in ('orderpick','orderds')"));   // both rows of both waybills
             }
             Assert.Equal("3", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='zzysxf'"));
             Assert.Equal(30m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + code + "' and finance_sort='zzyjsyxf'")));
@@ -91,6 +94,10 @@ namespace TELRANIA.Tests
             Assert.Equal("1", Value("select count(*) from p_zzysitem where item_code='" + code + "'"));
             Assert.Equal("1", Value("select chitty_zzysstate from p_chitty where chitty_code='" + c2 + "'"));
             Assert.Equal("2", Value("select chitty_zzysstate from p_chitty where chitty_code='" + c1 + "'"));
+            Assert.Equal("1", Value("select count(*) from p_ordertrance where ot_sort='zzys' and ot_chitty='" + c1 + "'"));
+            Assert.Equal("-1|-1", Value("select group_concat(finance_state,'|') from p_finance where finance_code='" + c1 + "' and finance_sort in ('orderpick','orderds')"));
+            Assert.Equal("1|1", Value("select group_concat(finance_state,'|') from p_finance where finance_code='" + c2 + "' and finance_sort in ('orderpick','orderds')"));
+            Assert.Equal("3", Value("select finance_state from p_finance where finance_code='" + c1 + "' and finance_sort='orderrepay'"));
             Assert.Equal(30m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + code + "' and finance_sort='zzyjsyxf'")));
             Assert.Equal(10m, Convert.ToDecimal(Value("select finance_money from p_finance where finance_code='" + code + "' and finance_sort='zzyjsyhf'")));
             Assert.Equal("1", Value("select count(*) from p_finance where finance_code='" + code + "' and finance_sort='zzysxf'"));
@@ -111,7 +118,10 @@ namespace TELRANIA.Tests
             string code = WithoutTrackingTable(() => SaveShipment(c1));
             Assert.Contains("操作失败!", Ui.Messages);
             Assert.Equal("0", Value("select count(*) from p_zzys where z_code='" + code + "'"));
-            Assert.True(Ui.Get<Control>(Ui.Get<Control>(main, "Panelm").Controls.OfType<ZzysFrm>().Last(), "btn_save").Enabled);
+            var again = Ui.Get<Control>(main, "Panelm").Controls.OfType<ZzysFrm>().Last();
+            Assert.True(Ui.Get<Control>(again, "btn_save").Enabled);
+            Ui.Call(again, "save");   // tried again, it saves the shipment once
+            Assert.Equal("1", Value("select count(*) from p_zzysitem where item_code='" + code + "'"));
         }
 
         [Fact]

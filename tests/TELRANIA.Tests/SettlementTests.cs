@@ -227,6 +227,16 @@ namespace TELRANIA.Tests
             Ui.Get<ComboBox>(f, "ddlanction").SelectedValue = "2";   // 应付 alone: amounts as stored
             Assert.Equal(new[] { "200" }, Money(g));
             Assert.Contains("money|200.00", g.SummaryColumns);
+
+            // two ticked items each get their edit dialog, although saving the first refreshes the list
+            Ui.Call(f, "tm_add_Click", null, EventArgs.Empty);
+            Assert.Equal(2, g.RowCount);
+            Ui.Call(f, "dv_grid_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+            Ui.Call(f, "dv_grid_CellClick", null, new DataGridViewCellEventArgs(0, 1));
+            int edited = 0;
+            Ui.On("IncomeFrm", d => { edited++; Ui.Call(d, "btn_save_Click", null, EventArgs.Empty); });
+            Ui.Call(f, "tm_update_Click", null, EventArgs.Empty);
+            Assert.Equal(2, edited);
         }
 
         [Fact]

@@ -257,6 +257,7 @@ namespace TELRANIA.Tests
             Ui.Get<TextBox>(f, "txtremark").Text = "O'Neil 押车";
             string code = Ui.Get<TextBox>(f, "txtcode").Text;
             Ui.Call(f, "save");
+            Assert.Equal(ConnectionState.Closed, Ui.Get<System.Data.Common.DbConnection>(f, "objConn").State);   // released once the save is done
             return code;
         }
 

@@ -298,6 +298,12 @@ namespace TELRANIA.Tests
                 Assert.Equal(70m, Convert.ToDecimal(b["chittymoney"]));
                 DataRow n = dt.Rows.Cast<DataRow>().First(r => Convert.ToString(r["network_name"]) == Name(idle));
                 Assert.Equal(DBNull.Value, n["chittysum"]);
+                // 显示上周 ends the day before 显示本周 begins, and runs seven days
+                Ui.Get<ComboBox>(f, "ddltime").SelectedValue = "3";
+                DateTime thisWeek = Ui.Get<DateTimePicker>(f, "txtbegintime").Value.Date;
+                Ui.Get<ComboBox>(f, "ddltime").SelectedValue = "4";
+                Assert.Equal(thisWeek.AddDays(-7), Ui.Get<DateTimePicker>(f, "txtbegintime").Value.Date);
+                Assert.Equal(thisWeek.AddDays(-1), Ui.Get<DateTimePicker>(f, "txtendtime").Value.Date);
             }
         }
 

@@ -297,11 +297,11 @@ namespace TELRANIA.API
         /// </summary>
         private void checkSQL()
         {
-            string strConn = GetConnectionString();
-
-            OleDbConnection Conn = new OleDbConnection(strConn);
+            OleDbConnection Conn = null;
             try
             {
+                string strConn = GetConnectionString();
+                Conn = new OleDbConnection(strConn);
                 Conn.Open();
                 Return = true;
             }
@@ -311,7 +311,7 @@ namespace TELRANIA.API
             }
             finally
             {
-                Conn.Close();
+                if (Conn != null) Conn.Close();
                 sleepSynchro.Set();
             }
         }
@@ -504,8 +504,7 @@ namespace TELRANIA.API
                 {
                     cmd.Connection = objConn;
                     // The whole statement runs in its own transaction. On any error the
-                    // transaction is rolled back and the error is swallowed, so callers cannot
-                    // tell failure from success.
+                    // transaction is rolled back and the error is passed on to the caller.
                     cmd.Transaction = objConn.BeginTransaction();
                     cmd.CommandText = Query;
                     n = cmd.ExecuteNonQuery();
@@ -514,6 +513,7 @@ namespace TELRANIA.API
                 catch (Exception err)
                 {
                     cmd.Transaction.Rollback();
+                    throw;
                 }
                 finally
                 {
@@ -582,7 +582,7 @@ namespace TELRANIA.API
                         string strSql = Querys[i].ToString();
                         // Entries that are blank, or only one character after trimming, are
                         // skipped. A null entry throws inside the try block, which rolls back all
-                        // twelve statements silently.
+                        // twelve statements and passes the error on.
                         if (strSql.Trim().Length > 1) //存在 若~为空直接执行下一个
 
                         {
@@ -597,6 +597,7 @@ namespace TELRANIA.API
                     // If BeginTransaction itself failed, Transaction is null here and this line
                     // throws. That exception reaches the outer wrapper.
                     cmd.Transaction.Rollback();
+                    throw;
                 }
                 finally
                 {
