@@ -1439,9 +1439,10 @@ namespace TELRANIA
 								// The batch runs in this fixed field order whichever branch built
 								// it, and some fields mean different things on each path. For a
 								// new shipment, sql1 is the header insert, sql2 the waybill items,
-								// sql3 the waybill states, sql9 the tracking rows, and sql4–sql6
-								// the carrier finance rows. For an edit, sql1–sql3 undo the old
-								// links, sql4 and sql5 re-add items and states, sql6 updates the
+								// sql3 the waybill states, sql7 the waybills' -1 finance marks, sql9
+								// the tracking rows, and sql4–sql6 the carrier finance rows. For an
+								// edit, sql1–sql3 undo the old links, sql4 and sql5 re-add items,
+								// states and -1 marks, sql6 updates the
 								// header, sql7–sql9 hold the carrier finance rows and sql10 the
 								// tracking rows. Reordering this list changes which statements run
 								// before which.

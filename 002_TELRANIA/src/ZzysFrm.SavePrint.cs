@@ -687,8 +687,9 @@ values('2','zzysothermonth','" + txttime.Value.ToString("yyyy-MM-dd HH:mm") + "'
                 }
                 // The order of this concatenation is the execution order. In edit mode, sql1
                 // resets the old waybill states before sql5 sets the kept ones to 2. A waybill
-                // taken off the grid therefore ends at 1, and one still on it ends at 2. Empty
-                // pieces add nothing.
+                // taken off the grid therefore ends at 1, and one still on it ends at 2. sql2 and
+                // sql5 do the same for the pickup and collection rows, with 1 and -1. Empty pieces
+                // add nothing.
                 sqlcheck = sql1 + sql2 + sql3 + sql4 + sql5 + sql6 + sql7 + sql8 + sql9 +  sql4jsy + sql5jsy + sql6jsy + sql4zx+ sql5zx+ sql6zx+ sql4other + sql5other + sql6other + sql10;
                 // Each statement is built with a trailing '|'. Splitting on it turns the joined
                 // text back into separate commands.
