@@ -170,6 +170,15 @@ namespace TELRANIA
             {
                 othermonthmoney = txtothermonthmoney.Text.Trim().Replace(",", "");
             }
+            decimal chk;
+            foreach (string m in new string[] { money, xfmoney, hfmoney, monthmoney, zxmoney, zxxfmoney, zxhfmoney, zxmonthmoney, othermoney, otherxfmoney, otherhfmoney, othermonthmoney })
+            {
+                if (!decimal.TryParse(m, out chk))
+                {
+                    MessageBox.Show("金额格式不正确！");
+                    return;
+                }
+            }
             string total, totaldec;
             total = decimal.Parse(money).ToString("N2");
             totaldec = (decimal.Parse(xfmoney) + decimal.Parse(hfmoney) + decimal.Parse(monthmoney)).ToString("N2");

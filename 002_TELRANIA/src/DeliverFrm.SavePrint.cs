@@ -185,6 +185,15 @@ namespace TELRANIA
                 strothermonthmoney = txtothermonthmoney.Text.Trim().Replace(",", "");
             }
 
+            decimal chk;
+            foreach (string m in new string[] { strmoney, strxfmoney, strhfmoney, strmonthmoney, strzxmoney, strzxxfmoney, strzxhfmoney, strzxmonthmoney, strothermoney, strotherxfmoney, strotherhfmoney, strothermonthmoney })
+            {
+                if (!decimal.TryParse(m, out chk))
+                {
+                    MessageBox.Show("金额格式不正确！");
+                    return;
+                }
+            }
             string strzmoney = (decimal.Parse(strmoney)).ToString("N2"); string strymoney = (decimal.Parse(strxfmoney) + decimal.Parse(strhfmoney) + decimal.Parse(strmonthmoney)).ToString("N2"); int icmp = string.Compare(strzmoney, strymoney);
             if (icmp.ToString() != "0")
             {

@@ -192,6 +192,15 @@ namespace TELRANIA
 			}else{
 				fk = "1";
 			}
+			decimal chk;
+			foreach (string m in new string[]{money,xfmoney,dfmoney,hfmoney,monthmoney,zxmoney,zxxfmoney,zxdfmoney,zxhfmoney,zxmonthmoney,wxmoney,wxxfmoney,wxdfmoney,wxhfmoney,wxmonthmoney,othermoney,otherxfmoney,otherdfmoney,otherhfmoney,othermonthmoney})
+			{
+				if (!decimal.TryParse(m, out chk))
+				{
+					MessageBox.Show("金额格式不正确！");
+					return;
+				}
+			}
 			string moneytext = decimal.Parse(money).ToString("N2");
 			string paysum = (decimal.Parse(xfmoney)+decimal.Parse(dfmoney)+decimal.Parse(hfmoney)+decimal.Parse(monthmoney)).ToString("N2");
 			int cmp =string.Compare(moneytext,paysum);

@@ -91,8 +91,8 @@ namespace TELRANIA
 			string text;
 			// A blank amount counts as 0, and thousands separators are stripped, so "1,234.50"
 			// becomes "1234.50". The cleaned text is both parsed below and written into the SQL as
-			// it is. Text that still is not a number makes decimal.Parse throw before the
-			// transaction opens.
+			// it is. Text that still is not a number, such as a lone ".", is refused with
+			// 金额格式不正确！ before the transaction opens.
 			if (this.txtmoney.Text.Trim() == "")
 			{
 				text = "0";
@@ -238,6 +238,15 @@ namespace TELRANIA
 			}
 			// With no origin network selected, this.network is "0".
 			this.network = ((this.ddlfromnetwork.SelectedValue == null) ? "0" : this.ddlfromnetwork.SelectedValue.ToString());
+			decimal chk;
+			foreach (string m in new string[] { text, text2, text3, text4, text5, text6, text7, text8, text9, text10, text11, text12, text13, text14, text15, text16 })
+			{
+				if (!decimal.TryParse(m, out chk))
+				{
+					MessageBox.Show("金额格式不正确！");
+					return;
+				}
+			}
 			// Each fee total and the sum of its three parts are both formatted with N2 in the
 			// current culture and then compared as text. This rounds both to two decimals, so a
 			// total of 100 against 30 + 50 + 20 gives "100.00" on both sides and passes. 100.004

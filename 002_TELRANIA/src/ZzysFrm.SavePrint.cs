@@ -89,7 +89,7 @@ namespace TELRANIA
             // Each amount box is normalised the same way: blank becomes "0" and thousands
             // separators are removed. The result can then be passed to decimal.Parse and written
             // unquoted-looking into the SQL text, e.g. "1,234.50" becomes "1234.50". Any other
-            // non-numeric text makes decimal.Parse throw.
+            // non-numeric text, such as a lone ".", is refused with 金额格式不正确！.
             if (txtmoney.Text.Trim() == "")
             {
                 p = "0";
@@ -235,6 +235,15 @@ namespace TELRANIA
             }
             // With nothing selected in the network list, "0" is used as the network.
             network = ddlfromnetwork.SelectedValue == null ? "0" : ddlfromnetwork.SelectedValue.ToString();
+            decimal chk;
+            foreach (string m in new string[] { p, s, h, z, jsym, jsys, jsyh, jsyz, zxm, zxs, zxh, zxz, otherm, others, otherh, otherz })
+            {
+                if (!decimal.TryParse(m, out chk))
+                {
+                    MessageBox.Show("金额格式不正确！");
+                    return;
+                }
+            }
             //判断提交的支付明细和实际金额统计是否相等 
             string calculatetotal1, total1;
             // The total must equal cash plus on-arrival plus monthly. Both sides are formatted to

@@ -114,6 +114,18 @@ namespace TELRANIA.Tests
         }
 
         [Fact]
+        public void GetIdReadsEachQueryAndPassesAnErrorOn()
+        {
+            con.getExec(OilBatch("Y001"));
+            con.getExec(OilBatch("Y002"));
+            Assert.Equal(2, con.getID("select count(*) from p_oil"));
+            // ExecuteTransaction leaves the connection open, and the next query is still run
+            con.ExecuteTransaction("delete from p_oil where o_code='Y002'");
+            Assert.Equal(1, con.getID("select count(*) from p_oil"));
+            Assert.ThrowsAny<Exception>(() => con.getID("select count(*) from p_nosuchtable"));
+        }
+
+        [Fact]
         public void AScalarFunctionOfTheScriptJoinsTheGoodsNames()
         {
             con.getExec("insert into p_chitty(chitty_code) values('C1')");
@@ -158,6 +170,11 @@ namespace TELRANIA.Tests
                 items.Item(5).InnerText = "127.0.0.1:" + Stands.FreePort();
                 x.Save(sys);
                 Assert.Equal(items.Item(13).InnerText, new DataBaseConn().GetConnectionString());
+                // the http channel on an address that names the server's port
+                items.Item(5).InnerText = "127.0.0.1:5060";
+                items.Item(8).InnerText = "http";
+                x.Save(sys);
+                Assert.Equal(served, new DataBaseConn().GetConnectionString());
             }
             finally
             {

@@ -47,15 +47,15 @@ namespace TELRANIA.Tests
             var f = (DeliverFrm)Ui.Open(main, "deliver", code);
             Assert.Equal(2, Ui.Get<DataGridView>(f, "dv_grid").Rows.Count);
             Assert.Equal(30m, decimal.Parse(Ui.Get<TextBox>(f, "txtzxmoney").Text));
-                Assert.False(Ui.Get<Control>(f, "cbauto").Enabled);   // 自动 draws no new number for a saved run
-                // part of the freight moved to the month's account: booked as monthly (state 2), as on a new run
-                Ui.Get<TextBox>(f, "txthfmoney").Text = "20.00";
-                Ui.Get<TextBox>(f, "txtmonthmoney").Text = "20.00";
-                Ui.Messages.Clear();
-                Ui.Call(f, "save");
-                Assert.Contains("操作成功!", Ui.Messages);
-                Assert.Equal("2", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='delivermonth'"));
-            }
+            Assert.False(Ui.Get<Control>(f, "cbauto").Enabled);   // 自动 draws no new number for a saved run
+            // part of the freight moved to the month's account: booked as monthly (state 2), as on a new run
+            Ui.Get<TextBox>(f, "txthfmoney").Text = "20.00";
+            Ui.Get<TextBox>(f, "txtmonthmoney").Text = "20.00";
+            Ui.Messages.Clear();
+            Ui.Call(f, "save");
+            Assert.Contains("操作成功!", Ui.Messages);
+            Assert.Equal("2", Value("select finance_state from p_finance where finance_code='" + code + "' and finance_sort='delivermonth'"));
+        }
 
         [Fact]
         public void RunWithoutCarIsRefused()
@@ -71,7 +71,11 @@ namespace TELRANIA.Tests
             string code = WithoutTrackingTable(() => SaveRun(c1));
             Assert.Contains("操作失败!", Ui.Messages);
             Assert.Equal("0", Value("select count(*) from p_deliver where d_code='" + code + "'"));
-            Assert.True(Ui.Get<Control>(Ui.Get<Control>(main, "Panelm").Controls.OfType<DeliverFrm>().Last(), "btn_save").Enabled);
+            var again = Ui.Get<Control>(main, "Panelm").Controls.OfType<DeliverFrm>().Last();
+            Assert.True(Ui.Get<Control>(again, "btn_save").Enabled);
+            Ui.Set(again, "txtzxmoney", ".");   // a lone "." is refused before anything is written or printed
+            Ui.Call(again, "saveprint");
+            Assert.Contains("金额格式不正确！", Ui.Messages);
         }
 
         [Fact]

@@ -120,6 +120,10 @@ namespace TELRANIA.Tests
             Assert.Equal("0", Value("select count(*) from p_zzys where z_code='" + code + "'"));
             var again = Ui.Get<Control>(main, "Panelm").Controls.OfType<ZzysFrm>().Last();
             Assert.True(Ui.Get<Control>(again, "btn_save").Enabled);
+            Ui.Set(again, "txtzxmoney", ".");   // a lone "." is refused before anything is written
+            Ui.Call(again, "save");
+            Assert.Contains("金额格式不正确！", Ui.Messages);
+            Ui.Set(again, "txtzxmoney", "");
             Ui.Call(again, "save");   // tried again, it saves the shipment once
             Assert.Equal("1", Value("select count(*) from p_zzysitem where item_code='" + code + "'"));
         }

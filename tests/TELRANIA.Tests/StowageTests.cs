@@ -79,7 +79,11 @@ namespace TELRANIA.Tests
             string code = WithoutTrackingTable(() => SaveManifest(Network("到站B"), c1));
             Assert.Contains("操作失败!", Ui.Messages);
             Assert.Equal("0", Value("select count(*) from p_stowage where s_code='" + code + "'"));
-            Assert.True(Ui.Get<Control>(Ui.Get<Control>(main, "Panelm").Controls.OfType<StowageFrm>().Last(), "btn_save").Enabled);
+            var again = Ui.Get<Control>(main, "Panelm").Controls.OfType<StowageFrm>().Last();
+            Assert.True(Ui.Get<Control>(again, "btn_save").Enabled);
+            Ui.Set(again, "txtzxmoney", ".");   // a lone "." is refused before anything is written
+            Ui.Call(again, "save");
+            Assert.Contains("金额格式不正确！", Ui.Messages);
         }
 
         [Fact]

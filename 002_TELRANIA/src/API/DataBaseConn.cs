@@ -80,9 +80,8 @@ namespace TELRANIA.API
             {
                 tcpStr = "tcp://" + xn.InnerText.ToString() + "/MyRemotableObject";
             }
-            // The HTTP address always adds port 5060, so an address that already holds a port
-            // gives a doubled port here.
-            string httpStr = "http://" + xn.InnerText.ToString() + ":5060/MyRemotableObject";
+            // The HTTP address adds port 5060 only when the address holds no port, as tcpStr does.
+            string httpStr = "http://" + xn.InnerText.ToString() + (port == xn.InnerText.ToString() ? ":5060" : "") + "/MyRemotableObject";
             xn = xnl.Item(8);
             string channel = xn.InnerText.ToString(); //通讯方式
             xn = xnl.Item(12);
@@ -689,17 +688,15 @@ namespace TELRANIA.API
                 if (objConn.State != ConnectionState.Open)
                 {
                     OpenConnection();
-                    sqlComm = new OleDbCommand(strsql, objConn);
-                    // A null or DBNull scalar converts to 0. Since errors also return 0, a result
-                    // of 0 is ambiguous.
-                    id = Convert.ToInt32(sqlComm.ExecuteScalar());
                 }
-                // When the connection was already open, the id from the previous call is returned.
+                sqlComm = new OleDbCommand(strsql, objConn);
+                // A null or DBNull scalar converts to 0. An error is passed on to the caller.
+                id = Convert.ToInt32(sqlComm.ExecuteScalar());
                 return id;
             }
             catch (Exception err)
             {
-                return 0;
+                throw;
             }
             finally
             {

@@ -662,14 +662,14 @@ namespace TELRANIA.API
                 if (objConn.State != ConnectionState.Open)
                 {
                     OpenConnection();
-                    sqlComm = new OleDbCommand(strsql, objConn);
-                    id=Convert.ToInt32(sqlComm.ExecuteScalar());
                 }
+                sqlComm = new OleDbCommand(strsql, objConn);
+                id=Convert.ToInt32(sqlComm.ExecuteScalar());
                 return id;
             }
             catch (Exception)
             {
-                return 0;
+                throw;
             }
             finally
             {
