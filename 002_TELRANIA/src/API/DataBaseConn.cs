@@ -694,10 +694,6 @@ namespace TELRANIA.API
                 id = Convert.ToInt32(sqlComm.ExecuteScalar());
                 return id;
             }
-            catch (Exception err)
-            {
-                throw;
-            }
             finally
             {
                 objConn.Close();

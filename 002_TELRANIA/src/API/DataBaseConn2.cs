@@ -667,10 +667,6 @@ namespace TELRANIA.API
                 id=Convert.ToInt32(sqlComm.ExecuteScalar());
                 return id;
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 //close the connection
